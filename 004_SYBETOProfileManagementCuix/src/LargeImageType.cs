@@ -1,0 +1,28 @@
+namespace SYBETO.ProfileManagement.Cuix {
+    using System.Xml.Serialization;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class LargeImageType : object, System.ICloneable {
+        
+        private string nameField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+        
+        public object Clone() {
+            LargeImageType cln = ((LargeImageType)(this.MemberwiseClone()));
+            cln.nameField = this.nameField;
+            return cln;
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace SYBETO.StartupManagement
+{
+    // for events
+    public enum EventFrequencies { NotDefined, Now, Hourly, Daily, Weekly, Monthly };
+}

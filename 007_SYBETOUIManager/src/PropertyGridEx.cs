@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+using System.Reflection;
+using System.ComponentModel;
+
+namespace SYBETO.UI.Manager
+{
+    /// <summary>
+    /// Erweitertes von der Klasse Propertygrid abgeleitetet um einen Toolstrip.
+    /// </summary>
+    public class PropertyGridEx : PropertyGrid
+    {
+        /// <summary>
+        /// Gibt den Toolstrip zureck.
+        /// </summary>
+        [Category("Appearance"), DisplayName("Toolstrip"), Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), Description("Toolbar object")]
+        public ToolStrip ToolStrip
+        {
+            get { return oToolStrip; }
+        }
+
+        protected ToolStrip oToolStrip;    //Toolstrip
+
+        /// <summary>
+        /// Konstruktor
+        /// </summary>
+        public PropertyGridEx()
+        {
+            //Get propertygrids toolstrip
+            oToolStrip = (ToolStrip)this.GetType().BaseType.InvokeMember("toolStrip",
+                BindingFlags.GetField |
+                BindingFlags.NonPublic | BindingFlags.Instance, null, this, null);
+            // Replaces the grid's own toolstrip renderer with the system look.
+            oToolStrip.Renderer = new ToolStripSystemRenderer();
+        }//PropertyGridEx
+
+    }//PropertyGridEx
+}

@@ -1,0 +1,342 @@
+using System;
+using System.IO;
+using System.Text;
+using SMS.Windows.Forms;
+using System.Drawing;
+
+namespace SYBETO.UI.Pzv.Wizards
+{
+    /// <summary>
+    /// Block symbols page of the symbol wizard.
+    /// </summary>
+    internal class BlockPage : InteriorWizardPage
+    {
+        #region Variable declarations
+
+        private System.ComponentModel.IContainer components;
+        internal System.Windows.Forms.Label lblBlockLayer;
+        internal System.Windows.Forms.TextBox txtBlockLayer;
+        internal System.Windows.Forms.Button btnBlockLayer;
+        internal System.Windows.Forms.Label lblBlockSymbol;
+        internal System.Windows.Forms.Label lblBlockScale;
+        internal System.Windows.Forms.TextBox txtBlockSymbol;
+        internal System.Windows.Forms.TextBox txtBlockScale;
+        internal System.Windows.Forms.Label lblBlockScaleHint;
+        internal System.Windows.Forms.Button btnBlockSymbol;
+        internal System.Windows.Forms.ToolTip ttBlockPage;
+        private DlgWiz dlgWiz;
+
+        #endregion Variable declarations
+
+        #region Dialog control functions
+        public BlockPage(DlgWiz dlgWiz)
+        {
+            this.dlgWiz = dlgWiz;
+
+            InitializeComponent();
+
+            // Initialize context help
+            ttBlockPage = new System.Windows.Forms.ToolTip();
+            // The tooltip must exist before UpdateMsgText, which assigns the button tooltips to
+            // it.
+            UpdateMsgText();
+
+            // Connect event handler for the block scale
+            this.txtBlockLayer.TextChanged += new EventHandler(this.txtBlock_TextChanged);
+            // The layer and symbol boxes are read-only, so they change only when code sets their
+            // text. Either change re-evaluates whether Next is allowed.
+            this.txtBlockSymbol.TextChanged += new EventHandler(this.txtBlock_TextChanged);
+            this.btnBlockSymbol.Click += new EventHandler(this.btnBlockSymbol_Click);
+        }
+
+        public override void UpdateMsgText()
+        {
+            // Name holds the localized page title, the same kind of string OnWizardBack and
+            // OnWizardNext return to pick the target page.
+            Name = dlgWiz.msg.lblWizPageBlock;
+            m_titleLabel.Text = dlgWiz.msg.lblWizPageBlock;
+            m_subtitleLabel.Text = dlgWiz.msg.lblWizPageGraphicsSubtitle;
+            m_headerPicture.Image = dlgWiz.imageList32.Images[1];
+            lblBlockLayer.Text = dlgWiz.msg.lblWizPageBlockLayer;
+            btnBlockLayer.Image = dlgWiz.imageList16.Images[6];
+            lblBlockSymbol.Text = dlgWiz.msg.lblWizPageBlockSymbol;
+            btnBlockSymbol.Image = dlgWiz.imageList16.Images[1];
+            lblBlockScale.Text = dlgWiz.msg.lblWizPageBlockScale;
+            lblBlockScaleHint.Text = dlgWiz.msg.lblWizPageBlockScaleHint;
+            ttBlockPage.SetToolTip(btnBlockLayer, dlgWiz.msg.btnWizPageBlockLayer);
+            ttBlockPage.SetToolTip(btnBlockSymbol, dlgWiz.msg.btnWizPageBlockSymbol);
+        }
+        #endregion Dialog control functions
+
+        #region Database write methods
+
+        /// <summary>
+        /// Add newly-entered data to attName & attValue array lists.
+        /// </summary>
+        internal void AddGraphicsDataToWizList()
+        {
+            // Both lists are created on first use and grow in step, so the name at index i belongs
+            // to the value at index i. Each call appends again, so calling twice adds a second set
+            // of entries.
+            if (dlgWiz._attributeNames == null)
+                dlgWiz._attributeNames = new System.Collections.Generic.List<string>();
+
+            if (dlgWiz._attributeValues == null)
+                dlgWiz._attributeValues = new System.Collections.Generic.List<string>();
+
+            // Layer for the block representation
+            if (txtBlockLayer.Text != "")
+            {
+                this.dlgWiz._attributeNames.Add("BLOCK_LAYER_1");
+                this.dlgWiz._attributeValues.Add(txtBlockLayer.Text);
+            }
+
+            // The insert flag and block name are added only together and only when a symbol is
+            // chosen. Layer and scale are added independently of the symbol.
+            if (txtBlockSymbol.Text != "")
+            {
+                // Insert block always "on"
+                this.dlgWiz._attributeNames.Add("INSERTBLOCK");
+                this.dlgWiz._attributeValues.Add("1");
+
+                // Block symbol
+                this.dlgWiz._attributeNames.Add("BLOCKNAME_1");
+                this.dlgWiz._attributeValues.Add(txtBlockSymbol.Text);
+            }
+
+            if (txtBlockScale.Text != "")
+            {
+                // Scale block to scale
+                this.dlgWiz._attributeNames.Add("BLSCALE_1_1:1000");
+                this.dlgWiz._attributeValues.Add(txtBlockScale.Text);
+            }
+
+        }
+        #endregion Database write methods
+
+        #region Code generated by Visual Studio
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        // Required by the Windows Form Designer
+        private void InitializeComponent()
+        {
+            this.lblBlockLayer = new System.Windows.Forms.Label();
+            this.txtBlockLayer = new System.Windows.Forms.TextBox();
+            this.btnBlockLayer = new System.Windows.Forms.Button();
+            this.lblBlockSymbol = new System.Windows.Forms.Label();
+            this.lblBlockScale = new System.Windows.Forms.Label();
+            this.txtBlockSymbol = new System.Windows.Forms.TextBox();
+            this.txtBlockScale = new System.Windows.Forms.TextBox();
+            this.lblBlockScaleHint = new System.Windows.Forms.Label();
+            this.btnBlockSymbol = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.m_headerPicture)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblBlockLayer
+            // 
+            this.lblBlockLayer.Location = new System.Drawing.Point(161, 109);
+            this.lblBlockLayer.Name = "lblBlockLayer";
+            this.lblBlockLayer.Size = new System.Drawing.Size(78, 20);
+            this.lblBlockLayer.TabIndex = 6;
+            this.lblBlockLayer.Text = "Layer:";
+            // 
+            // txtBlockLayer
+            // 
+            this.txtBlockLayer.BackColor = System.Drawing.SystemColors.Window;
+            this.txtBlockLayer.Location = new System.Drawing.Point(245, 109);
+            this.txtBlockLayer.Name = "txtBlockLayer";
+            this.txtBlockLayer.ReadOnly = true;
+            this.txtBlockLayer.Size = new System.Drawing.Size(197, 20);
+            this.txtBlockLayer.TabIndex = 7;
+            // 
+            // btnBlockLayer
+            // 
+            this.btnBlockLayer.Location = new System.Drawing.Point(448, 103);
+            this.btnBlockLayer.Name = "btnBlockLayer";
+            this.btnBlockLayer.Size = new System.Drawing.Size(32, 32);
+            this.btnBlockLayer.TabIndex = 8;
+            this.btnBlockLayer.UseVisualStyleBackColor = true;
+            // 
+            // lblBlockSymbol
+            // 
+            this.lblBlockSymbol.Location = new System.Drawing.Point(161, 148);
+            this.lblBlockSymbol.Name = "lblBlockSymbol";
+            this.lblBlockSymbol.Size = new System.Drawing.Size(78, 20);
+            this.lblBlockSymbol.TabIndex = 9;
+            this.lblBlockSymbol.Text = "Blocksymbol:";
+            // 
+            // lblBlockScale
+            // 
+            this.lblBlockScale.Location = new System.Drawing.Point(161, 189);
+            this.lblBlockScale.Name = "lblBlockScale";
+            this.lblBlockScale.Size = new System.Drawing.Size(78, 20);
+            this.lblBlockScale.TabIndex = 12;
+            this.lblBlockScale.Text = "Skalierung:";
+            // 
+            // txtBlockSymbol
+            // 
+            this.txtBlockSymbol.BackColor = System.Drawing.SystemColors.Window;
+            this.txtBlockSymbol.Location = new System.Drawing.Point(245, 148);
+            this.txtBlockSymbol.Name = "txtBlockSymbol";
+            this.txtBlockSymbol.ReadOnly = true;
+            this.txtBlockSymbol.Size = new System.Drawing.Size(197, 20);
+            this.txtBlockSymbol.TabIndex = 10;
+            // 
+            // txtBlockScale
+            // 
+            this.txtBlockScale.Location = new System.Drawing.Point(245, 189);
+            this.txtBlockScale.Name = "txtBlockScale";
+            this.txtBlockScale.Size = new System.Drawing.Size(68, 20);
+            this.txtBlockScale.TabIndex = 13;
+            // 
+            // lblBlockScaleHint
+            // 
+            this.lblBlockScaleHint.Location = new System.Drawing.Point(319, 189);
+            this.lblBlockScaleHint.Name = "lblBlockScaleHint";
+            this.lblBlockScaleHint.Size = new System.Drawing.Size(165, 20);
+            this.lblBlockScaleHint.TabIndex = 14;
+            this.lblBlockScaleHint.Text = "Gilt für Maßstab 1:1000";
+            // 
+            // btnBlockSymbol
+            // 
+            this.btnBlockSymbol.Location = new System.Drawing.Point(448, 142);
+            this.btnBlockSymbol.Name = "btnBlockSymbol";
+            this.btnBlockSymbol.Size = new System.Drawing.Size(32, 32);
+            this.btnBlockSymbol.TabIndex = 11;
+            this.btnBlockSymbol.UseVisualStyleBackColor = true;
+            // 
+            // BlockPage
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.btnBlockSymbol);
+            this.Controls.Add(this.lblBlockScaleHint);
+            this.Controls.Add(this.txtBlockScale);
+            this.Controls.Add(this.txtBlockSymbol);
+            this.Controls.Add(this.lblBlockScale);
+            this.Controls.Add(this.lblBlockSymbol);
+            this.Controls.Add(this.txtBlockLayer);
+            this.Controls.Add(this.btnBlockLayer);
+            this.Controls.Add(this.lblBlockLayer);
+            this.Name = "BlockPage";
+            this.Controls.SetChildIndex(this.lblBlockLayer, 0);
+            this.Controls.SetChildIndex(this.btnBlockLayer, 0);
+            this.Controls.SetChildIndex(this.txtBlockLayer, 0);
+            this.Controls.SetChildIndex(this.m_headerPanel, 0);
+            this.Controls.SetChildIndex(this.m_headerSeparator, 0);
+            this.Controls.SetChildIndex(this.m_titleLabel, 0);
+            this.Controls.SetChildIndex(this.m_subtitleLabel, 0);
+            this.Controls.SetChildIndex(this.m_headerPicture, 0);
+            this.Controls.SetChildIndex(this.lblBlockSymbol, 0);
+            this.Controls.SetChildIndex(this.lblBlockScale, 0);
+            this.Controls.SetChildIndex(this.txtBlockSymbol, 0);
+            this.Controls.SetChildIndex(this.txtBlockScale, 0);
+            this.Controls.SetChildIndex(this.lblBlockScaleHint, 0);
+            this.Controls.SetChildIndex(this.btnBlockSymbol, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.m_headerPicture)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+        #endregion Code generated by Visual Studio
+
+        #region Wizard page event handlers
+
+        /// <summary>
+        /// Handles 'PageActivated' on wizard pages.
+        /// </summary>
+        protected override bool OnSetActive()
+        {
+            // If the base class refuses activation, return at once without changing the buttons.
+            bool keepGoing = base.OnSetActive();
+            if (!keepGoing)
+                return keepGoing;
+
+            // Next needs both a layer and a symbol, while Finish stays available.
+            // txtBlock_TextChanged applies the same rule, and the two must stay in step.
+            if ((this.txtBlockLayer.Text != "") && (this.txtBlockSymbol.Text != ""))
+            {
+                Wizard.SetWizardButtons(WizardButton.Back | WizardButton.Next | WizardButton.Finish);
+            }
+            else
+            {
+                Wizard.SetWizardButtons(WizardButton.Back | WizardButton.Finish);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Handles 'WizardBackButtonClicked' on wizard pages.
+        /// </summary>
+        protected override string OnWizardBack()
+        {
+            // Going back clears task 3, and only OnWizardNext marks it done.
+            dlgWiz.UpdateTaskStatus(3, false);
+            return dlgWiz.msg.lblWizPageNameTitle;
+        }
+
+        protected override string OnWizardNext()
+        {
+            dlgWiz.UpdateTaskStatus(3, true);
+            return dlgWiz.msg.lblWizPageBalanceTitle;
+        }
+        #endregion Wizard page event handlers
+
+        #region Other event handlers
+
+        /// <summary>
+        /// Handles 'TextChanged' on block symbol.
+        /// </summary>
+        private void txtBlock_TextChanged(object sender, System.EventArgs e)
+        {
+            if ((this.txtBlockLayer.Text != "") && (this.txtBlockSymbol.Text != ""))
+            {
+                Wizard.SetWizardButtons(WizardButton.Back | WizardButton.Next | WizardButton.Finish);
+            }
+            else
+            {
+                Wizard.SetWizardButtons(WizardButton.Back | WizardButton.Finish);
+            }
+
+        }
+
+        /// <summary>
+        /// Handles 'Click' on the block symbol select button.
+        /// </summary>
+        private void btnBlockSymbol_Click(object sender, System.EventArgs e)
+        {
+            int maxChars = 256;
+
+            // The buffer starts with the current name and has maxChars capacity. The chosen name
+            // is read back from it afterwards.
+            StringBuilder blockName = new StringBuilder(this.txtBlockSymbol.Text, maxChars);
+            string symbolPath = "";
+
+            try
+            {
+                // Without a main dialog or database path, symbolPath stays empty. Otherwise it is
+                // the folder containing the database file.
+                if ((dlgWiz.dlgMain != null) && (dlgWiz.dlgMain.dbPath != ""))
+                {
+                    symbolPath = Path.GetDirectoryName(dlgWiz.dlgMain.dbPath);
+                }
+
+                ARXCallPzv.Pzv_CB_GetBlockName(symbolPath, blockName, maxChars);
+                // Setting the text raises txtBlock_TextChanged, which updates the Next button.
+                this.txtBlockSymbol.Text = blockName.ToString();
+            }
+            catch { }
+        }
+        #endregion Other event handlers
+    }
+}

@@ -1,0 +1,11 @@
+namespace ExplorerControls
+{
+	/// <summary>
+	/// Explicit values; changing them alters any stored integer.
+	/// </summary>
+	public enum ExpComboStyle
+	{
+		CurrentFolder = 0,
+		AllFolders = 1
+	}
+}
