@@ -9,6 +9,14 @@ namespace SYBETO.ProfileManagement.Bricscad.PersistentUnits
 {
     class ProfileBricscad : XCadProfile
     {
+        // Bricscad has no enterprise menu: enterpriseWorkspaces stays null, so there is nothing
+        // to locate and nothing to weld with.
+        public override string EnterpriseCuiLocation { get; set; }
+
+        public override void WeldWithLandcadWorkspace(XCadWorkspace ws, string dstName)
+        {
+        }
+
         protected override string[] CuiLocationFromRk_2()
         {
             var rkGeneral = this.rk.OpenSubKey(LandcadSettings.GetInstance().GeneralKey);

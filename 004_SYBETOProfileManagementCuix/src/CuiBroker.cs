@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SYBETO.ProfileManagement.Common.Support;
 
 namespace SYBETO.ProfileManagement.Cuix
 {

@@ -1,0 +1,64 @@
+#pragma warning disable 1591
+
+namespace SYBETO.ProfileManagement.Cuix {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.1432")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class NameType : object, System.ICloneable {
+        
+        private string uIDField;
+        
+        private bool xlateField;
+        
+        private string valueField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string UID {
+            get {
+                return this.uIDField;
+            }
+            set {
+                this.uIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool xlate {
+            get {
+                return this.xlateField;
+            }
+            set {
+                this.xlateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+
+        public object Clone()
+        {
+            NameType res = new NameType();
+
+            res.uIDField    = this.uIDField;
+            res.valueField  = this.valueField;
+            res.xlateField  = this.xlateField;
+
+            return res;
+        }
+    }
+}
