@@ -64,6 +64,17 @@ namespace SYBETO.ProfileManagement.PersistentUnits
 		DisplayHelpInfo, 
 		CheckingUpdate, 
 		UpdateStartupInfo, 
-		DisplayValidationOfProfile
+		DisplayValidationOfProfile,
+		XCadProfileManagementEnter,
+		// The names GeneralManager and XCadVersionContainerControl use for the same messages.
+		InvalidArgs = InvalidArg, XCadProfileManagementExit = Exit, XCadSettingsControlApply = ApplyExchanges, XCadSettingsControlCancel = ResetExchanges,
+		XCadProfileCreateNew = CreateNewProfile, XCadProfileRename = RenameProfile, XCadProfileUpdateStartupInfo = UpdateStartupInfo,
+		XCadProfileDeleteCurrent = DeleteCurrentProfile, DeleteProfile = DeleteCurrentProfile,
+		XCadProfileStartWithCurrentProfile = SatrtWithCurrentProfile, SetCurrentProfile = SatrtWithCurrentProfile,
+		XCadProfileCheckValidation = DisplayValidationOfProfile, ValidateProfile = DisplayValidationOfProfile,
+		XCadWorkspaceDeleteCurrent = DeleteCurrentWorkspace, DeleteWorkspace = DeleteCurrentWorkspace,
+		XCadWorkspaceSetAsCurrent = SetWorkspaceAsCurrent, SetCurrentWorkspace = SetWorkspaceAsCurrent,
+		XCadWorkspaceWeldWithLandcadCurrent = WeldWithLandcadWorkspace,
+		HelpInfoCalling = DisplayHelpInfo, AboutInfoCalling = DisplayAboutInfo, CheckingUpdateCalling = CheckingUpdate
 	}
 }

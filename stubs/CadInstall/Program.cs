@@ -1,0 +1,59 @@
+// Stand-in for an installed CAD program (AutoCAD R24.0, acad.exe). Started normally, it appends the
+// arguments it was started with to acad.log beside it, one line a start, and ends. Started with
+// --register, it writes the registry keys its installer would write (Mono keeps them in
+// ~/.mono/registry): the version key with its install folder and product name, and two profiles, each
+// with its menu file (Support/acad.cui), enterprise menu and search path.
+using System;
+using System.IO;
+using System.Linq;
+using Microsoft.Win32;
+
+namespace CadInstall
+{
+    static class Program
+    {
+        const string VersionKey = @"Software\Autodesk\AutoCAD\R24.0\ACAD-4101:409";
+        const string ProductName = "AutoCAD 2021";
+        static readonly string[] ProfileNames = { "<<Unnamed Profile>>", "Architecture" };
+
+        static int Main(string[] args)
+        {
+            // Started by a Windows-style path (".../folder\acad.exe"), the folder is what precedes the
+            // last separator of either kind.
+            string dir = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', '/'));
+            if (args.Length == 1 && args[0] == "--register")
+            {
+                Register(dir);
+                return 0;
+            }
+            string line = string.Join(" ", args.Select(a => a.Contains(" ") ? "\"" + a + "\"" : a));
+            File.AppendAllText(Path.Combine(dir, "acad.log"), line + Environment.NewLine);
+            return 0;
+        }
+
+        static void Register(string dir)
+        {
+            // A fresh install: the profiles of an earlier registration go.
+            Registry.CurrentUser.DeleteSubKeyTree(VersionKey, false);
+            using (RegistryKey version = Registry.CurrentUser.CreateSubKey(VersionKey))
+            {
+                version.SetValue("AcadLocation", dir);
+                version.SetValue("ProductName", ProductName);
+                string support = dir + "/Support";
+                foreach (string profileName in ProfileNames)
+                {
+                    using (RegistryKey profile = version.CreateSubKey(@"Profiles\" + profileName))
+                    {
+                        // The menu file is a Windows-style path (a backslash before the file name);
+                        // MONO_IOMAP=all resolves it.
+                        profile.CreateSubKey("General Configuration").SetValue("MenuFile", support + @"\acad.cui");
+                        profile.CreateSubKey("General Configuration").SetValue("EnterpriseMenuFile", ".");
+                        profile.CreateSubKey("General").SetValue("ACAD", support + ";");
+                        profile.CreateSubKey("General").SetValue("WSCURRENT", "2D Drafting");
+                    }
+                }
+            }
+            Console.WriteLine("Registered " + ProductName + " (" + dir + "/acad.exe) under HKEY_CURRENT_USER\\" + VersionKey);
+        }
+    }
+}
