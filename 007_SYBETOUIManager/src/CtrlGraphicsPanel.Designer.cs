@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SYBETO.ExplorerControls;
+using ExplorerControls;
 using SYBETO.ReportPrinting;
 using SYBETO.UI.Manager.Drawings;
 using SYBETO.UI.Manager.Events;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
+using ExplorerControls;
 
 namespace SYBETO.UI.Manager
 {

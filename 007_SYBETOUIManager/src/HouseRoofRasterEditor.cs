@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms.Design;
 using System.ComponentModel;
+using SYBETO.UI.Pzv;
 
 namespace SYBETO.UI.Manager
 {

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using SYBETO.DockingControls;
-using SYBETO.ExplorerControls;
+using ExplorerControls;
 using SYBETO.ReportPrinting;
 using System.Drawing.Printing;
 using SYBETO.UI.Manager;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SMS.Windows.Forms;
 
 using SYBETO.DockingControls;
-using SYBETO.ExplorerControls;
+using ExplorerControls;
 using SYBETO.ReportPrinting;
 using System.Drawing.Printing;
 using SYBETO.UI.Manager;

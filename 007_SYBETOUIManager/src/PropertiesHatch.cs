@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using SYBETO.IO.IniFile;
 using ExplorerControls;
+using SYBETO.UI.Pzv;
 
 namespace SYBETO.UI.Manager
 {

@@ -8,6 +8,7 @@ using SYBETO.IO.IniFile;
 using ExplorerControls;
 using WizardDialogLib;
 using DockingControls;
+using SYBETO.UI.Pzv;
 
 namespace SYBETO.UI.Manager
 {

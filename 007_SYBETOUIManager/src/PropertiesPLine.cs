@@ -4,7 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml.Serialization;
-using SYBETO.ExplorerControls;
+using ExplorerControls;
+using SYBETO.UI.Pzv;
 
 namespace SYBETO.UI.Manager
 {

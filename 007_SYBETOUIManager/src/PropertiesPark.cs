@@ -10,6 +10,7 @@ using ExplorerControls;             // my C#-tools to implement Explorer
 using ReportPrintLib;               // my C#-tools to create a report an print it
 using WizardDialogLib;              // my C#-tools to create wizard dialog boxes
 using SYBETO.ARXCallWrapper;                   // ARXCallWrapper.dll - Class-library to use an AutoCAD-Managed-ARX application with Windows Forms
+using SYBETO.UI.Pzv;
 
 namespace SYBETO.UI.Manager
 {

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using SYBETO.IO.IniFile;
 using ExplorerControls;
 using DockingControls;
+using SYBETO.UI.Pzv;
 
 namespace SYBETO.UI.Manager
 {

@@ -25,10 +25,9 @@ namespace SYBETO.UI.Manager
         /// </summary>
         public PropertyGridEx()
         {
-            //Get propertygrids toolstrip
-            oToolStrip = (ToolStrip)this.GetType().BaseType.InvokeMember("toolStrip",
-                BindingFlags.GetField |
-                BindingFlags.NonPublic | BindingFlags.Instance, null, this, null);
+            //Get propertygrids toolstrip (one of its child controls; the private field's name differs between runtimes)
+            foreach (Control control in this.Controls)
+                if (control is ToolStrip) oToolStrip = (ToolStrip)control;
             // Replaces the grid's own toolstrip renderer with the system look.
             oToolStrip.Renderer = new ToolStripSystemRenderer();
         }//PropertyGridEx

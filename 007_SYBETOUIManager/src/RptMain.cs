@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using SYBETO.ReportPrinting;
-using SYBETO.ExplorerControls;
+using ExplorerControls;
 
 namespace SYBETO.UI.Manager {
 	

@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace SYBETO.UI.Manager
+namespace ExplorerControls
 {
   public class CsDrawObjPolygon : CsDrawingObject
   {

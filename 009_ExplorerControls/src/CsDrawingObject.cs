@@ -1,16 +1,32 @@
 using System.Drawing;
 
-namespace SYBETO.UI.Manager
+namespace ExplorerControls
 {
   /// <summary>
   /// Base shape with no geometry; Draw does nothing unless a subclass overrides it.
   /// </summary>
+  public enum ShapeID
+  {
+    ShapeNull = 0,
+    ShapeLine = 1,
+    ShapePolygon = 2
+  }
+
   public class CsDrawingObject
   {
     internal int shapeType;
     internal int lineWidth;
     internal Color contourColor;
     internal Color fillColor;
+
+    /// <summary>
+    /// The values stored in shapeType; they match ShapeID.
+    /// </summary>
+    public enum shapeTypeEnum
+    {
+      LINE = ShapeID.ShapeLine,
+      POLYGON = ShapeID.ShapePolygon
+    }
 
     public CsDrawingObject()
     {

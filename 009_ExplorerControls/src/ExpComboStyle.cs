@@ -6,6 +6,7 @@ namespace ExplorerControls
 	public enum ExpComboStyle
 	{
 		CurrentFolder = 0,
-		AllFolders = 1
+		AllFolders = 1,
+		DropDownList = CurrentFolder
 	}
 }

@@ -16,6 +16,14 @@ namespace ExplorerControls
 		Path = 6,
 		CustomText = 7,
 		CustomDate = 8,
-		CustomNumeric = 9
+		CustomNumeric = 9,
+		ColumnName = Name,
+		ColumnSize = Size,
+		ColumnType = Type,
+		ColumnLastModified = Modified,
+		ColumnCreated = Created,
+		ColumnPath = Path,
+		DateModified = Modified,
+		DateCreated = Created
 	}
 }

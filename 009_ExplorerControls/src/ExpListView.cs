@@ -12,6 +12,8 @@ namespace ExplorerControls
 		SmallIcon = 2,
 		List = 3,
 		Tile = 4,
-		Thumbnail = 5
+		Thumbnail = 5,
+		Symbols = LargeIcon,
+		Thumbnails = Thumbnail
 	}
 }

@@ -5,6 +5,9 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using DrawingObject = ExplorerControls.CsDrawingObject;
+using DrawObjLine = ExplorerControls.CsDrawObjLine;
+using DrawObjPolygon = ExplorerControls.CsDrawObjPolygon;
 namespace ExplorerControls
 {
 	/// <summary>
@@ -238,12 +241,12 @@ namespace ExplorerControls
 		{
 			// Y is negated so that the slide's upward Y points up on screen once Draw puts the
 			// origin at the bottom.
-			this.drawingList.Add(new DrawObjLine(new Point(x1, 0 - y1), new Point(x2, 0 - y2), DrawingColor.colorValue[colorIndex], 1));
+			this.drawingList.Add(new DrawObjLine(new Point(x1, 0 - y1), new Point(x2, 0 - y2), CsDrawColorTable.drawColor[colorIndex], 1));
 		}
 		private void PolygonModule(ref ArrayList pointList)
 		{
 			object obj;
-			DrawObjPolygon polygon = new DrawObjPolygon(DrawingColor.colorValue[colorIndex], 1);
+			DrawObjPolygon polygon = new DrawObjPolygon(CsDrawColorTable.drawColor[colorIndex], 1);
 			int vertexCount = pointList.Count;
 			this.drawingList.Add(polygon);
 			int tempVar = vertexCount - 1;
@@ -427,7 +430,7 @@ namespace ExplorerControls
 						// A zero scale would collapse every shape, so 1.0 is used instead.
 						if (mainScale == 0)
 							mainScale = 1.0;
-						line.Draw(ref pen1, ref g, mainScale);
+						line.Draw(pen1, g, mainScale);
 						break;
 					case 2:
 						DrawObjPolygon poly = (DrawObjPolygon)shape;
@@ -438,7 +441,7 @@ namespace ExplorerControls
 						pen1.Width = (float)poly.lineWidth;
 						if (mainScale == 0)
 							mainScale = 1.0;
-						poly.Draw(ref pen1, ref g, mainScale);
+						poly.Draw(pen1, g, mainScale);
 						break;
 				}
 			}

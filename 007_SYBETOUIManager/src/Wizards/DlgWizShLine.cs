@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-using SYBETO.ExplorerControls;
+using ExplorerControls;
 using SYBETO.WizardDialogLib;
 using folderDef;
 using DimInfoDef;

@@ -57,7 +57,7 @@ namespace SYBETO.UI.Manager.Wizards
             this.btnPreview = new System.Windows.Forms.Button();
             this.rbPreviewBmp = new System.Windows.Forms.RadioButton();
             this.rbPreviewSlide = new System.Windows.Forms.RadioButton();
-            this.pbPreview = new SYBETO.UI.Manager.Wizards.DrawingCanvas();
+            this.pbPreview = new SYBETO.UI.Manager.DrawingCanvas();
             ((System.ComponentModel.ISupportInitialize)(this.m_headerPicture)).BeginInit();
             this.groupPreview.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbPreview)).BeginInit();

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using SMS.Windows.Forms;
-using SYBETO.ExplorerControls;
+using ExplorerControls;
 
 namespace SYBETO.UI.Manager.Wizards
 {

@@ -413,7 +413,7 @@ namespace SYBETO.IO.IniFile
         /// <param name="Key">Key name.</param>
         /// <param name="defaultValue">Default value to take if key was not found.</param>
         /// <param name="displayWarning">Output a warning, if key was not found.</param>
-        public string GetValue(string Section, string Key, string defaultValue, bool displayWarning)
+        public string GetValue(string Section, string Key, string defaultValue, bool displayWarning = false)
         {
             string value = FindSection(Section).GetValue(Key);
             // Reads an empty value the same as a missing key, so an empty value also returns the

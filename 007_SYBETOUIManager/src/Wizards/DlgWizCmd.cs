@@ -1,0 +1,63 @@
+using System;
+using System.Windows.Forms;
+
+namespace SYBETO.UI.Manager.Wizards
+{
+	/// <summary>
+	/// Wizard for a new command element (.cmd): folder, name and the command taken from an
+	/// external ARX, Lisp or script file.
+	/// </summary>
+	public class DlgWizCmd : DlgWiz
+	{
+		public override void SetWizardName()
+		{
+			wizardName = "CmdWiz";
+		}
+
+		protected override void InitFileNames()
+		{
+			msgFileName = "DlgWizCmd_de.msg";
+			wizardExt = ".cmd";
+		}
+
+		protected override void SetWizardPageNumbers()
+		{
+			START = 0;
+			FOLDER = 1;
+			NAME = 2;
+			SELECTCMD = 3;
+			FINISH = 4;
+		}
+
+		protected override void CreateWizardPages()
+		{
+			// The page array is sized from the highest index, so FINISH must stay the last page
+			// number.
+			nrOfPages = FINISH + 1;
+			wizPages = new SMS.Windows.Forms.WizardPage[nrOfPages];
+
+			wizPages[START] = new StartPage(this);
+			wizPages[FOLDER] = new FolderPage(this);
+			wizPages[NAME] = new NamePage(this);
+			wizPages[SELECTCMD] = new SelectCmdPage(this);
+			wizPages[FINISH] = new FinishPage(this);
+
+			Controls.AddRange(wizPages);
+
+			hasStartPage = true;
+			hasFinishPage = true;
+		}
+
+		internal override void btnHelp_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				ARXCallCmd.Manager_CB_GetHelp("wizard");
+			}
+			catch
+			{
+				MessageBox.Show("HelpKey [CmdMan] - 'wizard' not found.", msg.msgProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+		}
+	}
+}
