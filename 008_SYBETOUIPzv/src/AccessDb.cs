@@ -4,6 +4,7 @@ using System.IO;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using System.Data.Common;
 
 using SYBETO.IO.IniFile;
 using SYBETO.OleDB.DataTools;
@@ -31,6 +32,28 @@ namespace SYBETO.UI.Pzv
         internal void CreateDbIniFile(string dbIniFilePath)
         {
             dbIniFile = new IniFile(dbIniFilePath);
+            dbFactory = GetProviderFactory(GetDbString("Database", "ProviderFactory"));
+        }
+
+        // Die Fabrik der Datenbankobjekte: Jet/ACE OLE DB, solange das INI-File der Datenbank keine
+        // andere nennt ([Database] ProviderFactory=Typname, Assembly; der Typ hat ein statisches Feld Instance)
+
+        static DbProviderFactory dbFactory = OleDbFactory.Instance;
+
+        internal static DbProviderFactory GetProviderFactory(string typeName)
+        {
+            if (String.IsNullOrEmpty(typeName))
+            {
+                return OleDbFactory.Instance;
+            }
+            return (DbProviderFactory)Type.GetType(typeName, true).GetField("Instance").GetValue(null);
+        }
+
+        internal static DbConnection NewConnection(string connectionString)
+        {
+            DbConnection connection = dbFactory.CreateConnection();
+            connection.ConnectionString = connectionString;
+            return connection;
         }
 
         // Der über den Provider festgelegte Name für die OleDb-Verbindung
@@ -86,7 +109,7 @@ namespace SYBETO.UI.Pzv
         /// </summary>
         /// <param name="dataBasePath">Pfad zur Datenbank</param>
         /// <returns>ConnectionString</returns>
-        internal static string GetOleDbConnectionString(string dataBasePath)
+        internal static string GetDbConnectionString(string dataBasePath)
         {
             // The provider string ends with ";", so it can be joined directly. Example:
             // "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\lib.mdb;User Id=admin;Password=;".
@@ -144,14 +167,14 @@ namespace SYBETO.UI.Pzv
         internal bool CheckConnection(string dataBasePath)
         {
             // Den ConnectionString erstellen
-            string connectionString = GetOleDbConnectionString(dataBasePath);
+            string connectionString = GetDbConnectionString(dataBasePath);
 
             // Konstruktor für den OLE-DB-Zugriff erstellen
             try
             {
                 // Any open error gives false without a message, so CreateConnection can quietly
                 // try the next provider.
-                OleDbConnection dataBaseCon = new OleDbConnection(connectionString);
+                DbConnection dataBaseCon = NewConnection(connectionString);
                 if (dataBaseCon.State == ConnectionState.Closed)
                 {
                     dataBaseCon.Open();
@@ -172,7 +195,7 @@ namespace SYBETO.UI.Pzv
         /// </summary>
         /// <param name="dataBasePath">Pfad zur Datenbank</param>
         /// <returns>OleDb-Verbindung</returns>
-        internal OleDbConnection CreateConnection(string dataBasePath)
+        internal DbConnection CreateConnection(string dataBasePath)
         {
             if ((dataBasePath == null) || (dataBasePath == ""))
             {
@@ -198,13 +221,13 @@ namespace SYBETO.UI.Pzv
             }
 
             // Den ConnectionString erstellen
-            string connectionString = GetOleDbConnectionString(dataBasePath);
+            string connectionString = GetDbConnectionString(dataBasePath);
 
             // Konstruktor für den OLE-DB-Zugriff erstellen
-            OleDbConnection dataBaseCon = null;
+            DbConnection dataBaseCon = null;
             try
             {
-                dataBaseCon = new OleDbConnection(connectionString);
+                dataBaseCon = NewConnection(connectionString);
                 if (dataBaseCon.State == ConnectionState.Closed)
                 {
                     dataBaseCon.Open();
@@ -231,20 +254,20 @@ namespace SYBETO.UI.Pzv
         /// <param name="dataBasePath">Pfad zur Datenbank</param>
         /// <param name="queryString">Datenbankabfrage</param>
         /// <param name="closeCon">Flag zum Aktivieren des automatischen Schliessens der Verbindung</param>
-        internal OleDbDataReader CreateDataReader(string dataBasePath, string queryString, bool closeCon)
+        internal DbDataReader CreateDataReader(string dataBasePath, string queryString, bool closeCon)
         {
             if ((dataBasePath == null) || (dataBasePath == ""))
             {
                 return null;
             }
 
-            OleDbDataReader dataReader = null;
+            DbDataReader dataReader = null;
             try
             {
                 // A null connection throws at CreateCommand; the exception is caught and shown,
                 // and null is returned.
-                OleDbConnection dataBaseCon = CreateConnection(dataBasePath);
-                OleDbCommand dataBaseCmd = dataBaseCon.CreateCommand();
+                DbConnection dataBaseCon = CreateConnection(dataBasePath);
+                DbCommand dataBaseCmd = dataBaseCon.CreateCommand();
                 dataBaseCmd.CommandText = queryString;
                 if (dataBaseCon.State == ConnectionState.Closed)
                 {
@@ -280,7 +303,7 @@ namespace SYBETO.UI.Pzv
 
             try
             {
-                OleDbConnection dataBaseCon = CreateConnection(dataBasePath);
+                DbConnection dataBaseCon = CreateConnection(dataBasePath);
                 bool ret = ExecuteCommand(dataBaseCon, commandString, closeCon);
 
                 // Die Datenbankverbindung schliessen
@@ -303,7 +326,7 @@ namespace SYBETO.UI.Pzv
         /// <param name="connection">Datenbankverbindung</param>
         /// <param name="commandString">Datenbankbefehl</param>
         /// <param name="closeCon">Flag zum Aktivieren des automatischen Schliessens der Verbindung</param>
-        internal bool ExecuteCommand(OleDbConnection connection, string commandString, bool closeCon)
+        internal bool ExecuteCommand(DbConnection connection, string commandString, bool closeCon)
         {
             if ((connection == null) || (commandString == ""))
             {
@@ -312,7 +335,7 @@ namespace SYBETO.UI.Pzv
 
             try
             {
-                OleDbCommand command = connection.CreateCommand();
+                DbCommand command = connection.CreateCommand();
                 command.CommandText = commandString;
                 if (connection.State == ConnectionState.Closed)
                 {
@@ -338,7 +361,7 @@ namespace SYBETO.UI.Pzv
         /// <param name="connection">Datenbankverbindung</param>
         /// <param name="commandString">Datenbankbefehl</param>
         /// <param name="values">Werte der Parameter in der Reihenfolge des Befehls</param>
-        private bool ExecuteParamCommand(OleDbConnection connection, string commandString, params object[] values)
+        private bool ExecuteParamCommand(DbConnection connection, string commandString, params object[] values)
         {
             if ((connection == null) || (commandString == ""))
             {
@@ -347,14 +370,17 @@ namespace SYBETO.UI.Pzv
 
             try
             {
-                using (OleDbCommand command = connection.CreateCommand())
+                using (DbCommand command = connection.CreateCommand())
                 {
                     command.CommandText = commandString;
                     foreach (object value in values)
                     {
                         // OLE DB parameters are positional. The name "?" is irrelevant, so the
                         // order of values must match the placeholders, and null is sent as DBNull.
-                        command.Parameters.AddWithValue("?", value ?? DBNull.Value);
+                        DbParameter parameter = command.CreateParameter();
+                        parameter.ParameterName = "?";
+                        parameter.Value = value ?? DBNull.Value;
+                        command.Parameters.Add(parameter);
                     }
                     if (connection.State == ConnectionState.Closed)
                     {
@@ -386,7 +412,7 @@ namespace SYBETO.UI.Pzv
 
             try
             {
-                OleDbConnection dataBaseCon = CreateConnection(dataBasePath);
+                DbConnection dataBaseCon = CreateConnection(dataBasePath);
                 string ret = ExecuteScalar(dataBaseCon, commandString, closeCon);
 
                 // Die Datenbankverbindung schliessen
@@ -409,7 +435,7 @@ namespace SYBETO.UI.Pzv
         /// <param name="connection">Datenbankverbindung</param>
         /// <param name="commandString">Datenbankabfrage</param>
         /// <param name="closeCon">Flag zum Aktivieren des automatischen Schliessens der Verbindung</param>
-        internal string ExecuteScalar(OleDbConnection connection, string commandString, bool closeCon)
+        internal string ExecuteScalar(DbConnection connection, string commandString, bool closeCon)
         {
             if ((connection == null) || (commandString == ""))
             {
@@ -418,7 +444,7 @@ namespace SYBETO.UI.Pzv
 
             try
             {
-                OleDbCommand command = connection.CreateCommand();
+                DbCommand command = connection.CreateCommand();
                 command.CommandText = commandString;
                 if (connection.State == ConnectionState.Closed)
                 {
@@ -455,7 +481,7 @@ namespace SYBETO.UI.Pzv
                 return null;
             }
 
-            OleDbConnection dataBaseCon = CreateConnection(dataBasePath);
+            DbConnection dataBaseCon = CreateConnection(dataBasePath);
             DataTableEx dataTable = CreateDataTable(dataBaseCon, queryString, tableName, closeCon);
 
             // Die Datenbankverbindung schliessen
@@ -475,7 +501,7 @@ namespace SYBETO.UI.Pzv
         /// <param name="tableName">Name der Tabelle</param>
         /// <param name="closeCon">Flag zum Aktivieren des automatischen Schliessens der Verbindung</param>
         /// <returns>Datatable mit Daten</returns>
-        internal DataTableEx CreateDataTable(OleDbConnection dbCon, string queryString, string tableName, bool closeCon)
+        internal DataTableEx CreateDataTable(DbConnection dbCon, string queryString, string tableName, bool closeCon)
         {
             if (dbCon == null)
             {
@@ -483,8 +509,10 @@ namespace SYBETO.UI.Pzv
             }
 
             // Datenadapter für den OLE-DB-Zugriff erstellen
-            OleDbCommand dataBaseCmd = new OleDbCommand(queryString, dbCon);
-            OleDbDataAdapter dbAdapter = new OleDbDataAdapter(dataBaseCmd);
+            DbCommand dataBaseCmd = dbCon.CreateCommand();
+            dataBaseCmd.CommandText = queryString;
+            DbDataAdapter dbAdapter = dbFactory.CreateDataAdapter();
+            dbAdapter.SelectCommand = dataBaseCmd;
 
             // Datatable für den OLE-DB-Zugriff erstellen und den Datenadapter übergeben
             DataTableEx dataBaseTab = new DataTableEx(tableName);
@@ -527,13 +555,14 @@ namespace SYBETO.UI.Pzv
             try
             {
                 // Datenadapter insbesondere für Insert-Befehl aktualisieren
-                OleDbDataAdapter dbAdapter = dbTable.oleDbAdapter;
+                DbDataAdapter dbAdapter = dbTable.oleDbAdapter;
                 if (dbAdapter != null)
                 {
                     // The command builder derives INSERT, UPDATE and DELETE from the adapter's
                     // SELECT, so the table must have been loaded with a query the builder can
                     // resolve.
-                    OleDbCommandBuilder builder = new OleDbCommandBuilder(dbAdapter);
+                    DbCommandBuilder builder = dbFactory.CreateCommandBuilder();
+                    builder.DataAdapter = dbAdapter;
                     dbAdapter.InsertCommand = builder.GetInsertCommand();
                     dbAdapter.DeleteCommand = builder.GetDeleteCommand();
                     dbAdapter.UpdateCommand = builder.GetUpdateCommand();
@@ -804,7 +833,7 @@ namespace SYBETO.UI.Pzv
 
             try
             {
-                OleDbConnection dbCon = CreateConnection(dataBasePath);
+                DbConnection dbCon = CreateConnection(dataBasePath);
                 DataTableEx dataTbl = CreateDataTable(dbCon, queryString, tableName, false);
                 if (dataTbl != null)
                 {
@@ -907,7 +936,7 @@ namespace SYBETO.UI.Pzv
         /// <param name="dataBasePath">Pfad für die Paragraphen-Datenbank</param>
         internal bool AddMissingParagraphs(string dataBasePath, int hierarchyNr)
         {
-            OleDbConnection dbCon = CreateConnection(dataBasePath);
+            DbConnection dbCon = CreateConnection(dataBasePath);
             bool complete = AddMissingParagraphs(dbCon, hierarchyNr);
             if (dbCon != null)
             {
@@ -921,7 +950,7 @@ namespace SYBETO.UI.Pzv
         /// Ergänzt fehlende Paragraphen
         /// </summary>
         /// <param name="dbCon">Verweis auf die Datenbankverbindung für die PZV-Datenbasis</param>
-        internal bool AddMissingParagraphs(OleDbConnection dbCon, int hierarchyNr)
+        internal bool AddMissingParagraphs(DbConnection dbCon, int hierarchyNr)
         {
             if (dbCon == null)
             {
@@ -981,7 +1010,7 @@ namespace SYBETO.UI.Pzv
 
             bool retVal = true;
 
-            OleDbConnection dbCon = CreateConnection(dataBasePath);
+            DbConnection dbCon = CreateConnection(dataBasePath);
 
             // Die Ergebnisse auf der Tabelle löschen um alle Einträge zu sortieren
             retVal = ExecuteCommand(dbCon, queryStatement, false);
@@ -1296,7 +1325,7 @@ namespace SYBETO.UI.Pzv
 
             bool retVal = true;
 
-            OleDbConnection dbCon = CreateConnection(dataBasePath);
+            DbConnection dbCon = CreateConnection(dataBasePath);
             // Die Datentabelle laden
             DataTableEx dataTbl = CreateDataTable(dbCon, queryString, tableName1, false);
             if (dataTbl != null)
@@ -1386,7 +1415,7 @@ namespace SYBETO.UI.Pzv
 
             bool retVal = true;
 
-            OleDbConnection dbCon = CreateConnection(dataBasePath);
+            DbConnection dbCon = CreateConnection(dataBasePath);
             // Die Datentabelle laden
             DataTableEx dataTbl = CreateDataTable(dbCon, queryString, tableName, false);
             if (dataTbl != null)
@@ -1513,7 +1542,7 @@ namespace SYBETO.UI.Pzv
                 "INSERT INTO " + table + " (PZV_Id, PZV_Symbol_Id, SortKey, Hierarchy, PZV_Parent_Id, PZV_Sort) ";
             bool retVal = true;
 
-            OleDbConnection dbCon = CreateConnection(dataBasePath);
+            DbConnection dbCon = CreateConnection(dataBasePath);
             DataTableEx dataTable = CreateDataTable(dbCon, queryGetString, table, false);
             if (dataTable != null)
             {
@@ -1647,7 +1676,7 @@ namespace SYBETO.UI.Pzv
         internal string CreateNewParagraph(string dataBasePath, string parentId, int hierarchyNr, string paraNumber, string paraName, int newSortNr)
         {
             // Initialisierung der Datenbasis
-            OleDbConnection dbCon = CreateConnection(dataBasePath);
+            DbConnection dbCon = CreateConnection(dataBasePath);
             string newParaId = "{" + Guid.NewGuid().ToString() + "}";
             newParaId = CreateNewParagraph(dbCon, parentId, hierarchyNr, newParaId, paraNumber, paraName, newSortNr);
 
@@ -1663,7 +1692,7 @@ namespace SYBETO.UI.Pzv
         /// Erstellt einen neuen Paragraphen und fügt ihn als Kind-Element dem aktiven Paragraphen hinzu
         /// </summary>
         /// <returns>String mit der vergebenen Paragraph Id</returns>
-        internal string CreateNewParagraph(OleDbConnection dbCon, string parentId, int hierarchyNr, string paraId, string paraNumber, string paraName, int newSortNr)
+        internal string CreateNewParagraph(DbConnection dbCon, string parentId, int hierarchyNr, string paraId, string paraNumber, string paraName, int newSortNr)
         {
             if (dbCon == null)
             {
@@ -1738,7 +1767,7 @@ namespace SYBETO.UI.Pzv
         /// <summary>
         /// Fügt einen Paragraph in der Hierarchie ein
         /// </summary>
-        internal bool InsertParagraph(OleDbConnection dbCon, string parentId, int hierarchyNr, string paragraphId, int newSortNr)
+        internal bool InsertParagraph(DbConnection dbCon, string parentId, int hierarchyNr, string paragraphId, int newSortNr)
         {
             bool retVal = true;
             bool exists = false;
@@ -1808,7 +1837,7 @@ namespace SYBETO.UI.Pzv
             int queryHelper = 0;
             bool retVal = true;
 
-            OleDbConnection dbCon = CreateConnection(dataBasePath);
+            DbConnection dbCon = CreateConnection(dataBasePath);
 
             string queryString = "SELECT MAX(PZV_Sort) FROM " + tableName + ";";
             string sHelper = ExecuteScalar(dbCon, queryString, false);
@@ -1914,7 +1943,7 @@ namespace SYBETO.UI.Pzv
         /// </summary>
         internal bool RemoveParagraphFromHierarchy(string dataBasePath, string paragraphId, int hierarchyNr, bool bRemoveSubItems)
         {
-            OleDbConnection dbCon = CreateConnection(dataBasePath);
+            DbConnection dbCon = CreateConnection(dataBasePath);
             bool retVal = RemoveParagraphFromHierarchy(dbCon, paragraphId, hierarchyNr, bRemoveSubItems);
             if (dbCon != null)
             {
@@ -1928,7 +1957,7 @@ namespace SYBETO.UI.Pzv
         /// <summary>
         /// Entfernt einen Paragraphen aus der Hierarchie (den gesamten) oder markiertens Unterelement
         /// </summary>
-        internal bool RemoveParagraphFromHierarchy(OleDbConnection dbCon, string paragraphId, int hierarchyNr, bool bRemoveSubItems)
+        internal bool RemoveParagraphFromHierarchy(DbConnection dbCon, string paragraphId, int hierarchyNr, bool bRemoveSubItems)
         {
             string table = "Pzv_Symbol";
             string queryString1
@@ -2006,8 +2035,8 @@ namespace SYBETO.UI.Pzv
         /// Importiert einen Paragraphen mit seinen Krenzzeichen und optional mit den Daten aus anderen Datenbanken
         /// </summary>
         internal string ImportParagraphToParagraph(
-            OleDbConnection sysConSrc, OleDbConnection dbConSrc, string dirSrc,
-            OleDbConnection sysConDst, OleDbConnection dbConDst, string dirDst,
+            DbConnection sysConSrc, DbConnection dbConSrc, string dirSrc,
+            DbConnection sysConDst, DbConnection dbConDst, string dirDst,
             string paragraphIdSrc, int hierarchyNrSrc,
             bool createNewIds, bool createNewSysData,
             string parentIdDst, int hierarchyNrDst, int newSortNrDst)
@@ -2090,7 +2119,7 @@ namespace SYBETO.UI.Pzv
             bool retVal = true;
 
             // Initialisierung der Datenbasis
-            OleDbConnection dbCon = CreateConnection(dataBasePath);
+            DbConnection dbCon = CreateConnection(dataBasePath);
             // Die UID für dieses Symbol erstellen
             string uid = "{" + Guid.NewGuid().ToString() + "}";
 
@@ -2163,7 +2192,7 @@ namespace SYBETO.UI.Pzv
         {
             bool retVal = true;
 
-            OleDbConnection dbCon = CreateConnection(dataBasePath);
+            DbConnection dbCon = CreateConnection(dataBasePath);
 
             // Dependent rows are deleted before the Planzeichen row itself, and the first failure
             // stops the remaining deletes.
@@ -2214,7 +2243,7 @@ namespace SYBETO.UI.Pzv
         /// <summary>
         /// Bestimmt die letzte Picture-Nr für das angegebene Grafikverzeichnis
         /// </summary>
-        internal int GetLastPictureNumber(OleDbConnection dbCon, string pictureName)
+        internal int GetLastPictureNumber(DbConnection dbCon, string pictureName)
         {
             if (dbCon == null)
             {
@@ -2261,7 +2290,7 @@ namespace SYBETO.UI.Pzv
         /// <summary>
         /// Übernimmt ein gegebenes Symbol aus der Symboldatenbank in den ausgewählten Paragraphen der PZV-Datenbank
         /// </summary>
-        internal bool CopySymbolToParagraph(OleDbConnection dbCon,
+        internal bool CopySymbolToParagraph(DbConnection dbCon,
                                               string symbolIdSrc, bool createNewSymbol,
                                               string paragraphId, int hierarchyNr, string parentId,
                                               int paragraphSort)
@@ -2425,8 +2454,8 @@ namespace SYBETO.UI.Pzv
         /// <summary>
         /// Übernimmt ein Symbol aus einer anderen Quelldatenbank in die PZV-Struktur
         /// </summary>
-        internal bool ImportSymbolToParagraph(OleDbConnection sysConSrc, OleDbConnection dbConSrc, string dirSrc,
-                                              OleDbConnection sysConDst, OleDbConnection dbConDst, string dirDst,
+        internal bool ImportSymbolToParagraph(DbConnection sysConSrc, DbConnection dbConSrc, string dirSrc,
+                                              DbConnection sysConDst, DbConnection dbConDst, string dirDst,
                                               string symbolIdSrc, string sortKeySrc, bool createNewSymbolId, bool createNewSysData,
                                               string paragraphId, int hierarchyNr, string parentId, int paragraphSort)
         {
@@ -2526,12 +2555,13 @@ namespace SYBETO.UI.Pzv
                                     newrow["Name"] = balanceName;
                                     newrow["Beschreibung"] = balanceDesc;
                                     dataTblDst.Rows.Add(newrow);
-                                    OleDbDataAdapter dbAdapter = dataTblDst.oleDbAdapter;
+                                    DbDataAdapter dbAdapter = dataTblDst.oleDbAdapter;
                                     if (dbAdapter != null)
                                     {
                                         // Only the insert command is generated, since this table
                                         // receives only added rows.
-                                        OleDbCommandBuilder builder = new OleDbCommandBuilder(dbAdapter);
+                                        DbCommandBuilder builder = dbFactory.CreateCommandBuilder();
+                                        builder.DataAdapter = dbAdapter;
                                         dbAdapter.InsertCommand = builder.GetInsertCommand();
                                         dbAdapter.Update(dataTblDst);
                                     }
@@ -2875,7 +2905,7 @@ namespace SYBETO.UI.Pzv
         /// <summary>
         /// Ändert den Sortier-Key des Symbols im angegebenen Paragraphen
         /// </summary>
-        internal bool SetSymbolSortKey(OleDbConnection dbCon, string paragraphId, int hierarchyNr, string symbolId, int newSortKey)
+        internal bool SetSymbolSortKey(DbConnection dbCon, string paragraphId, int hierarchyNr, string symbolId, int newSortKey)
         {
             bool retVal = true;
             // Changes only the link in the given paragraph and hierarchy. The symbol's other links

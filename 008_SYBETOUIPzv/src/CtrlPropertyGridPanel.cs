@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using SYBETO.UI.Manager;
 
 namespace SYBETO.UI.Pzv
 {
@@ -235,7 +236,7 @@ namespace SYBETO.UI.Pzv
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlPropertyGridPanel));
 			this.imageList = new System.Windows.Forms.ImageList(this.components);
-			this.ctrlPropertyGrid = new SYBETO.UI.Pzv.PropertyGridEx();
+			this.ctrlPropertyGrid = new PropertyGridEx();
 			this.ctxMnuProps = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.SuspendLayout();
 			// 

@@ -2,10 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Common;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using SYBETO.UI.Manager;
 
 namespace SYBETO.UI.Pzv
 {
@@ -376,7 +377,7 @@ namespace SYBETO.UI.Pzv
             {
                 // One connection is shared for all updates and closed afterwards. If
                 // SetSymbolSortKey throws, it is not closed.
-                OleDbConnection cn = this.dlgMain.accessDb.CreateConnection(this.dlgMain.dbPath);
+                DbConnection cn = this.dlgMain.accessDb.CreateConnection(this.dlgMain.dbPath);
                 // SortKey is the 1-based position in the view. Items without a Tag are skipped but
                 // still use up a position, so the keys can have gaps.
                 for (int i = 0; i < this.lvFiles.Items.Count; i++)

@@ -7,6 +7,7 @@ namespace SYBETO.UI.Pzv
     using System.Windows.Forms;
    	using SYBETO.IO.IniFile;
 	using ExplorerControls;
+	using ShellItemView = ExplorerControls.ExpListView;
    	using Darwen.Windows.Forms.Controls.TabbedDocuments;
 
     /// <summary>

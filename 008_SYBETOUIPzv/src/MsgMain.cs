@@ -1,3 +1,5 @@
+using SYBETO.UI.Manager;
+
 namespace SYBETO.UI.Pzv
 {
     /// <summary>

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using SYBETO.UI.Pzv.Wizards;
+using SYBETO.UI.Manager;
 
 namespace SYBETO.UI.Pzv
 {

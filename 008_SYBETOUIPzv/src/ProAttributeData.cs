@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
 
 using SYBETO.UI;
-using SYBETO.ExplorerControls;
+using ExplorerControls;
 
 namespace SYBETO.UI.Pzv
 {
@@ -34,8 +34,8 @@ namespace SYBETO.UI.Pzv
 
 
     #region protected Objects
-    protected OleDbConnection dbCon;
-    protected OleDbConnection dbConSys;
+    protected DbConnection dbCon;
+    protected DbConnection dbConSys;
     protected DataTableEx dataTableDbPz;
     protected DataTableEx dataTableDbSys;
     protected String _dbId;

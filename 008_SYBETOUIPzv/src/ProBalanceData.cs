@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using System.Data.OleDb;
+using System.Data.Common;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
@@ -27,8 +27,8 @@ namespace SYBETO.UI.Pzv
         internal ClonableToolStripMenuItem ctxMnuProps_Help;
 
         protected LineFile ltxFile;
-        protected OleDbConnection dbCon = null;
-        protected OleDbConnection dbConSys = null;
+        protected DbConnection dbCon = null;
+        protected DbConnection dbConSys = null;
         protected DataTableEx dataTableDbPz = null;
         protected DataTableEx dataTableDbSys = null;
 

@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Common;
 using System.IO;
 using System.Drawing;
 
@@ -38,7 +38,7 @@ namespace SYBETO.UI.Pzv
         internal ProGraphicsKeyWordList keyList;
 
         protected String dbPath = "";
-        protected OleDbConnection dbCon;
+        protected DbConnection dbCon;
         protected DataTableEx dataTableDbPz;
 
         internal bool isLine = false;
@@ -516,7 +516,7 @@ namespace SYBETO.UI.Pzv
                                     // add menu.
                                     if (keyWord == null && preset != null && preset != "")
                                     {
-                                        keyWord = new ProGraphicsKeyWord(keyName, display, toolTip, preset, hasNumber);
+                                        keyWord = new ProGraphicsKeyWord(keyName, preset, hasNumber, display, toolTip);
                                         keyWord.sectionName = sectionName;
                                         section.Add(keyWord);
                                     }

@@ -8,7 +8,7 @@ namespace SYBETO.UI.Pzv {
 	using System.Drawing.Design;
 	using System.Windows.Forms;
 	using System.Text;
-	using System.Data.OleDb;
+	using System.Data.Common;
 	using SYBETO.IO.IniFile;
 	using ExplorerControls;
 	
@@ -31,7 +31,7 @@ namespace SYBETO.UI.Pzv {
 		protected IniFile iniFile;
 		protected string sectionDescKey;
 
-		protected OleDbConnection dbCon;
+		protected DbConnection dbCon;
 		protected DataTableEx dataTableDbPz;
 
 		protected string dbPath = "";

@@ -452,7 +452,7 @@ namespace SYBETO.UI.Pzv.Wizards
 				string paragraphSort = this.dlgMain.GetSelectedParagraphSort();
 
 				AccessDb accDb = this.dlgMain.accessDb;
-				System.Data.OleDb.OleDbConnection accCon = accDb.CreateConnection(this.dlgMain.dbPath);
+				System.Data.Common.DbConnection accCon = accDb.CreateConnection(this.dlgMain.dbPath);
 				string sqlString;
 
 				// Once a statement fails, every later statement is skipped, but the loop still

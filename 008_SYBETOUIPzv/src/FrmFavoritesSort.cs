@@ -1,0 +1,96 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SYBETO.UI.Pzv
+{
+	/// <summary>
+	/// Lists the favourites folders in their order, checked when their tab is shown. A double
+	/// click toggles the check, dragging an entry moves it; the caller reads chkListBox after OK.
+	/// </summary>
+	public class FrmFavoritesSort : Form
+	{
+		internal CheckedListBox chkListBox;
+		private Label lblText;
+		private Button btnOk;
+		private Button btnCancel;
+		private int dragIndex = -1;
+		private Rectangle dragBox = Rectangle.Empty;
+
+		public FrmFavoritesSort(DlgMain dlgMain, FavoritesCollection favoritesCollection)
+		{
+			this.lblText = new Label();
+			this.chkListBox = new CheckedListBox();
+			this.btnOk = new Button();
+			this.btnCancel = new Button();
+
+			this.lblText.Location = new Point(12, 12);
+			this.lblText.Size = new Size(360, 44);
+			this.lblText.Text = dlgMain.msg.msgSortFavoritesFolder;
+			this.chkListBox.Location = new Point(12, 60);
+			this.chkListBox.Size = new Size(360, 184);
+			this.chkListBox.AllowDrop = true;
+			this.chkListBox.MouseDown += new MouseEventHandler(chkListBox_MouseDown);
+			this.chkListBox.MouseMove += new MouseEventHandler(chkListBox_MouseMove);
+			this.chkListBox.DragOver += new DragEventHandler(chkListBox_DragOver);
+			this.chkListBox.DragDrop += new DragEventHandler(chkListBox_DragDrop);
+			foreach (Favorites fav in favoritesCollection)
+			{
+				this.chkListBox.Items.Add(fav.strTitle, fav.IsVisible(dlgMain));
+			}
+			this.btnOk.Location = new Point(216, 256);
+			this.btnOk.Text = dlgMain.msg.btnOk;
+			this.btnOk.DialogResult = DialogResult.OK;
+			this.btnCancel.Location = new Point(297, 256);
+			this.btnCancel.Text = dlgMain.msg.btnCancel;
+			this.btnCancel.DialogResult = DialogResult.Cancel;
+
+			this.Text = dlgMain.msg.msgSortFavorites;
+			this.ClientSize = new Size(384, 291);
+			this.Controls.AddRange(new Control[] { lblText, chkListBox, btnOk, btnCancel });
+			this.AcceptButton = btnOk;
+			this.CancelButton = btnCancel;
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.ShowInTaskbar = false;
+			this.StartPosition = FormStartPosition.CenterParent;
+		}
+
+		private void chkListBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			// The drag starts only once the mouse moves, so a double click stays with the list
+			// box, which toggles the check.
+			dragIndex = chkListBox.IndexFromPoint(e.Location);
+			Size size = SystemInformation.DragSize;
+			dragBox = new Rectangle(new Point(e.X - size.Width / 2, e.Y - size.Height / 2), size);
+		}
+
+		private void chkListBox_MouseMove(object sender, MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Left && dragIndex >= 0 && !dragBox.Contains(e.Location))
+				chkListBox.DoDragDrop(chkListBox.Items[dragIndex], DragDropEffects.Move);
+		}
+
+		private void chkListBox_DragOver(object sender, DragEventArgs e)
+		{
+			e.Effect = (dragIndex >= 0) ? DragDropEffects.Move : DragDropEffects.None;
+		}
+
+		private void chkListBox_DragDrop(object sender, DragEventArgs e)
+		{
+			int target = chkListBox.IndexFromPoint(chkListBox.PointToClient(new Point(e.X, e.Y)));
+			if (target < 0) target = chkListBox.Items.Count - 1;
+			if (dragIndex >= 0 && target != dragIndex)
+			{
+				object item = chkListBox.Items[dragIndex];
+				bool isChecked = chkListBox.GetItemChecked(dragIndex);
+				chkListBox.Items.RemoveAt(dragIndex);
+				chkListBox.Items.Insert(target, item);
+				chkListBox.SetItemChecked(target, isChecked);
+				chkListBox.SelectedIndex = target;
+			}
+			dragIndex = -1;
+		}
+	}
+}

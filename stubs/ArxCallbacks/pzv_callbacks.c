@@ -1,0 +1,152 @@
+/*
+ * Stands in for the native callbacks that the plan-symbol module (Pzv.arx) exports to the
+ * plan-symbol manager UI (SYBETO.UI.Pzv's ARXCallPzv): Pzv_CB_*. Compiled into the same library
+ * as callbacks.c, placed under the module name Pzv.arx.
+ *
+ * Plain answers, no drawing: no document window, options saved, unit values accepted as typed,
+ * layer key "0"; the pickers that need the drawing or the CAD dialogs (hatch, pattern, block,
+ * line type, balance class, object and legend key) pick nothing, so the value stays. Each call
+ * is logged on stderr.
+ *
+ * Marshalling under Mono on Linux: strings marked LPWStr arrive as UTF-16; StringBuilder buffers
+ * with CharSet.Auto are UTF-8; bool is a 4-byte int.
+ */
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <stdint.h>
+
+typedef uint16_t u16;
+
+static const char *pzv_utf8(const u16 *w, char *out, size_t max)
+{
+    size_t n = 0;
+    if (!w) { out[0] = 0; return out; }
+    for (; *w && n + 4 < max; w++) {
+        u16 c = *w;
+        if (c < 0x80) out[n++] = (char)c;
+        else if (c < 0x800) { out[n++] = (char)(0xC0 | (c >> 6)); out[n++] = (char)(0x80 | (c & 0x3F)); }
+        else { out[n++] = (char)(0xE0 | (c >> 12)); out[n++] = (char)(0x80 | ((c >> 6) & 0x3F)); out[n++] = (char)(0x80 | (c & 0x3F)); }
+    }
+    out[n] = 0;
+    return out;
+}
+
+#define PZV_LOG(...) (fprintf(stderr, "[cad] " __VA_ARGS__), fputc('\n', stderr), fflush(stderr))
+
+void Pzv_CB_SetDbPath(const u16 *dbPath)
+{
+    char b[1024];
+    PZV_LOG("plan-symbol database is now '%s'", pzv_utf8(dbPath, b, sizeof b));
+}
+
+void Pzv_CB_DbModified(void)
+{
+    PZV_LOG("plan-symbol database modified");
+}
+
+void Pzv_CB_GetHelp(const u16 *helpKey)
+{
+    char b[256];
+    PZV_LOG("help topic '%s'", pzv_utf8(helpKey, b, sizeof b));
+}
+
+void Pzv_CB_SetScale(const u16 *scale)
+{
+    char b[64];
+    PZV_LOG("scale set to '%s'", pzv_utf8(scale, b, sizeof b));
+}
+
+void Pzv_CB_SetReactor(int reactorOn)
+{
+    PZV_LOG("reactor %s", reactorOn ? "on" : "off");
+}
+
+int Pzv_CB_SaveOptions(void)
+{
+    PZV_LOG("options saved");
+    return 1;
+}
+
+void Pzv_CB_SaveLtxFile(const u16 *fileName)
+{
+    char b[1024];
+    PZV_LOG("legend file '%s' saved", pzv_utf8(fileName, b, sizeof b));
+}
+
+void *Pzv_CB_GetDocHWnd(void)
+{
+    return NULL; /* no drawing window, so a drop never lands on one */
+}
+
+/* A number is taken as typed, in the current units (decimal, 2, when none are set yet); other text is refused. */
+int Pzv_CB_GetLAUnits(const u16 *value, char *outValue, int maxCount, int unitsType, int currentUnits)
+{
+    char b[256], *end;
+    (void)unitsType;
+    pzv_utf8(value, b, sizeof b);
+    strtod(b, &end);
+    if (end == b || *end != 0 || !outValue || maxCount <= 0) return -1;
+    strncpy(outValue, b, (size_t)maxCount - 1);
+    outValue[maxCount - 1] = 0;
+    return currentUnits < 0 ? 2 : currentUnits;
+}
+
+int Pzv_CB_GetLayerControlKey(const u16 *objectPath, char *s, int maxCount)
+{
+    char b[1024];
+    PZV_LOG("pick layer for '%s': 0", pzv_utf8(objectPath, b, sizeof b));
+    if (!s || maxCount < 2) return 0;
+    strcpy(s, "0");
+    return 1;
+}
+
+static int pzv_pick_nothing(const char *what, const u16 *arg)
+{
+    char b[1024];
+    PZV_LOG("pick %s for '%s': nothing picked", what, pzv_utf8(arg, b, sizeof b));
+    return 0;
+}
+
+int Pzv_CB_GetLTypeFile(const u16 *objectPath, char *sLTypeFile, char *sLType, int maxCount)
+{
+    (void)sLTypeFile; (void)sLType; (void)maxCount;
+    return pzv_pick_nothing("line type", objectPath);
+}
+
+int Pzv_CB_GetHatchName(const u16 *objectPath, char *s, int maxCount)
+{
+    (void)s; (void)maxCount;
+    return pzv_pick_nothing("hatch", objectPath);
+}
+
+int Pzv_CB_GetPlmName(const u16 *objectPath, char *s, int maxCount)
+{
+    (void)s; (void)maxCount;
+    return pzv_pick_nothing("line pattern", objectPath);
+}
+
+int Pzv_CB_GetBlockName(const u16 *objectPath, char *s, int maxCount)
+{
+    (void)s; (void)maxCount;
+    return pzv_pick_nothing("block", objectPath);
+}
+
+int Pzv_CB_GetBalanceClass(const u16 *objectType, char *s, int maxCount)
+{
+    (void)s; (void)maxCount;
+    return pzv_pick_nothing("balance class", objectType);
+}
+
+int Pzv_CB_GetObjectKey(const u16 *symbolId, char *s, int maxCount, int wizard)
+{
+    (void)s; (void)maxCount; (void)wizard;
+    return pzv_pick_nothing("object key", symbolId);
+}
+
+int Pzv_CB_GetLtxKey(char *sFileName, char *sLtxKey, int maxCount)
+{
+    (void)sLtxKey; (void)maxCount;
+    PZV_LOG("pick legend key in '%s': nothing picked", sFileName ? sFileName : "");
+    return 0;
+}
