@@ -20,7 +20,9 @@ namespace ExplorerControls
 		{
 			this.path = path;
 			this.isFolder = Directory.Exists(path);
-			string name = System.IO.Path.GetFileName(path.TrimEnd('\\', '/'));
+			// Backslashes count as separators on Unix too, where paths come from Windows settings.
+			string trimmed = path.TrimEnd('\\', '/');
+			string name = trimmed.Substring(trimmed.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 			this.displayName = (name == "") ? path : name;
 		}
 

@@ -323,7 +323,6 @@ namespace ExplorerControls
 					if (bmp == null)
 						bmp = CreateIconThumbnail(item.CShItem.IsFolder, thumbs.ImageSize);
 					thumbs.Images.Add(key, bmp);
-					bmp.Dispose();
 				}
 				item.ImageKey = key;
 			}
@@ -450,9 +449,17 @@ namespace ExplorerControls
 			sortColumn = e.Column;
 			ExpListColumn column = (e.Column < Columns.Count) ? Columns[e.Column] as ExpListColumn : null;
 			ExpListColumnType type = (column != null) ? column.ColumnType : ExpListColumnType.Name;
-			ListViewItemSorter = new ItemComparer(type, sortOrder);
-			Sort();
-			ListViewItemSorter = null;
+			// Sorted here rather than by ListView.Sort, which works only once the window exists.
+			ListViewItem[] sorted = new ListViewItem[base.Items.Count];
+			base.Items.CopyTo(sorted, 0);
+			Array.Sort(sorted, new ItemComparer(type, sortOrder));
+			ArrayList selected = new ArrayList(SelectedItems);
+			BeginUpdate();
+			base.Items.Clear();
+			base.Items.AddRange(sorted);
+			foreach (ListViewItem item in selected)
+				item.Selected = true;
+			EndUpdate();
 		}
 
 		/// <summary>

@@ -30,6 +30,7 @@ namespace ExplorerControls
 
 		private TreeView tv;
 		private TreeNode rootNode;
+		private bool selectRaised;
 
 		public ExpTree()
 		{
@@ -42,6 +43,7 @@ namespace ExplorerControls
 			Controls.Add(tv);
 			rootNode = CreateNode(CShItem.GetDeskTop());
 			tv.Nodes.Add(rootNode);
+			LoadChildren(rootNode);
 			rootNode.Expand();
 		}
 
@@ -65,6 +67,7 @@ namespace ExplorerControls
 			TreeNode node = rootNode;
 			while (true)
 			{
+				LoadChildren(node);
 				node.Expand();
 				TreeNode next = null;
 				foreach (TreeNode child in node.Nodes)
@@ -75,7 +78,11 @@ namespace ExplorerControls
 					string childPath = Normalize(item.Path);
 					if (string.Equals(childPath, target, StringComparison.OrdinalIgnoreCase))
 					{
+						// Without a window handle TreeView raises no AfterSelect, so it is raised here.
+						selectRaised = false;
 						tv.SelectedNode = child;
+						if (!selectRaised)
+							OnNodeSelected(child);
 						child.EnsureVisible();
 						return true;
 					}
@@ -98,6 +105,9 @@ namespace ExplorerControls
 		private static string Normalize(string path)
 		{
 			string p = path.Replace('\\', '/');
+			// On Unix a drive letter (from Windows settings, mapped by MONO_IOMAP) is dropped.
+			if (System.IO.Path.DirectorySeparatorChar == '/' && p.Length >= 2 && p[1] == ':')
+				p = p.Substring(2);
 			if (p.Length > 1 && p.EndsWith("/") && !p.EndsWith(":/"))
 				p = p.TrimEnd('/');
 			if (p.Length == 0)
@@ -116,7 +126,11 @@ namespace ExplorerControls
 
 		private void tv_BeforeExpand(object sender, TreeViewCancelEventArgs e)
 		{
-			TreeNode node = e.Node;
+			LoadChildren(e.Node);
+		}
+
+		private static void LoadChildren(TreeNode node)
+		{
 			if (node.Nodes.Count == 1 && node.Nodes[0].Tag == null)
 			{
 				node.Nodes.Clear();
@@ -127,7 +141,13 @@ namespace ExplorerControls
 
 		private void tv_AfterSelect(object sender, TreeViewEventArgs e)
 		{
-			CShItem item = e.Node.Tag as CShItem;
+			selectRaised = true;
+			OnNodeSelected(e.Node);
+		}
+
+		private void OnNodeSelected(TreeNode node)
+		{
+			CShItem item = node.Tag as CShItem;
 			if (item != null && ExpTreeNodeSelected != null)
 				ExpTreeNodeSelected(item.Path, item);
 		}
