@@ -164,10 +164,6 @@ namespace Darwen.Windows.Forms.Controls.Docking
             this.panel = panel;
         }
 
-        public int Count { get { return items.Count; } }
-
-        public IDockingControl this[int index] { get { return items[index]; } }
-
         public IDockingControl Add(string title, Control control)
         {
             DockingControl docked = new DockingControl(panel, title, control);
@@ -276,7 +272,9 @@ namespace Darwen.Windows.Forms.Controls.Docking
             foreach (DockingControl control in dockedControls.items)
                 if (control.Host.Parent != null)
                     control.Host.Parent.Controls.Remove(control.Host);
-            Host.Controls.Clear();
+            // The emptied tab control or table is thrown away; the docked controls were taken out of it above.
+            while (Host.Controls.Count > 0)
+                Host.Controls[0].Dispose();
             TabControl = null;
 
             List<DockingControl> shown = dockedControls.items.FindAll(delegate (DockingControl c) { return !c.Cancelled; });
@@ -382,7 +380,7 @@ namespace Darwen.Windows.Forms.Controls.Docking
 
         internal DockingPanel Panel { get; set; }
 
-        public Control Control { get; private set; }
+        internal Control Control { get; private set; }
 
         public string Title { get { return title; } }
 

@@ -89,11 +89,7 @@ namespace SYBETO.UI
             set { attributes = value; }
         }
 
-        public string Category
-        {
-            get { return category; }
-            set { category = value; }
-        }
+        public string Category { get { return category; } }
 
         public object DefaultValue
         {
@@ -113,11 +109,7 @@ namespace SYBETO.UI
             set { name = value; }
         }
 
-        public object Tag
-        {
-            get { return tag; }
-            set { tag = value; }
-        }
+        public object Tag { get { return tag; } }
 
         internal Type PropertyType { get { return type; } }
 
@@ -194,7 +186,7 @@ namespace SYBETO.UI
             private object editor;
             private TypeConverter converter;
 
-            public PropertySpecDescriptor(PropertySpec item, PropertyBag bag, string name, Attribute[] attrs)
+            internal PropertySpecDescriptor(PropertySpec item, PropertyBag bag, string name, Attribute[] attrs)
                 : base(name, attrs)
             {
                 this.bag = bag;
