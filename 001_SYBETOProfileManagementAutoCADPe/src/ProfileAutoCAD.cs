@@ -355,7 +355,8 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
                 FileInfo fiMainCuiLoc = new FileInfo(cuiLocation);
 
                 RegistryKey rkLcSettings = rk.OpenSubKey(lcSettings.GenCfgKey, true);
-                string newDir = ReplaceSpecialSymbols(name);
+                // The folder is named after the key, as InitDiProfileLc reads it (Mono lower-cases key names).
+                string newDir = ReplaceSpecialSymbols(rk.Name.Substring(rk.Name.LastIndexOf('\\') + 1));
                 string profileDir;
                 profileDir = diProfileLc.Parent.FullName.TrimEnd("\\".ToCharArray()) + "\\" + newDir;
 

@@ -141,8 +141,9 @@ namespace SYBETO.ProfileManagement.PersistentUnits
         {
             foreach (StartupInfoEntryType sie in entries)
             {
+                // Profile names are registry key names, which ignore letter case (Mono lower-cases them).
                 if ((sie.XCadVersionName == xCadVersionName) &&
-                    (sie.XCadProfileName == xCadProfileName))
+                    string.Equals(sie.XCadProfileName, xCadProfileName, StringComparison.OrdinalIgnoreCase))
                     return sie.StartupKey;
             }
             return string.Empty;

@@ -462,6 +462,11 @@ namespace SYBETO.ProfileManagement.PersistentUnits
 				return;
 			}
 			string specialFolderPath = Environment.GetFolderPath(specialFolder);
+			// A special folder the system does not have (Programs under Mono) gets no shortcut.
+			if(specialFolderPath == string.Empty)
+			{
+				return;
+			}
 			specialFolderPath = string.IsNullOrEmpty(subFolderPath) ? specialFolderPath : specialFolderPath + @"\" + subFolderPath;
 			DirectoryInfo diSf = new DirectoryInfo(specialFolderPath);
 			// The subfolder is created when missing, but the special folder itself is never

@@ -202,8 +202,8 @@ namespace SYBETO.StartupManagement
         {
             // The startup key selects a saved entry that names a CAD version and a profile.
             StartupInfoEntryType entry = StartupInfoSettings.GetInstance().GetEntry(startupKey);
-            // If the key resolves but no version matches, or the executable is missing, the method
-            // returns without a message or a manager form.
+            // If the key resolves but no version matches, or the executable is missing, the user is
+            // asked as for invalid arguments.
             if (entry != null)
             {
                 //##ModelId=4B87DB1800B1
@@ -228,7 +228,7 @@ namespace SYBETO.StartupManagement
                     }
                 }
             }
-            else
+            // No entry, no version of that name, or no CAD program.
             {
                 this.OnXMessage(this, new XMessageEA(XMessageKeys.InvalidArgs));
             }
@@ -304,11 +304,11 @@ namespace SYBETO.StartupManagement
         //##ModelId=4B3808B70399
         private void UpdateCurrentWPV()
         {
-            // This reads the form's current selection before each message is handled. A null
-            // current profile throws here, and the outer catch logs it.
+            // This reads the form's current selection before each message is handled; with no
+            // current profile (no CAD version found) there is no current version either.
             currentWorkspace = profileMngFrm.CurrentWorkspace;
             currentProfile = profileMngFrm.CurrentProfile;
-            currentVersion = currentProfile.XCadVersion;
+            currentVersion = currentProfile == null ? null : currentProfile.XCadVersion;
         }
 
         //##ModelId=4B2BFC1C01F4
@@ -423,9 +423,8 @@ namespace SYBETO.StartupManagement
                     int index = 0;
                     while (exists)
                     {
-                        // Unlike the lookup above, this call passes no second argument, so it may
-                        // match names differently.
-                        XCadProfile profile = version.GetProfile__ByName(proposalName);
+                        // As the lookups above, letter case is ignored (Mono lower-cases the key names).
+                        XCadProfile profile = version.GetProfile__ByName(proposalName, false);
                         if (profile == null)
                         //##ModelId=4B8E4CFA01C7
                         { exists = false; }
@@ -674,10 +673,11 @@ namespace SYBETO.StartupManagement
             {
                 case DialogResult.Yes:
                     Application.Exit();
-                    string startupProfileName = profileMngFrm.CurrentProfile.Name.Contains(" ") ?
-                        "\"" + profileMngFrm.CurrentProfile.Name + "\"" : profileMngFrm.CurrentProfile.Name;
-                    Process.Start(profileMngFrm.CurrentProfile.XCadVersion.ExecutablePath,
-                        profileMngFrm.CurrentProfile.XCadVersion.ProcessStartArguments + " /p " + startupProfileName);
+                    // Exit closes the manager form, so the profile is the one read before the message.
+                    string startupProfileName = currentProfile.Name.Contains(" ") ?
+                        "\"" + currentProfile.Name + "\"" : currentProfile.Name;
+                    Process.Start(currentProfile.XCadVersion.ExecutablePath,
+                        currentProfile.XCadVersion.ProcessStartArguments + " /p " + startupProfileName);
                     break;
                 case DialogResult.OK:
                     break;
@@ -852,7 +852,7 @@ namespace SYBETO.StartupManagement
 
             string invalid = invalidRegex.Match(currentProfile.ValidationInfo).Value;
 
-            string detailsPattern = @"[|]{1,1}[a-zA-Z0-9\s\:\.\\_~]{1,}";
+            string detailsPattern = @"[|]{1,1}[a-zA-Z0-9\s\:\.\\_~/]{1,}";
             Regex detailsRegex = new Regex(detailsPattern);
 
             string details = detailsRegex.Match(currentProfile.ValidationInfo).Value.TrimStart("|".ToCharArray());
@@ -940,6 +940,8 @@ namespace SYBETO.StartupManagement
                     break;
                 case 1:
                     Application.Exit();
+                    // At start no message loop runs yet, and Exit alone would not end the launcher.
+                    if (!Application.MessageLoop) Environment.Exit(exitCode);
                     break;
             }
         }
@@ -952,11 +954,11 @@ namespace SYBETO.StartupManagement
         {
             // #URL3040
             Configuration cfg = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-            // Deleting the per-user config file and reloading returns the settings to their
-            // defaults.
+            // Deleting the per-user config file and resetting returns the settings to their
+            // defaults (Mono keeps the user settings in another file than the one named here).
             FileInfo fi = new FileInfo(cfg.FilePath);
             if (fi.Exists) fi.Delete();
-            SYBETO.StartupManagement.Settings1.Default.Reload();
+            SYBETO.StartupManagement.Settings1.Default.Reset();
 
             this.ApplySettings();
             // #URL3041

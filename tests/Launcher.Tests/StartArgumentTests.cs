@@ -73,6 +73,23 @@ public class StartArgumentTests
     }
 
     [Fact]
+    public void StartupKeyWithoutTheCadProgramAsksInsteadOfStayingHidden()
+    {
+        string exe = Path.Combine(Dir, "acad.exe");
+        File.Move(exe, exe + ".away");
+        try
+        {
+            string output = RunLauncher("sk:1");
+
+            Assert.Contains("FORM MessageBoxForm Invalid arguments", output);
+        }
+        finally
+        {
+            File.Move(exe + ".away", exe);
+        }
+    }
+
+    [Fact]
     public void AnotherArgumentNameAsksAboutInvalidArguments()
     {
         // The driver answers No, which ends the launcher without the profile manager.

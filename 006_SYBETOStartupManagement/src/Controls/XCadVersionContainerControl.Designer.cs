@@ -346,7 +346,6 @@ namespace SYBETO.StartupManagement.Controls
             this.btn_UpdateStartupInfo.Name = "btn_UpdateStartupInfo";
             this.btn_UpdateStartupInfo.Size = new System.Drawing.Size(23, 21);
             this.btn_UpdateStartupInfo.Text = "toolStripButton1";
-            this.btn_UpdateStartupInfo.Visible = false;
             this.btn_UpdateStartupInfo.Click += new System.EventHandler(this.btn_UpdateStartupInfo_Click);
             // 
             // splitContainer3

@@ -243,7 +243,8 @@ namespace SYBETO.StartupManagement.Controls
 
         private void dgv_Workspaces_CurrentCellChanged(object sender, System.EventArgs e)
         {
-            if (dgv_Workspaces.CurrentRow == null)
+            // Under Mono the current row moves while a bound row is removed and has no item yet.
+            if (dgv_Workspaces.CurrentRow == null || dgv_Workspaces.CurrentRow.DataBoundItem == null)
             {
                 return;
             }
@@ -645,6 +646,7 @@ namespace SYBETO.StartupManagement.Controls
 
         private void btn_UpdateStartupInfo_Click(object sender, EventArgs e)
         {
+            vccMessage(this, new XMessageEA(XMessageKeys.UpdateStartupInfo));
         }
 
 
@@ -699,7 +701,7 @@ namespace SYBETO.StartupManagement.Controls
                     btn_DeleteProfile.Enabled = (dgv_Profiles.CurrentRow.DataBoundItem as XCadProfile).IsLandcadProfile;
                     btn_StartWithCurrentProfile.Enabled = (dgv_Profiles.CurrentRow.DataBoundItem as XCadProfile).IsLandcadProfile;
                     btn_RenameProfile.Enabled = (dgv_Profiles.CurrentRow.DataBoundItem as XCadProfile).IsLandcadProfile;
-                    btn_UpdateStartupInfo.Enabled = false;
+                    btn_UpdateStartupInfo.Enabled = (dgv_Profiles.CurrentRow.DataBoundItem as XCadProfile).IsLandcadProfile;
 
                     cntxMnuItem_CreateNewProfile.Enabled = !(dgv_Profiles.CurrentRow.DataBoundItem as XCadProfile).IsLandcadProfile;
                     cntxMnuItem_DeleteProfile.Enabled = (dgv_Profiles.CurrentRow.DataBoundItem as XCadProfile).IsLandcadProfile;

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+
+/// <summary>
+/// The workspace jobs, the update check, help and apply/cancel of the profile manager (issue 5), each run
+/// from the form over a fresh stand-in install. A new SYBETO profile holds the SYBETO template workspace
+/// and lists the stand-in's own workspaces (2D Drafting, Classic) as enterprise workspaces; welding one
+/// gives the profile a second workspace.
+/// </summary>
+public class WorkspaceAndSettingsJobTests
+{
+    static readonly string[] CreateAndWeld = { "cell:dgv_Profiles:architecture", "click:btn_CreateNewProfile",
+        "cell:dgv_Profiles:sybeto", "cell:dgv_EnterpriseWorkspaces:2D Drafting", "click:btn_WeldWithLandcadWorkspace" };
+
+    public WorkspaceAndSettingsJobTests()
+    {
+        LauncherRun.Reset();
+    }
+
+    static string MenuFile()
+    {
+        return File.ReadAllText(Path.Combine(LauncherRun.UserDir, "Support", "r24.0", "acad-4101_409", "sybeto", "WSLC.cui"));
+    }
+
+    static string[] Steps(params string[] steps)
+    {
+        List<string> all = new List<string>(CreateAndWeld);
+        all.AddRange(steps);
+        all.Add("--");
+        return all.ToArray();
+    }
+
+    [Fact]
+    public void WeldCopiesTheEnterpriseWorkspaceIntoTheMenuFile()
+    {
+        string output = LauncherRun.Launcher(Steps());
+
+        Assert.Contains("MSG Profile Manager: The workspace \"2D Drafting_SYBETO\" has been created.", output);
+        Assert.Contains("WORKSPACE 2D Drafting_SYBETO\nWORKSPACE SYBETO\n", output);
+        string menu = MenuFile();
+        Assert.Contains(">2D Drafting_SYBETO</Name>", menu);
+        Assert.Contains(">Drawing and annotation in 2D(SYBETO)</Description>", menu);
+        Assert.Contains(">SYBETO template workspace</Description>", menu);
+    }
+
+    [Fact]
+    public void SetAsCurrentWritesWsCurrent()
+    {
+        string output = LauncherRun.Launcher(Steps("cell:dgv_Workspaces:2D Drafting_SYBETO", "click:btn_SetWorkspaceAsCurrent"));
+
+        Assert.Contains("The workspace \"2D Drafting_SYBETO\" is now the current workspace of the profile.", output);
+        Assert.Equal("2D Drafting_SYBETO", LauncherRun.RegistryValue("sybeto", "general", "WSCURRENT"));
+    }
+
+    [Fact]
+    public void DeleteTakesTheWorkspaceOutOfTheMenuFile()
+    {
+        string output = LauncherRun.Launcher(Steps("cell:dgv_Workspaces:2D Drafting_SYBETO", "click:btn_DeleteWorkspace"));
+
+        Assert.Contains("MSG Profile Manager: The workspace \"2D Drafting_SYBETO\" has been deleted.", output);
+        Assert.DoesNotContain("2D Drafting_SYBETO", MenuFile());
+        Assert.Contains(">SYBETO</Name>", MenuFile());
+    }
+
+    [Fact]
+    public void UpdateCheckRunsAtStartOnlyWhenItsTimeHasCome()
+    {
+        string log = Path.Combine(LauncherRun.Dir, "WS_Updater.log");
+        File.Delete(log);
+        string weekAgo = DateTime.Now.AddDays(-7).AddMinutes(-1).ToString("s");
+        string yesterday = DateTime.Now.AddDays(-1).ToString("s");
+
+        LauncherRun.Launcher("setting:CheckingUpdates=Weekly", "setting:LastUpdateChecking=" + yesterday, "--");
+        Assert.False(File.Exists(log));
+        LauncherRun.Launcher("setting:CheckingUpdates=Monthly", "setting:LastUpdateChecking=" + weekAgo, "--");
+        Assert.False(File.Exists(log));
+        LauncherRun.Launcher("setting:CheckingUpdates=Weekly", "setting:LastUpdateChecking=" + weekAgo, "--");
+        Assert.Single(File.ReadAllLines(log));
+    }
+
+    [Fact]
+    public void UpdaterExitCodeOneAtStartEndsTheLauncher()
+    {
+        string output = LauncherRun.Launcher(new Dictionary<string, string> { { "WS_UPDATER_EXITCODE", "1" } },
+            "setting:CheckingUpdates=Now", "--");
+
+        Assert.DoesNotContain("ProfileManagementForm", output);
+    }
+
+    [Fact]
+    public void CancelRestoresTheViewAndApplyUnlinksTheProfile()
+    {
+        string output = LauncherRun.Launcher("cell:dgv_Profiles:architecture", "click:btn_CreateNewProfile",
+            "cell:dgv_Profiles:sybeto", "view:ViewIsLandcadProfile=False", "click:btn_Cancel", "--");
+        Assert.Contains("PROFILE SYBETO [SYBETO] [view SYBETO]", output);
+
+        output = LauncherRun.Launcher("cell:dgv_Profiles:sybeto", "view:ViewIsLandcadProfile=False", "click:btn_Apply", "--");
+
+        Assert.Contains("PROFILE sybeto\n", output);
+        Assert.EndsWith(@"Support\acad.cui", LauncherRun.RegistryValue("sybeto", "general configuration", "MenuFile"));
+        Assert.Empty(Directory.GetFiles(LauncherRun.Desktop));
+    }
+
+    [Fact]
+    public void HelpShowsTheConfiguredFileAndKeywordAlsoWithoutACadVersion()
+    {
+        // No CAD version: no profile is current, which once made every message of the form fail.
+        Directory.Delete(LauncherRun.ProfilesKey, true);
+        Directory.Delete(Path.GetDirectoryName(LauncherRun.ProfilesKey), true);
+
+        string output = LauncherRun.Launcher(new Dictionary<string, string> { { "MONO_HELP_VIEWER", "/bin/echo" } },
+            "click:mnuItem_Help", "click:mnuItem_About", "--");
+
+        Assert.DoesNotContain("VERSION", output);
+        Assert.Contains("WSLC.chm::/index.htm\n", output);
+        Assert.Contains("FORM StartupManager__AboutBox", output);
+    }
+}
