@@ -2460,6 +2460,15 @@ namespace SYBETO.UI.Manager
     }
 
     private void mnuShowReset_Click(object sender, System.EventArgs e) {
+      // Shows every panel, the menu and the four toolbars again.
+      foreach (IDockingControl control in this.ctrlDockingManager.DockingControls) control.Cancelled = false;
+      mnuMain.Visible = true;
+      this.configMain.mnuHide = false;
+      ToolStrip[] toolStrips = new ToolStrip[4] {this.tbElement, this.tbEdit, this.tbShow, this.tbHelp};
+      for (int i = 0; i < 4; i++) {
+        if (!this.tbPanelTop.Contains(toolStrips[i])) this.LoadToolbar(toolStrips[i], i, true);
+        this.configMain.tbHide[i] = false;
+      }
     }
 
     #endregion

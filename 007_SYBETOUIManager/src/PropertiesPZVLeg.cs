@@ -114,7 +114,7 @@ namespace SYBETO.UI.Manager
                     pDescription = pDescription.Replace("\r", "/r");
                     pDescription = pDescription.Replace("\n", "/n");
                     iniFile.Refresh();
-                    iniFile.SetValue(sectionDescKey, itemName, pDescription);
+                    iniFile.SetValue(sectionDescKey, "LegendeDescription", pDescription);
                     iniFile.Flush();
                 }
             }

@@ -32,5 +32,19 @@ namespace SYBETO.UI.Manager
             oToolStrip.Renderer = new ToolStripSystemRenderer();
         }//PropertyGridEx
 
+        /// <summary>
+        /// Setting the object shown again re-reads its values, as the grid does on Windows (Mono's
+        /// grid ignores the same object).
+        /// </summary>
+        public new object SelectedObject
+        {
+            get { return base.SelectedObject; }
+            set
+            {
+                if (value != null && value == base.SelectedObject) base.SelectedObject = null;
+                base.SelectedObject = value;
+            }
+        }
+
     }//PropertyGridEx
 }

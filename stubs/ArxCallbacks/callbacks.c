@@ -6,8 +6,11 @@
  * same source built with SHLINE_MODULE, since that module's layer callbacks take a line type.
  * It also answers the three user32 calls of ARXCall (copied as user32.dll for Mono on Linux).
  *
- * Plain answers, no drawing: layer "0", no document window, options saved, unit values
- * accepted as typed, picked legend distances fixed. Each call is logged on stderr.
+ * Plain answers, no drawing: layer "0" until one is picked (the pick answers $CADHOST_LAYER,
+ * default "0", and is kept for that element for the session), the document window and the
+ * window under the pointer as the host names them, options saved, unit values accepted as
+ * typed, picked legend distances fixed. Esc is the one the host saw pressed in its window.
+ * Each call is logged on stderr.
  *
  * Marshalling under Mono on Linux: strings marked LPWStr arrive as UTF-16 (16-bit units,
  * not wchar_t); StringBuilder buffers with CharSet.Auto are UTF-8 (char).
@@ -46,9 +49,11 @@ static int answer(char *s, int max, const char *value)
 
 /* ---- common to every module ---- */
 
+/* The host's drawing window, as it names it in $CADHOST_DOCUMENT_WINDOW (none: NULL). */
 void *Manager_CB_GetDocHWnd(void)
 {
-    return NULL; /* no drawing window, so a drop never lands on one */
+    const char *w = getenv("CADHOST_DOCUMENT_WINDOW");
+    return w ? (void *)(uintptr_t)strtoull(w, NULL, 0) : NULL;
 }
 
 void Manager_CB_GetHelp(const u16 *helpKeyWord)
@@ -57,31 +62,59 @@ void Manager_CB_GetHelp(const u16 *helpKeyWord)
     LOG("help topic '%s'", utf8(helpKeyWord, b, sizeof b));
 }
 
+/* Layers picked in this session, per element path (or "DefaultLayer.xxx" of a folder). */
+static struct { char path[512]; char layer[128]; } picked[64];
+static int npicked;
+
+static const char *layer_of(const u16 *objectPath)
+{
+    char b[512];
+    int i;
+    utf8(objectPath, b, sizeof b);
+    for (i = 0; i < npicked; i++)
+        if (strcmp(picked[i].path, b) == 0) return picked[i].layer;
+    return "0";
+}
+
+static int pick_layer(const u16 *objectPath, char *s, int maxCount)
+{
+    char b[512];
+    const char *layer = getenv("CADHOST_LAYER");
+    int i;
+    if (!layer || !*layer) layer = "0";
+    utf8(objectPath, b, sizeof b);
+    for (i = 0; i < npicked && strcmp(picked[i].path, b) != 0; i++)
+        ;
+    if (i == npicked) {
+        if (npicked < 64) npicked++; else i = 63;
+        strcpy(picked[i].path, b);
+    }
+    strncpy(picked[i].layer, layer, sizeof picked[i].layer - 1);
+    LOG("pick layer for '%s': %s", b, layer);
+    return answer(s, maxCount, layer);
+}
+
 #ifdef SHLINE_MODULE
 int Manager_CB_GetLayerName(const u16 *objectPath, const u16 *lineType, char *s, int maxCount)
 {
-    (void)objectPath; (void)lineType;
-    return answer(s, maxCount, "0");
+    (void)lineType;
+    return answer(s, maxCount, layer_of(objectPath));
 }
 
 int Manager_CB_GetLayerControlName(const u16 *objectPath, const u16 *lineType, char *s, int maxCount)
 {
-    char b[512], t[128];
-    LOG("pick layer for '%s' line type '%s': 0", utf8(objectPath, b, sizeof b), utf8(lineType, t, sizeof t));
-    return answer(s, maxCount, "0");
+    (void)lineType;
+    return pick_layer(objectPath, s, maxCount);
 }
 #else
 int Manager_CB_GetLayerName(const u16 *objectPath, char *s, int maxCount)
 {
-    (void)objectPath;
-    return answer(s, maxCount, "0");
+    return answer(s, maxCount, layer_of(objectPath));
 }
 
 int Manager_CB_GetLayerControlName(const u16 *objectPath, char *s, int maxCount)
 {
-    char b[512];
-    LOG("pick layer for '%s': 0", utf8(objectPath, b, sizeof b));
-    return answer(s, maxCount, "0");
+    return pick_layer(objectPath, s, maxCount);
 }
 #endif
 
@@ -152,10 +185,26 @@ int Manager_CB_GetPZVLegLayerKeyByName(const u16 *layerName, char *layerKey, int
     return answer(layerKey, maxCount, utf8(layerName, b, sizeof b));
 }
 
-/* ---- user32 (ARXCall): no desktop windows, no key pressed ---- */
+/* ---- user32 (ARXCall): no desktop windows; Esc as the host's window saw it ---- */
 
 typedef struct { int x, y; } POINT;
 
+/* The window under the mouse pointer is the host's to say (CadHost_SetWindowQuery). */
+static void *(*windowUnderCursor)(void);
+void CadHost_SetWindowQuery(void *(*query)(void)) { windowUnderCursor = query; }
+
 int GetCursorPos(POINT *p) { if (p) { p->x = 0; p->y = 0; } return 1; }
-void *WindowFromPoint(POINT p) { (void)p; return NULL; }
-short GetAsyncKeyState(int vKey) { (void)vKey; return 0; }
+void *WindowFromPoint(POINT p) { (void)p; return windowUnderCursor ? windowUnderCursor() : NULL; }
+
+/* The host reports the keys pressed in its window (CadHost's keyboard message filter). */
+static int escPressed;
+void CadHost_KeyPressed(int vKey) { if (vKey == 27) escPressed = 1; }
+
+/* Only Esc (27) is asked for: 0x8001 = down, and went down since the last call. */
+short GetAsyncKeyState(int vKey)
+{
+    if (vKey != 27 || !escPressed) return 0;
+    escPressed = 0;
+    LOG("Esc pressed");
+    return (short)0x8001;
+}

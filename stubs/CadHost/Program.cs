@@ -3,6 +3,7 @@
 //
 // Usage: CadHost <Manager> [library folder]
 //   Manager: Park, House, PLS, PLLeg, PZVLeg, PLine, Hatch, ShLine, Detail, Cmd (any case).
+//   Or a wizard alone: WizPark, WizHouse, ... (see WizardHost.cs).
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -32,12 +33,24 @@ namespace CadHost
 
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: CadHost <" + string.Join("|", ManagerHost.Names) + "> [library folder]");
+                Console.Error.WriteLine("usage: CadHost <" + string.Join("|", ManagerHost.Names) + "|" + string.Join("|", WizardHost.Names) + "> [library folder]");
                 return 2;
             }
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            // A wizard by name ("WizPark"): alone, as the host's new-element command started it.
+            if (args[0].StartsWith("Wiz", StringComparison.OrdinalIgnoreCase))
+            {
+                SYBETO.UI.Manager.Wizards.DlgWiz wiz = WizardHost.Create(args[0]);
+                if (wiz == null)
+                {
+                    Console.Error.WriteLine("unknown wizard '" + args[0] + "'; one of: " + string.Join(", ", WizardHost.Names));
+                    return 2;
+                }
+                return WizardHost.Run(wiz, null, args.Length > 1 ? args[1] : null, Console.WriteLine) == DialogResult.OK ? 0 : 1;
+            }
 
             DlgMain dlg = ManagerHost.Create(args[0]);
             if (dlg == null)

@@ -9,6 +9,12 @@ namespace SYBETO.UI.Manager.Wizards
 	/// </summary>
 	public class DlgWizCmd : DlgWiz
 	{
+		public DlgWizCmd()
+		{
+			// The host fills the command list when this button is pressed.
+			btnExtractCmd = ((SelectCmdPage)wizPages[SELECTCMD]).btnExtractCmd;
+		}
+
 		public override void SetWizardName()
 		{
 			wizardName = "CmdWiz";
@@ -46,6 +52,27 @@ namespace SYBETO.UI.Manager.Wizards
 
 			hasStartPage = true;
 			hasFinishPage = true;
+		}
+
+		/// <summary>The ARX, Lisp or script file picked on the command page.</summary>
+		public string GetCmdFileName()
+		{
+			return ((SelectCmdPage)wizPages[SELECTCMD]).txtFileName.Text;
+		}
+
+		/// <summary>Adds a command the host found in the picked file to the choice.</summary>
+		public void AddCmdName(string cmdName)
+		{
+			SelectCmdPage page = (SelectCmdPage)wizPages[SELECTCMD];
+			if (!page.cbCmdName.Items.Contains(cmdName))
+				page.cbCmdName.Items.Add(cmdName);
+			if (page.cbCmdName.Text == "")
+				page.cbCmdName.Text = cmdName;
+		}
+
+		public string GetCmdName()
+		{
+			return ((SelectCmdPage)wizPages[SELECTCMD]).cbCmdName.Text;
 		}
 
 		internal override void btnHelp_Click(object sender, System.EventArgs e)

@@ -83,7 +83,6 @@ namespace SYBETO.UI.Manager.Wizards
 			// btnResetElements
 			// 
 			this.btnResetElements.AutoSize = true;
-			this.btnResetElements.Enabled = false;
 			this.btnResetElements.Location = new Point(376, 204);
 			this.btnResetElements.Name = "btnResetElements";
 			this.btnResetElements.Size = new Size(100, 23);

@@ -79,24 +79,24 @@ namespace SYBETO.UI.Manager.Wizards
 			// 
 			// lblElements
 			// 
-			this.lblElements.Location = new Point(12, 76);
+			this.lblElements.Location = new Point(172, 68);
 			this.lblElements.Name = "lblElements";
 			this.lblElements.Size = new Size(150, 23);
 			this.lblElements.TabIndex = 6;
 			// 
 			// lbElements
 			// 
-			this.lbElements.Location = new Point(12, 100);
+			this.lbElements.Location = new Point(172, 90);
 			this.lbElements.Name = "lbElements";
-			this.lbElements.Size = new Size(250, 160);
+			this.lbElements.Size = new Size(180, 150);
 			this.lbElements.TabIndex = 7;
 			// 
 			// btnSelectElements
 			// 
 			this.btnSelectElements.AutoSize = true;
-			this.btnSelectElements.Location = new Point(280, 100);
+			this.btnSelectElements.Location = new Point(360, 90);
 			this.btnSelectElements.Name = "btnSelectElements";
-			this.btnSelectElements.Size = new Size(150, 23);
+			this.btnSelectElements.Size = new Size(120, 23);
 			this.btnSelectElements.TabIndex = 8;
 			this.btnSelectElements.UseVisualStyleBackColor = true;
 			// 
@@ -104,22 +104,22 @@ namespace SYBETO.UI.Manager.Wizards
 			// 
 			this.btnResetElements.AutoSize = true;
 			this.btnResetElements.Enabled = false;
-			this.btnResetElements.Location = new Point(280, 130);
+			this.btnResetElements.Location = new Point(360, 120);
 			this.btnResetElements.Name = "btnResetElements";
-			this.btnResetElements.Size = new Size(150, 23);
+			this.btnResetElements.Size = new Size(120, 23);
 			this.btnResetElements.TabIndex = 9;
 			this.btnResetElements.UseVisualStyleBackColor = true;
 			// 
 			// lblRemainingLine
 			// 
-			this.lblRemainingLine.Location = new Point(12, 268);
+			this.lblRemainingLine.Location = new Point(172, 248);
 			this.lblRemainingLine.Name = "lblRemainingLine";
-			this.lblRemainingLine.Size = new Size(250, 20);
+			this.lblRemainingLine.Size = new Size(240, 20);
 			this.lblRemainingLine.TabIndex = 10;
 			// 
 			// lblRemainingLineCount
 			// 
-			this.lblRemainingLineCount.Location = new Point(280, 268);
+			this.lblRemainingLineCount.Location = new Point(420, 248);
 			this.lblRemainingLineCount.Name = "lblRemainingLineCount";
 			this.lblRemainingLineCount.Size = new Size(60, 20);
 			this.lblRemainingLineCount.TabIndex = 11;
@@ -127,14 +127,14 @@ namespace SYBETO.UI.Manager.Wizards
 			// 
 			// lblRemainingPointSpec
 			// 
-			this.lblRemainingPointSpec.Location = new Point(12, 290);
+			this.lblRemainingPointSpec.Location = new Point(172, 270);
 			this.lblRemainingPointSpec.Name = "lblRemainingPointSpec";
-			this.lblRemainingPointSpec.Size = new Size(250, 20);
+			this.lblRemainingPointSpec.Size = new Size(240, 20);
 			this.lblRemainingPointSpec.TabIndex = 12;
 			// 
 			// lblRemainingPointSpecCount
 			// 
-			this.lblRemainingPointSpecCount.Location = new Point(280, 290);
+			this.lblRemainingPointSpecCount.Location = new Point(420, 270);
 			this.lblRemainingPointSpecCount.Name = "lblRemainingPointSpecCount";
 			this.lblRemainingPointSpecCount.Size = new Size(60, 20);
 			this.lblRemainingPointSpecCount.TabIndex = 13;
