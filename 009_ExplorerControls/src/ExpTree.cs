@@ -31,6 +31,7 @@ namespace ExplorerControls
 		private TreeView tv;
 		private TreeNode rootNode;
 		private bool selectRaised;
+		private CShItem lastSelected;
 
 		public ExpTree()
 		{
@@ -48,11 +49,11 @@ namespace ExplorerControls
 		}
 
 		/// <summary>
-		/// The folder of the selected node.
+		/// The folder of the selected node (the last one selected once the tree is disposed).
 		/// </summary>
 		public CShItem SelectedItem
 		{
-			get { return (tv.SelectedNode != null) ? (CShItem)tv.SelectedNode.Tag : null; }
+			get { return (tv.SelectedNode != null) ? (CShItem)tv.SelectedNode.Tag : lastSelected; }
 		}
 
 		/// <summary>
@@ -148,6 +149,7 @@ namespace ExplorerControls
 		private void OnNodeSelected(TreeNode node)
 		{
 			CShItem item = node.Tag as CShItem;
+			if (item != null) lastSelected = item;
 			if (item != null && ExpTreeNodeSelected != null)
 				ExpTreeNodeSelected(item.Path, item);
 		}

@@ -192,10 +192,12 @@ namespace SYBETO.ReportPrinting
             this.image = image;
         }
 
-        // The image at its resolution, made smaller to fit the width.
+        // The image at its resolution (96 dpi where it has none), made smaller to fit the width.
         internal override SizeF Measure(Graphics g, float width)
         {
-            SizeF s = new SizeF(image.Width / image.HorizontalResolution, image.Height / image.VerticalResolution);
+            float dpiX = image.HorizontalResolution > 0 ? image.HorizontalResolution : 96f;
+            float dpiY = image.VerticalResolution > 0 ? image.VerticalResolution : 96f;
+            SizeF s = new SizeF(image.Width / dpiX, image.Height / dpiY);
             return s.Width > width && width > 0 ? new SizeF(width, s.Height * width / s.Width) : s;
         }
 
