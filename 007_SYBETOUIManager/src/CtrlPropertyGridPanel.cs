@@ -116,7 +116,10 @@ namespace SYBETO.UI.Manager
             if (mName == "DetailMan" || mName == "HatchMan" || mName == "PLineMan" || mName == "ShLineMan")
             {
                 this.ctrlPropertyGrid.ToolbarVisible = true;
-                this.ctrlPropertyGrid.ToolStrip.Items.Add(new ToolStripSeparator());
+                // Mono lays the grid out by docking: the designer's Dock None would leave the toolstrip under the grid.
+                this.ctrlPropertyGrid.ToolStrip.Dock = DockStyle.Top;
+                ToolStripSeparator tsSeparator = new ToolStripSeparator();
+                this.ctrlPropertyGrid.ToolStrip.Items.Add(tsSeparator);
 
                 tbSave = new ToolStripButton();
                 this.tbSave.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
@@ -126,6 +129,8 @@ namespace SYBETO.UI.Manager
                 this.tbSave.Click += new System.EventHandler(this.tbSave_Click);
 
                 this.ctrlPropertyGrid.ToolStrip.Items.Add(tbSave);
+                // Mono's grid rebuilds its toolstrip for each new object and drops added items: they are put back.
+                this.ctrlPropertyGrid.SelectedObjectsChanged += delegate { if (!this.ctrlPropertyGrid.ToolStrip.Items.Contains(tbSave)) this.ctrlPropertyGrid.ToolStrip.Items.AddRange(new ToolStripItem[] { tsSeparator, tbSave }); };
 
                 dlgMain.btnSaveOptions = tbSave;
             }
