@@ -325,6 +325,12 @@ public class CtrlElementsPanel : System.Windows.Forms.UserControl
                         newItem.Text = item.Text;
                         newItem.ToolTipText = item.ToolTipText;
                         newItem.Tag = (object)(item.Tag.ToString ());
+
+                        // the favourites keep the pasted symbol, as they keep a dropped one
+                        if (favorites != null && !favorites.strFavoritesIDs.Contains (item.Tag.ToString ())) {
+                            favorites.strFavoritesIDs.Add (item.Tag.ToString ());
+                            favorites.strFavoritesNames.Add (newItem.CShItem.Path);
+                        }
                     }
                 }
             }

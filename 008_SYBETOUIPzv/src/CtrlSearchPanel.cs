@@ -119,7 +119,12 @@ namespace SYBETO.UI.Pzv
                     {
                         while (reader.Read())
                         {
+                            // the picture as the list shows it: .sld, else .jpg, else the library's dummy slide
                             string filePath = Path.Combine(dirPath, reader["Attributwert"].ToString() + ".sld");
+                            if (!File.Exists(filePath))
+                                filePath = Path.Combine(dirPath, reader["Attributwert"].ToString() + ".jpg");
+                            if (!File.Exists(filePath))
+                                filePath = Path.Combine(dirPath, "dummy.sld");
                             favorites.AddItem(filePath, reader["Id"].ToString(), reader["Beschreibung"].ToString());
                             found++;
                         }

@@ -12,7 +12,7 @@ namespace SYBETO.UI.Pzv
 	/// </summary>
 	internal class CustomListBoxEditor : UITypeEditor
 	{
-        protected UIEditorListBox listBox;
+        protected UIEditorListBox listBox = new UIEditorListBox();
 
 		public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
 		{	

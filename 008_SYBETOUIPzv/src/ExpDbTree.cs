@@ -39,6 +39,9 @@ namespace SYBETO.UI.Pzv
         private TreeNode dropSourceNode;
         private TreeNode dropTargetNode;
 
+        // Der zuletzt gewählte Gliederungspunkt
+        private string lastSelectedId = "";
+
         public ExpDbTree(DlgMain dlgMain)
         {
             this.dlgMain = dlgMain;
@@ -57,6 +60,7 @@ namespace SYBETO.UI.Pzv
             this.tvEx.DragOver += new DragEventHandler(tvEx_DragOver);
             this.tvEx.DragDrop += new DragEventHandler(tvEx_DragDrop);
             this.tvEx.NodeMouseClick += new TreeNodeMouseClickEventHandler(tvEx_NodeMouseClick);
+            this.tvEx.AfterSelect += delegate(object sender, TreeViewEventArgs e) { this.lastSelectedId = (e.Node == null) ? "" : e.Node.Name; };
 
             this.Controls.Add(this.tvEx);
             this.Controls.Add(this.cbHierarchy);
@@ -248,6 +252,19 @@ namespace SYBETO.UI.Pzv
                         return row;
                     }
                 }
+                // Ein seit dem Aufbau angelegter Punkt (nur sein Knoten wurde eingefügt) kommt hinzu
+                TreeNode[] found = (this.rootNode == null || paragraphId == "") ? new TreeNode[0] : this.rootNode.Nodes.Find(paragraphId, true);
+                if (found.Length > 0)
+                {
+                    DataRow row = this.dbTableTree.NewRow();
+                    row["Id"] = paragraphId;
+                    row["Paragraph"] = dlgMain.accessDb.GetParagraphNr(this.dbPath, paragraphId);
+                    row["ParagraphName"] = dlgMain.accessDb.GetParagraphName(this.dbPath, paragraphId);
+                    row["PZV_Parent_Id"] = found[0].Parent.Name;
+                    row["PZV_Sort"] = GetSortNr(found[0]);
+                    this.dbTableTree.Rows.Add(row);
+                    return row;
+                }
             }
             return null;
         }
@@ -258,6 +275,12 @@ namespace SYBETO.UI.Pzv
 
         internal string GetSelectedParagraphId()
         {
+            // Beim Schließen (DlgMain sichert das Layout erst, wenn der Baum schon entsorgt ist)
+            // gilt der zuletzt gewählte Punkt
+            if (this.tvEx.IsDisposed)
+            {
+                return this.lastSelectedId;
+            }
             TreeNode node = this.tvEx.SelectedNode;
             return (node == null) ? "" : node.Name;
         }

@@ -217,6 +217,8 @@ namespace SYBETO.UI.Pzv
 
             dataRowPz["PlanzeichenId"] = _dbId;
             dataRowPz["Datenfeldnummer"] = dataFieldNr;
+            dataRowPz["Vorgabe"] = fieldValue;
+            dataRowPz["Attribut"] = attribut;
             dataRowPz["HasList"] = 0;
             dataRowPz["ListMode"] = 0;
             

@@ -4,9 +4,8 @@
  * as callbacks.c, placed under the module name Pzv.arx.
  *
  * Plain answers, no drawing: no document window, options saved, unit values accepted as typed,
- * layer key "0"; the pickers that need the drawing or the CAD dialogs (hatch, pattern, block,
- * line type, balance class, object and legend key) pick nothing, so the value stays. Each call
- * is logged on stderr.
+ * layer key "0"; the pickers of the CAD dialogs (hatch, pattern, block, line type, balance class,
+ * object and legend key) each pick one fixed name. Each call is logged on stderr.
  *
  * Marshalling under Mono on Linux: strings marked LPWStr arrive as UTF-16; StringBuilder buffers
  * with CharSet.Auto are UTF-8; bool is a 4-byte int.
@@ -101,52 +100,54 @@ int Pzv_CB_GetLayerControlKey(const u16 *objectPath, char *s, int maxCount)
     return 1;
 }
 
-static int pzv_pick_nothing(const char *what, const u16 *arg)
+/* The CAD side's pickers (its dialogs over the drawing's tables) stand in with one fixed choice each. */
+static int pzv_pick(const char *what, const u16 *arg, const char *choice, char *s, int maxCount)
 {
     char b[1024];
-    PZV_LOG("pick %s for '%s': nothing picked", what, pzv_utf8(arg, b, sizeof b));
-    return 0;
+    PZV_LOG("pick %s for '%s': %s", what, pzv_utf8(arg, b, sizeof b), choice);
+    if (!s || maxCount <= (int)strlen(choice)) return 0;
+    strcpy(s, choice);
+    return 1;
 }
 
 int Pzv_CB_GetLTypeFile(const u16 *objectPath, char *sLTypeFile, char *sLType, int maxCount)
 {
-    (void)sLTypeFile; (void)sLType; (void)maxCount;
-    return pzv_pick_nothing("line type", objectPath);
+    if (!pzv_pick("line type file", objectPath, "acadiso.lin", sLTypeFile, maxCount)) return 0;
+    return pzv_pick("line type", objectPath, "DASHED", sLType, maxCount);
 }
 
 int Pzv_CB_GetHatchName(const u16 *objectPath, char *s, int maxCount)
 {
-    (void)s; (void)maxCount;
-    return pzv_pick_nothing("hatch", objectPath);
+    return pzv_pick("hatch", objectPath, "ANSI31", s, maxCount);
 }
 
 int Pzv_CB_GetPlmName(const u16 *objectPath, char *s, int maxCount)
 {
-    (void)s; (void)maxCount;
-    return pzv_pick_nothing("line pattern", objectPath);
+    return pzv_pick("line pattern", objectPath, "Zaun.plm", s, maxCount);
 }
 
 int Pzv_CB_GetBlockName(const u16 *objectPath, char *s, int maxCount)
 {
-    (void)s; (void)maxCount;
-    return pzv_pick_nothing("block", objectPath);
+    return pzv_pick("block", objectPath, "Baum", s, maxCount);
 }
 
-int Pzv_CB_GetBalanceClass(const u16 *objectType, char *s, int maxCount)
+/* the id of a class in the system database's BilanzKlassen */
+int Pzv_CB_GetBalanceClass(const u16 *balanceId, char *s, int maxCount)
 {
-    (void)s; (void)maxCount;
-    return pzv_pick_nothing("balance class", objectType);
+    return pzv_pick("balance class", balanceId, "1", s, maxCount);
 }
 
 int Pzv_CB_GetObjectKey(const u16 *symbolId, char *s, int maxCount, int wizard)
 {
-    (void)s; (void)maxCount; (void)wizard;
-    return pzv_pick_nothing("object key", symbolId);
+    (void)wizard;
+    return pzv_pick("object key", symbolId, "1000", s, maxCount);
 }
 
+/* the key of an entry (/$key$/) in the legend file, which stays the one given */
 int Pzv_CB_GetLtxKey(char *sFileName, char *sLtxKey, int maxCount)
 {
-    (void)sLtxKey; (void)maxCount;
-    PZV_LOG("pick legend key in '%s': nothing picked", sFileName ? sFileName : "");
-    return 0;
+    PZV_LOG("pick legend key in '%s': 1", sFileName ? sFileName : "");
+    if (!sLtxKey || maxCount < 2) return 0;
+    strcpy(sLtxKey, "1");
+    return 1;
 }

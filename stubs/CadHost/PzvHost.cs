@@ -1,6 +1,8 @@
 // Stands in for the CAD program's side of the plan-symbol manager (the Pzv ARX module hosted
 // SYBETO.UI.Pzv.DlgMain): sets the manager up as the module did (arx folder, message file, ini and
-// layout, database) and answers the menu items the module carried out by saying what it would do.
+// layout, database), starts the symbol wizard (SYBETO.UI.Pzv.Wizards.DlgWiz) from Element > Wizard
+// as the module did, and answers the other menu items the module carried out by saying what it
+// would do.
 //
 // Usage: CadHost Pzv [library.mdb]
 //   A library that does not exist yet is made from the template PzvTempl.mdb of the arx folder
@@ -33,6 +35,18 @@ namespace CadHost
             dlg.SetMsgFileName(Path.Combine(baseDir, "DlgMainPzv_de.msg"));
             dlg.InitConfig(iniFile);
 
+            Form form = new Form();
+            form.Text = "CAD host - Pzv";
+            form.ClientSize = new Size(1000, 700);
+            StatusStrip status = new StatusStrip();
+            ToolStripStatusLabel statusLabel = new ToolStripStatusLabel("Ready");
+            status.Items.Add(statusLabel);
+            dlg.Dock = DockStyle.Fill;
+            form.Controls.Add(dlg);
+            form.Controls.Add(status);
+
+            // the library is opened and the layout restored once the manager's window exists (as in the
+            // module's dialog set-up), so the restored selection reaches the tree and the list
             if (args.Length > 1)
             {
                 string dbPath = Path.GetFullPath(args[1]);
@@ -45,19 +59,12 @@ namespace CadHost
                         File.Copy(Path.Combine(arxDir, "PzvSysDb.mdb"), sysDbPath);
                     Console.WriteLine("New library " + dbPath + " made from the template");
                 }
-                dlg.OpenDb(dbPath);
-                dlg.LoadLayout(iniFile);
+                form.Load += (s, e) =>
+                {
+                    dlg.OpenDb(dbPath);
+                    dlg.LoadLayout(iniFile);
+                };
             }
-
-            Form form = new Form();
-            form.Text = "CAD host - Pzv";
-            form.ClientSize = new Size(1000, 700);
-            StatusStrip status = new StatusStrip();
-            ToolStripStatusLabel statusLabel = new ToolStripStatusLabel("Ready");
-            status.Items.Add(statusLabel);
-            dlg.Dock = DockStyle.Fill;
-            form.Controls.Add(dlg);
-            form.Controls.Add(status);
 
             Action<string> say = text => { statusLabel.Text = text; Console.WriteLine(text); };
             Func<string> symbol = () =>
@@ -73,14 +80,55 @@ namespace CadHost
             dlg.mnuElementPaste.Click += (s, e) => say("Paste: would paste the copied objects as " + symbol());
             dlg.mnuElementRegenLine.Click += (s, e) => say("RegenLine: would regenerate the lines of " + symbol());
             dlg.mnuElementEditAttributes.Click += (s, e) => say("EditAttributes: would edit the attributes of the picked object");
-            dlg.mnuElementWizard.Click += (s, e) => say("Wizard: would start the plan-symbol wizard");
+            dlg.mnuElementWizard.Click += (s, e) => RunPzvWizard(dlg, form, baseDir, say);
             dlg.mnuEditPreviewSlide.Click += (s, e) => say("PreviewSlide: would make a slide of " + symbol());
             dlg.mnuEditPreviewBmp.Click += (s, e) => say("PreviewBmp: would make a raster image of " + symbol());
             dlg.mnuEditZoom.Click += (s, e) => say("Zoom: would zoom the drawing to " + symbol());
+            dlg.tbScale.Click += (s, e) => say("Scale: would set the drawing's scale to " + dlg.optionsMain.Scale);
             dlg.mnuFileExit.Click += (s, e) => { say("Exit: closes the manager"); form.Close(); };
             form.FormClosing += (s, e) => dlg.SaveLayout(iniFile);
 
             Application.Run(form);
+        }
+
+        /// <summary>
+        /// The module's wizard command: the symbol wizard bound to the manager (SetMainDialog, its message
+        /// file), shown modal over the host; its Finish inserts the symbol into the selected paragraph. The
+        /// buttons the module answered: the layer pickers put the layer key "0" into the page; test elements and
+        /// preview say what they would do.
+        /// </summary>
+        static void RunPzvWizard(SYBETO.UI.Pzv.DlgMain dlg, Form owner, string baseDir, Action<string> say)
+        {
+            using (SYBETO.UI.Pzv.Wizards.DlgWiz wiz = new SYBETO.UI.Pzv.Wizards.DlgWiz())
+            {
+                wiz.SetMainDialog(dlg);
+                wiz.SetMsgFileName(Path.Combine(baseDir, "DlgWizPzv_de.msg"));
+                // the layer pickers: the module let the user pick a layer key and put it into the page
+                var layerPickers = new System.Collections.Generic.Dictionary<Button, Action<string>>
+                {
+                    { wiz.btnBlockPageLayer, wiz.SetBlockPageLayer },
+                    { wiz.btnLinePage_Layer1, wiz.SetLinePage_Layer1 },
+                    { wiz.btnLinePage_Layer2, wiz.SetLinePage_Layer2 },
+                    { wiz.btnLinePage_Layer3, wiz.SetLinePage_Layer3 },
+                    { wiz.btnLineHatchPage_LineLayer1, wiz.SetLineHatchPage_LineLayer1 },
+                    { wiz.btnLineHatchPage_LineLayer2, wiz.SetLineHatchPage_LineLayer2 },
+                    { wiz.btnLineHatchPage_HatchLayer, wiz.SetLineHatchPage_HatchLayer },
+                    { wiz.btnHatchPage_BorderLayer, wiz.SetHatchPage_BorderLayer },
+                    { wiz.btnHatchPage_HatchLayer1, wiz.SetHatchPage_HatchLayer1 },
+                    { wiz.btnHatchPage_HatchLayer2, wiz.SetHatchPage_HatchLayer2 },
+                    { wiz.btnHatchPage_BlockLayer, wiz.SetHatchPage_BlockLayer },
+                };
+                foreach (var picker in layerPickers)
+                {
+                    Action<string> setLayer = picker.Value;
+                    string name = picker.Key.Name;
+                    picker.Key.Click += (s, e) => { say("Wizard " + name + ": the user picks layer key 0"); setLayer("0"); };
+                }
+                wiz.btnTestElements.Click += (s, e) => say("Wizard test: would draw the symbol's elements into the drawing");
+                wiz.btnPreview.Click += (s, e) => say("Wizard preview: would make a " + (wiz.GetPreviewType() == 0 ? "slide" : "raster image") + " of the test elements");
+                wiz.SetCurrentWizardPage(0);
+                wiz.ShowDialog(owner);
+            }
         }
     }
 }
