@@ -262,10 +262,10 @@ namespace Darwen.Windows.Forms.Controls.Docking
         /// Lays out the controls that are not cancelled: as tabs when Tabbed, else side by side across the panel
         /// (one above the other at the left and right).
         /// </summary>
-        internal void Relayout()
+        internal void Relayout(Control shownAgain = null)
         {
-            Control selected = null;
-            if (TabControl != null && TabControl.SelectedTab != null && TabControl.SelectedTab.Controls.Count > 0)
+            Control selected = shownAgain;
+            if (selected == null && TabControl != null && TabControl.SelectedTab != null && TabControl.SelectedTab.Controls.Count > 0)
                 selected = TabControl.SelectedTab.Controls[0];
 
             Host.SuspendLayout();
@@ -385,7 +385,7 @@ namespace Darwen.Windows.Forms.Controls.Docking
         public string Title { get { return title; } }
 
         /// <summary>
-        /// A cancelled control is hidden; setting it back to false shows it again.
+        /// A cancelled control is hidden; setting it back to false shows it again, as the selected tab.
         /// </summary>
         public bool Cancelled
         {
@@ -395,7 +395,7 @@ namespace Darwen.Windows.Forms.Controls.Docking
                 if (cancelled == value)
                     return;
                 cancelled = value;
-                Panel.Relayout();
+                Panel.Relayout(value ? null : Host);
             }
         }
 
