@@ -2,7 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+#if SYBETO_UI_PZV
+namespace SYBETO.UI.Pzv // the same dialog, built once more for the plan-symbol manager's own DlgMain
+#else
 namespace SYBETO.UI.Manager
+#endif
 {
 	/// <summary>
 	/// Asks for the title of a favourites folder; the caller fills cbFavorites with the existing

@@ -1,4 +1,9 @@
+#if SYBETO_UI_PZV
+using SYBETO.UI.Manager;
+namespace SYBETO.UI.Pzv // the same dialog, built once more for the plan-symbol manager's own DlgMain
+#else
 namespace SYBETO.UI.Manager
+#endif
 {
     using ReportPrinting;
     using System;
