@@ -2,7 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+#if SYBETO_UI_PZV
+namespace SYBETO.UI.Pzv // the same dialog, built once more for the plan-symbol manager's own DlgMain
+#else
 namespace SYBETO.UI.Manager
+#endif
 {
 	/// <summary>
 	/// Asks for the new title of the active favourites folder; it starts with the current title.
@@ -26,7 +30,11 @@ namespace SYBETO.UI.Manager
 			this.lblText.Text = dlgMain.msg.msgRenameFavoritesFolder;
 			this.txtFavorites.Location = new Point(12, 60);
 			this.txtFavorites.Size = new Size(360, 21);
+#if SYBETO_UI_PZV
+			this.txtFavorites.Text = dlgMain.dataExplorer.GetActiveElementsPanelName();
+#else
 			this.txtFavorites.Text = dlgMain.fileExplorer.GetActiveElementsPanelName();
+#endif
 			this.btnOk.Location = new Point(216, 96);
 			this.btnOk.Text = dlgMain.msg.btnOk;
 			this.btnOk.DialogResult = DialogResult.OK;
