@@ -5,7 +5,12 @@ using System.IO;
 using SYBETO.ReportPrinting;
 using ExplorerControls;
 
+#if SYBETO_UI_PZV
+using SYBETO.UI.Manager;
+namespace SYBETO.UI.Pzv { // the same report, built once more for the plan-symbol manager's own DlgMain
+#else
 namespace SYBETO.UI.Manager {
+#endif
 	
 	/// <summary>
 	/// Builds the printed report for the active file panel: a heading, a rule, then one block per
@@ -21,16 +26,28 @@ namespace SYBETO.UI.Manager {
 		}
 		
 		public void MakeDocument(ReportDocument reportDocument) {
+#if SYBETO_UI_PZV
+			string tabName = dlgMain.dataExplorer.GetActiveElementsPanelName();
+#else
 			string tabName = dlgMain.fileExplorer.GetActiveElementsPanelName();
+#endif
 			
+#if SYBETO_UI_PZV
+			ExpList lv = dlgMain.dataExplorer.GetActiveElementsListView();
+#else
 			ExpList lv = dlgMain.fileExplorer.GetActiveElementsListView();
+#endif
 			
 			TextStyle.ResetStyles();
 			
 			ReportBuilder builder = new ReportBuilder(reportDocument);
 			builder.StartLinearLayout(Direction.Vertical);
 			
+#if SYBETO_UI_PZV
+			builder.AddText(dlgMain.dataExplorer.GetActiveElementsPanelName(), TextStyle.Heading1);
+#else
 			builder.AddText(dlgMain.fileExplorer.GetActiveElementsPanelName(), TextStyle.Heading1);
+#endif
 			builder.AddHorizontalLine();
 
             TextStyle blueUnderlinedStyle = new TextStyle(TextStyle.Normal);
@@ -77,7 +94,11 @@ namespace SYBETO.UI.Manager {
                             }
 
 							// set links to properties
+#if SYBETO_UI_PZV
+							dlgMain.propertiesMain.SetExpListItem(expListItem);
+#else
 							dlgMain.propertiesMain.SetCShItem(expListItem.CShItem);
+#endif
 
 							
 							// Add all checked data columns into a textblock
