@@ -137,7 +137,9 @@ namespace SYBETO.ProfileManagement.Bricscad.PersistentUnits
                 var fiCui = new FileInfo(cuiLocation);
                 var rkGenConfig = rk.OpenSubKey(keys.GenCfgKey, true);
                 var sOrigProfileLCFullname = diProfileLc.FullName;
-                var sNewDirectoryName = this.ReplaceSpecialSymbols(this.name);
+                // The folder is named after the key, as InitDiProfileLc reads it (Mono lower-cases key names;
+                // ":" is removed there).
+                var sNewDirectoryName = this.ReplaceSpecialSymbols(rk.Name.Substring(rk.Name.LastIndexOf('\\') + 1).Replace(":", ""));
                 var sNewProfileLCFullname = diProfileLc.Parent.FullName.TrimEnd(@"\".ToCharArray()) + @"\" + sNewDirectoryName;
                 // The main-menu path is rewritten only when the menu file lives directly in the
                 // profile folder; a menu somewhere else keeps its path.
@@ -156,15 +158,15 @@ namespace SYBETO.ProfileManagement.Bricscad.PersistentUnits
 
                 ReplaceInSearchPathList(@sOrigProfileLCFullname, sNewProfileLCFullname);
 
-                RenameShortcut(Environment.SpecialFolder.DesktopDirectory, String.Empty, sKeyName, name + " (" + xCadVersion.Name + ")");
-                RenameShortcut(Environment.SpecialFolder.Programs, keys.ProgGroupName, sKeyName, name + " (" + xCadVersion.Name + ")");
+                RenameShortcut(Environment.SpecialFolder.DesktopDirectory, String.Empty, sKeyName, name + " (" + GetVersionNameForShortcut() + ")");
+                RenameShortcut(Environment.SpecialFolder.Programs, keys.ProgGroupName, sKeyName, name + " (" + GetVersionNameForShortcut() + ")");
             }
             return true;
         }
         protected override void RefreshSearchPathList()
         {
             var keys = LandcadSettings.GetInstance();
-            var searchPathList = (string)rk.OpenSubKey(keys.GenCfgKey).GetValue("SRCHPATH") ?? string.Empty;
+            var searchPathList = (string)rk.OpenSubKey(keys.GeneralKey).GetValue("SRCHPATH") ?? string.Empty;
             var pathFrag = searchPathList.Split(";".ToCharArray());
             var trustFragList = new List<String>();
             trustFragList.AddRange(pathFrag);
@@ -193,7 +195,7 @@ namespace SYBETO.ProfileManagement.Bricscad.PersistentUnits
                 if (s == String.Empty) continue;
                 searchPathList = searchPathList + s + ";";
             }
-            rk.OpenSubKey(keys.GenCfgKey, true).SetValue("SRCHPATH", searchPathList);
+            rk.OpenSubKey(keys.GeneralKey, true).SetValue("SRCHPATH", searchPathList);
             return;
         }
         protected override void ReplaceInSearchPathList(String oldValue, String newValue)

@@ -40,6 +40,14 @@ static class LauncherRun
     }
 
     /// <summary>
+    /// Runs the stand-in CAD install here with these arguments (--register-bricscad: a Bricscad install too).
+    /// </summary>
+    public static void CadInstall(string args)
+    {
+        Run(null, "acad.exe " + args);
+    }
+
+    /// <summary>
     /// The steps of LauncherDriver (see Driver/Program.cs), then the launcher's own arguments after "--".
     /// </summary>
     public static string Launcher(params string[] steps)
