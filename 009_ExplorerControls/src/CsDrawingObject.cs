@@ -2,9 +2,6 @@ using System.Drawing;
 
 namespace ExplorerControls
 {
-  /// <summary>
-  /// Base shape with no geometry; Draw does nothing unless a subclass overrides it.
-  /// </summary>
   public enum ShapeID
   {
     ShapeNull = 0,
@@ -12,6 +9,9 @@ namespace ExplorerControls
     ShapePolygon = 2
   }
 
+  /// <summary>
+  /// Base shape with no geometry; Draw does nothing unless a subclass overrides it.
+  /// </summary>
   public class CsDrawingObject
   {
     internal int shapeType;

@@ -469,11 +469,29 @@ namespace ExplorerControls
 		{
 			private ExpListColumnType type;
 			private int sign;
+			// Each item's size or time, read from the file system once rather than at every comparison.
+			private Hashtable keys = new Hashtable();
 
 			public ItemComparer(ExpListColumnType type, SortOrder order)
 			{
 				this.type = type;
 				this.sign = (order == SortOrder.Descending) ? -1 : 1;
+			}
+
+			private IComparable Key(CShItem item)
+			{
+				IComparable key = (IComparable)keys[item];
+				if (key == null)
+				{
+					if (type == ExpListColumnType.Size)
+						key = item.Length;
+					else if (type == ExpListColumnType.Modified)
+						key = item.LastWriteTime;
+					else
+						key = item.CreationTime;
+					keys[item] = key;
+				}
+				return key;
 			}
 
 			public int Compare(object x, object y)
@@ -486,13 +504,9 @@ namespace ExplorerControls
 				switch (type)
 				{
 					case ExpListColumnType.Size:
-						result = a.Length.CompareTo(b.Length);
-						break;
 					case ExpListColumnType.Modified:
-						result = a.LastWriteTime.CompareTo(b.LastWriteTime);
-						break;
 					case ExpListColumnType.Created:
-						result = a.CreationTime.CompareTo(b.CreationTime);
+						result = Key(a).CompareTo(Key(b));
 						break;
 					case ExpListColumnType.Name:
 						result = a.CompareTo(b);

@@ -198,7 +198,7 @@ namespace ExplorerControls
 					else if (hiByte == 0xFF)
 					{/* Color */
 						// Applies to every shape read after this record, as an index into
-						// DrawingColor.colorValue.
+						// CsDrawColorTable.drawColor.
 						this.colorIndex = lowByte;
 					}
 					retValue = true;

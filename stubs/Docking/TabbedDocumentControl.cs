@@ -47,7 +47,7 @@ namespace Darwen.Windows.Forms.Controls.TabbedDocuments
             activeFiles.Text = "\u25bc";
             activeFiles.DropDownOpening += delegate { FillActiveFiles(); };
             activeFiles.DropDownItems.Add(new ToolStripMenuItem());
-            close = new ToolStripButton("\u00d7");
+            close = new ToolStripButton(DockingTexts.CloseGlyph);
             close.Alignment = ToolStripItemAlignment.Right;
             close.DisplayStyle = ToolStripItemDisplayStyle.Text;
             close.Click += delegate { CloseSelected(); };

@@ -87,10 +87,11 @@ namespace SYBETO.ReportPrinting
             }
             else if (text != null && !text.KeepTogether)
             {
+                float lineHeight = text.LineHeight(g);
                 foreach (string line in text.GetLines(g, width))
                 {
                     string l = line;
-                    blocks.Add(new Block { X = x, Width = width, Height = text.LineHeight(g), Draw = (gr, r) => text.DrawLine(gr, l, r) });
+                    blocks.Add(new Block { X = x, Width = width, Height = lineHeight, Draw = (gr, r) => text.DrawLine(gr, l, r) });
                 }
             }
             else
