@@ -15,40 +15,46 @@ namespace SYBETO.UI.Manager
 	public class FrmFavoritesAdd : Form
 	{
 		internal ComboBox cbFavorites;
-		private Label lblText;
-		private Button btnOk;
-		private Button btnCancel;
 
 		public FrmFavoritesAdd(DlgMain dlgMain)
 		{
-			this.lblText = new Label();
 			this.cbFavorites = new ComboBox();
-			this.btnOk = new Button();
-			this.btnCancel = new Button();
-
-			this.lblText.Location = new Point(12, 12);
-			this.lblText.Size = new Size(360, 44);
-			this.lblText.Text = dlgMain.msg.msgNewFavoritesFolder;
-			this.cbFavorites.Location = new Point(12, 60);
-			this.cbFavorites.Size = new Size(360, 21);
 			this.cbFavorites.Text = dlgMain.msg.msgNewFavorites;
-			this.btnOk.Location = new Point(216, 96);
-			this.btnOk.Text = dlgMain.msg.btnOk;
-			this.btnOk.DialogResult = DialogResult.OK;
-			this.btnCancel.Location = new Point(297, 96);
-			this.btnCancel.Text = dlgMain.msg.btnCancel;
-			this.btnCancel.DialogResult = DialogResult.Cancel;
+			LayOut(this, dlgMain, dlgMain.msg.msgCreateFavorites, dlgMain.msg.msgNewFavoritesFolder, cbFavorites, 21, 96);
+		}
 
-			this.Text = dlgMain.msg.msgCreateFavorites;
-			this.ClientSize = new Size(384, 131);
-			this.Controls.AddRange(new Control[] { lblText, cbFavorites, btnOk, btnCancel });
-			this.AcceptButton = btnOk;
-			this.CancelButton = btnCancel;
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.ShowInTaskbar = false;
-			this.StartPosition = FormStartPosition.CenterParent;
+		/// <summary>
+		/// The layout the favourites dialogs share: the prompt above the input, OK and Cancel at
+		/// buttonTop below it, a fixed dialog centred over its owner.
+		/// </summary>
+		internal static void LayOut(Form form, DlgMain dlgMain, string title, string prompt, Control input, int inputHeight, int buttonTop)
+		{
+			Label lblText = new Label();
+			Button btnOk = new Button();
+			Button btnCancel = new Button();
+
+			lblText.Location = new Point(12, 12);
+			lblText.Size = new Size(360, 44);
+			lblText.Text = prompt;
+			input.Location = new Point(12, 60);
+			input.Size = new Size(360, inputHeight);
+			btnOk.Location = new Point(216, buttonTop);
+			btnOk.Text = dlgMain.msg.btnOk;
+			btnOk.DialogResult = DialogResult.OK;
+			btnCancel.Location = new Point(297, buttonTop);
+			btnCancel.Text = dlgMain.msg.btnCancel;
+			btnCancel.DialogResult = DialogResult.Cancel;
+
+			form.Text = title;
+			form.ClientSize = new Size(384, buttonTop + 35);
+			form.Controls.AddRange(new Control[] { lblText, input, btnOk, btnCancel });
+			form.AcceptButton = btnOk;
+			form.CancelButton = btnCancel;
+			form.FormBorderStyle = FormBorderStyle.FixedDialog;
+			form.MaximizeBox = false;
+			form.MinimizeBox = false;
+			form.ShowInTaskbar = false;
+			form.StartPosition = FormStartPosition.CenterParent;
 		}
 	}
 }

@@ -15,24 +15,12 @@ namespace SYBETO.UI.Manager
 	public class FrmFavoritesSort : Form
 	{
 		internal CheckedListBox chkListBox;
-		private Label lblText;
-		private Button btnOk;
-		private Button btnCancel;
 		private int dragIndex = -1;
 		private Rectangle dragBox = Rectangle.Empty;
 
 		public FrmFavoritesSort(DlgMain dlgMain, FavoritesCollection favoritesCollection)
 		{
-			this.lblText = new Label();
 			this.chkListBox = new CheckedListBox();
-			this.btnOk = new Button();
-			this.btnCancel = new Button();
-
-			this.lblText.Location = new Point(12, 12);
-			this.lblText.Size = new Size(360, 44);
-			this.lblText.Text = dlgMain.msg.msgSortFavoritesFolder;
-			this.chkListBox.Location = new Point(12, 60);
-			this.chkListBox.Size = new Size(360, 184);
 			this.chkListBox.AllowDrop = true;
 			this.chkListBox.MouseDown += new MouseEventHandler(chkListBox_MouseDown);
 			this.chkListBox.MouseMove += new MouseEventHandler(chkListBox_MouseMove);
@@ -42,23 +30,7 @@ namespace SYBETO.UI.Manager
 			{
 				this.chkListBox.Items.Add(fav.strTitle, fav.IsVisible(dlgMain));
 			}
-			this.btnOk.Location = new Point(216, 256);
-			this.btnOk.Text = dlgMain.msg.btnOk;
-			this.btnOk.DialogResult = DialogResult.OK;
-			this.btnCancel.Location = new Point(297, 256);
-			this.btnCancel.Text = dlgMain.msg.btnCancel;
-			this.btnCancel.DialogResult = DialogResult.Cancel;
-
-			this.Text = dlgMain.msg.msgSortFavorites;
-			this.ClientSize = new Size(384, 291);
-			this.Controls.AddRange(new Control[] { lblText, chkListBox, btnOk, btnCancel });
-			this.AcceptButton = btnOk;
-			this.CancelButton = btnCancel;
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.ShowInTaskbar = false;
-			this.StartPosition = FormStartPosition.CenterParent;
+			FrmFavoritesAdd.LayOut(this, dlgMain, dlgMain.msg.msgSortFavorites, dlgMain.msg.msgSortFavoritesFolder, chkListBox, 184, 256);
 		}
 
 		private void chkListBox_MouseDown(object sender, MouseEventArgs e)

@@ -28,13 +28,11 @@ namespace SYBETO.UI.Manager {
 		public void MakeDocument(ReportDocument reportDocument) {
 #if SYBETO_UI_PZV
 			string tabName = dlgMain.dataExplorer.GetActiveElementsPanelName();
-#else
-			string tabName = dlgMain.fileExplorer.GetActiveElementsPanelName();
-#endif
 			
-#if SYBETO_UI_PZV
 			ExpList lv = dlgMain.dataExplorer.GetActiveElementsListView();
 #else
+			string tabName = dlgMain.fileExplorer.GetActiveElementsPanelName();
+			
 			ExpList lv = dlgMain.fileExplorer.GetActiveElementsListView();
 #endif
 			
@@ -43,11 +41,7 @@ namespace SYBETO.UI.Manager {
 			ReportBuilder builder = new ReportBuilder(reportDocument);
 			builder.StartLinearLayout(Direction.Vertical);
 			
-#if SYBETO_UI_PZV
-			builder.AddText(dlgMain.dataExplorer.GetActiveElementsPanelName(), TextStyle.Heading1);
-#else
-			builder.AddText(dlgMain.fileExplorer.GetActiveElementsPanelName(), TextStyle.Heading1);
-#endif
+			builder.AddText(tabName, TextStyle.Heading1);
 			builder.AddHorizontalLine();
 
             TextStyle blueUnderlinedStyle = new TextStyle(TextStyle.Normal);

@@ -66,14 +66,20 @@ void Manager_CB_GetHelp(const u16 *helpKeyWord)
 static struct { char path[512]; char layer[128]; } picked[64];
 static int npicked;
 
+/* The entry of a path, npicked when it has none. */
+static int find_picked(const char *path)
+{
+    int i;
+    for (i = 0; i < npicked && strcmp(picked[i].path, path) != 0; i++)
+        ;
+    return i;
+}
+
 static const char *layer_of(const u16 *objectPath)
 {
     char b[512];
-    int i;
-    utf8(objectPath, b, sizeof b);
-    for (i = 0; i < npicked; i++)
-        if (strcmp(picked[i].path, b) == 0) return picked[i].layer;
-    return "0";
+    int i = find_picked(utf8(objectPath, b, sizeof b));
+    return i < npicked ? picked[i].layer : "0";
 }
 
 static int pick_layer(const u16 *objectPath, char *s, int maxCount)
@@ -82,9 +88,7 @@ static int pick_layer(const u16 *objectPath, char *s, int maxCount)
     const char *layer = getenv("CADHOST_LAYER");
     int i;
     if (!layer || !*layer) layer = "0";
-    utf8(objectPath, b, sizeof b);
-    for (i = 0; i < npicked && strcmp(picked[i].path, b) != 0; i++)
-        ;
+    i = find_picked(utf8(objectPath, b, sizeof b));
     if (i == npicked) {
         if (npicked < 64) npicked++; else i = 63;
         strcpy(picked[i].path, b);

@@ -155,13 +155,6 @@ namespace CadHost
                 button.Click += (s, e) => action();
         }
 
-        /// <summary>The file types of the elements the wizards make.</summary>
-        private static readonly Dictionary<string, string> Extensions = new Dictionary<string, string>
-        {
-            { "Detail", ".dwg" }, { "Hatch", ".pat" }, { "House", ".BLD" }, { "Park", ".PPL" }, { "PLS", ".pls" },
-            { "ShLine", ".LIN" }, { "PLLeg", ".wpl" }, { "PLine", ".plm" }, { "Cmd", ".cmd" },
-        };
-
         /// <summary>
         /// What the CAD side did on Finish: the wizard's folder and element texts into its ini
         /// (SaveDescription; the legend wizard did that in its own Finish), the element file the
@@ -173,7 +166,7 @@ namespace CadHost
             string kind = Kind(wiz);
             string folder = wiz.GetFolderName();
             string name = wiz.GetElementName();
-            string path = Path.Combine(folder, name + Extensions[kind]);
+            string path = Path.Combine(folder, name + wiz.wizardExt);   // the file type the wizard checks for
             if (!(wiz is DlgWizPLLeg))
                 wiz.SaveDescription();
 

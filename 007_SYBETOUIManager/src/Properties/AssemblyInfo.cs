@@ -4,3 +4,5 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("SYBETO.UI.Pzv")]
 // The manager job tests drive the menu handlers and panels as the host and user do.
 [assembly: InternalsVisibleTo("UIManager.Tests")]
+// The host stand-in names the element file with the wizard's own file type.
+[assembly: InternalsVisibleTo("CadHost")]
