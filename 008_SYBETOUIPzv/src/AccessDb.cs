@@ -373,15 +373,7 @@ namespace SYBETO.UI.Pzv
                 using (DbCommand command = connection.CreateCommand())
                 {
                     command.CommandText = commandString;
-                    foreach (object value in values)
-                    {
-                        // OLE DB parameters are positional. The name "?" is irrelevant, so the
-                        // order of values must match the placeholders, and null is sent as DBNull.
-                        DbParameter parameter = command.CreateParameter();
-                        parameter.ParameterName = "?";
-                        parameter.Value = value ?? DBNull.Value;
-                        command.Parameters.Add(parameter);
-                    }
+                    AddParameters(command, values);
                     if (connection.State == ConnectionState.Closed)
                     {
                         connection.Open();
@@ -395,6 +387,22 @@ namespace SYBETO.UI.Pzv
                 MessageBox.Show(exc.Message, dlgMain.msg.msgProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return false;
+        }
+
+        /// <summary>
+        /// Hängt die Werte als Parameter (?) an den Befehl an
+        /// </summary>
+        internal static void AddParameters(DbCommand command, params object[] values)
+        {
+            foreach (object value in values)
+            {
+                // OLE DB parameters are positional. The name "?" is irrelevant, so the
+                // order of values must match the placeholders, and null is sent as DBNull.
+                DbParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "?";
+                parameter.Value = value ?? DBNull.Value;
+                command.Parameters.Add(parameter);
+            }
         }
 
         /// <summary>

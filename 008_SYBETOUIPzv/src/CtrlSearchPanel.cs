@@ -107,13 +107,7 @@ namespace SYBETO.UI.Pzv
                         "((? = 1 AND Planzeichengrafik.Attributwert LIKE ?) OR (? = 1 AND Planzeichen.Beschreibung LIKE ?)) " +
                         "ORDER BY Planzeichen.Beschreibung;";
                     string like = "%" + pattern + "%";
-                    foreach (object value in new object[] { this.chkSearchFileName.Checked ? 1 : 0, like, this.chkSearchDescription.Checked ? 1 : 0, like })
-                    {
-                        DbParameter parameter = command.CreateParameter();
-                        parameter.ParameterName = "?";
-                        parameter.Value = value;
-                        command.Parameters.Add(parameter);
-                    }
+                    AccessDb.AddParameters(command, this.chkSearchFileName.Checked ? 1 : 0, like, this.chkSearchDescription.Checked ? 1 : 0, like);
                     string dirPath = Path.GetDirectoryName(dlgMain.dbPath);
                     using (DbDataReader reader = command.ExecuteReader())
                     {

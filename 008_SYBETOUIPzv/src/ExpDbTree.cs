@@ -170,10 +170,7 @@ namespace SYBETO.UI.Pzv
                         "FROM PZV INNER JOIN PZV_Symbol ON PZV.Id = PZV_Symbol.PZV_Id " +
                         "WHERE PZV_Symbol.Hierarchy = ? " +
                         "ORDER BY PZV_Symbol.PZV_Sort;";
-                    DbParameter parameter = command.CreateParameter();
-                    parameter.ParameterName = "?";
-                    parameter.Value = hierarchyNr;
-                    command.Parameters.Add(parameter);
+                    AccessDb.AddParameters(command, hierarchyNr);
 
                     this.dbTableTree = new DataTableEx("PZV");
                     using (DbDataReader reader = command.ExecuteReader())
@@ -447,6 +444,18 @@ namespace SYBETO.UI.Pzv
             }
         }
 
+        private static void CloseConnections(params DbConnection[] connections)
+        {
+            foreach (DbConnection dbCon in connections)
+            {
+                if (dbCon != null)
+                {
+                    dbCon.Close();
+                    dbCon.Dispose();
+                }
+            }
+        }
+
         private enum InsertPosition { Before, After, Child };
 
         internal void ctxMnuInsNode_Before_Click(object sender, EventArgs e)
@@ -529,14 +538,7 @@ namespace SYBETO.UI.Pzv
                 selectId = ImportNode(source, importHierarchyNr, createNewIds, newParentId, newSortNr,
                                       sysConSrc, dbConSrc, dirSrc, sysConDst, dbConDst, dirDst, ref modified);
 
-                foreach (DbConnection dbCon in new DbConnection[] { sysConSrc, dbConSrc, sysConDst, dbConDst })
-                {
-                    if (dbCon != null)
-                    {
-                        dbCon.Close();
-                        dbCon.Dispose();
-                    }
-                }
+                CloseConnections(sysConSrc, dbConSrc, sysConDst, dbConDst);
                 dlgMain.accessDb.RenumberHierarchy(this.dbPath, this.selectedHierarchyNr);
             }
 
@@ -637,14 +639,7 @@ namespace SYBETO.UI.Pzv
                         modified = true;
                     }
                 }
-                foreach (DbConnection dbCon in new DbConnection[] { sysConSrc, dbConSrc, sysConDst })
-                {
-                    if (dbCon != null)
-                    {
-                        dbCon.Close();
-                        dbCon.Dispose();
-                    }
-                }
+                CloseConnections(sysConSrc, dbConSrc, sysConDst);
             }
             else
             {
@@ -658,11 +653,7 @@ namespace SYBETO.UI.Pzv
                     }
                 }
             }
-            if (dbConDst != null)
-            {
-                dbConDst.Close();
-                dbConDst.Dispose();
-            }
+            CloseConnections(dbConDst);
 
             if (modified)
             {

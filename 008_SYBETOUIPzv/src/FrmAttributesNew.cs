@@ -8,9 +8,8 @@ namespace SYBETO.UI.Pzv
     /// A new data field of the attribute catalogue (system database): name, database name, type,
     /// description and default value.
     /// </summary>
-    public class FrmAttributesNew : Form
+    public class FrmAttributesNew : FrmDialogBase
     {
-        private DlgMain dlgMain;
         private Label lblFieldName;
         private Label lblFieldNameDb;
         private Label lblFieldType;
@@ -21,12 +20,10 @@ namespace SYBETO.UI.Pzv
         internal ComboBox cbFieldTypes;
         internal TextBox txtFieldDescription;
         internal TextBox txtFieldValue;
-        private Button btnOK;
-        private Button btnCancel;
 
         public FrmAttributesNew(DlgMain dlgMain)
+            : base(dlgMain)
         {
-            this.dlgMain = dlgMain;
             InitializeComponent();
         }
 
@@ -63,26 +60,8 @@ namespace SYBETO.UI.Pzv
             this.txtFieldValue = new TextBox();
             this.txtFieldValue.Location = new Point(165, 132);
             this.txtFieldValue.Size = new Size(207, 20);
-            this.btnOK = new Button();
-            this.btnOK.Location = new Point(210, 170);
-            this.btnOK.Size = new Size(75, 23);
-            this.btnOK.Text = dlgMain.msg.btnOk;
-            this.btnOK.DialogResult = DialogResult.OK;
-            this.btnCancel = new Button();
-            this.btnCancel.Location = new Point(297, 170);
-            this.btnCancel.Size = new Size(75, 23);
-            this.btnCancel.Text = dlgMain.msg.btnCancel;
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.AcceptButton = this.btnOK;
-            this.CancelButton = this.btnCancel;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(384, 205);
-            this.Text = dlgMain.msg.tbNewAttribute;
-            this.Controls.AddRange(new Control[] { txtFieldName, txtFieldNameDb, cbFieldTypes, txtFieldDescription, txtFieldValue, btnOK, btnCancel });
+            this.Controls.AddRange(new Control[] { txtFieldName, txtFieldNameDb, cbFieldTypes, txtFieldDescription, txtFieldValue });
+            AddOkCancel(new Size(384, 205), dlgMain.msg.tbNewAttribute);
         }
     }
 }

@@ -7,21 +7,18 @@ namespace SYBETO.UI.Pzv
     /// <summary>
     /// Edits the preset values of a data field, one value per line.
     /// </summary>
-    public class FrmAttributesPreset : Form
+    public class FrmAttributesPreset : FrmDialogBase
     {
-        private DlgMain dlgMain;
         private Label lblDescription;
         private Label lblDataField;
         private Label lblFieldValues;
         internal TextBox txtDescription;
         internal TextBox txtDataField;
         internal TextBox txtFieldValues;
-        private Button btnOK;
-        private Button btnCancel;
 
         public FrmAttributesPreset(DlgMain dlgMain)
+            : base(dlgMain)
         {
-            this.dlgMain = dlgMain;
             InitializeComponent();
         }
 
@@ -53,26 +50,8 @@ namespace SYBETO.UI.Pzv
             this.txtFieldValues.Multiline = true;
             this.txtFieldValues.AcceptsReturn = true;
             this.txtFieldValues.ScrollBars = ScrollBars.Vertical;
-            this.btnOK = new Button();
-            this.btnOK.Location = new Point(210, 285);
-            this.btnOK.Size = new Size(75, 23);
-            this.btnOK.Text = dlgMain.msg.btnOk;
-            this.btnOK.DialogResult = DialogResult.OK;
-            this.btnCancel = new Button();
-            this.btnCancel.Location = new Point(297, 285);
-            this.btnCancel.Size = new Size(75, 23);
-            this.btnCancel.Text = dlgMain.msg.btnCancel;
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.AcceptButton = this.btnOK;
-            this.CancelButton = this.btnCancel;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(384, 320);
-            this.Text = dlgMain.msg.tbPresetAttribute;
-            this.Controls.AddRange(new Control[] { lblDescription, txtDescription, lblDataField, txtDataField, lblFieldValues, txtFieldValues, btnOK, btnCancel });
+            this.Controls.AddRange(new Control[] { lblDescription, txtDescription, lblDataField, txtDataField, lblFieldValues, txtFieldValues });
+            AddOkCancel(new Size(384, 320), dlgMain.msg.tbPresetAttribute);
         }
     }
 }

@@ -8,21 +8,18 @@ namespace SYBETO.UI.Pzv
     /// Edits the preset values of a data field as a table (value, block, XPlan key, legend key);
     /// the grid edits the given table directly.
     /// </summary>
-    public class FrmAttributesPresetX : Form
+    public class FrmAttributesPresetX : FrmDialogBase
     {
-        private DlgMain dlgMain;
         private Label lblDescription;
         private Label lblDataField;
         private Label lblXTypes;
         internal TextBox txtDescription;
         internal TextBox txtDataField;
         internal DataGridView dgvFieldValues;
-        private Button btnOK;
-        private Button btnCancel;
 
         public FrmAttributesPresetX(DlgMain dlgMain, DataTableEx dataTableDbObj)
+            : base(dlgMain)
         {
-            this.dlgMain = dlgMain;
             InitializeComponent();
             this.dgvFieldValues.DataSource = dataTableDbObj;
         }
@@ -52,26 +49,8 @@ namespace SYBETO.UI.Pzv
             this.dgvFieldValues = new DataGridView();
             this.dgvFieldValues.Location = new Point(105, 72);
             this.dgvFieldValues.Size = new Size(467, 250);
-            this.btnOK = new Button();
-            this.btnOK.Location = new Point(410, 335);
-            this.btnOK.Size = new Size(75, 23);
-            this.btnOK.Text = dlgMain.msg.btnOk;
-            this.btnOK.DialogResult = DialogResult.OK;
-            this.btnCancel = new Button();
-            this.btnCancel.Location = new Point(497, 335);
-            this.btnCancel.Size = new Size(75, 23);
-            this.btnCancel.Text = dlgMain.msg.btnCancel;
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.AcceptButton = this.btnOK;
-            this.CancelButton = this.btnCancel;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(584, 370);
-            this.Text = dlgMain.msg.tbPresetAttribute;
-            this.Controls.AddRange(new Control[] { lblDescription, txtDescription, lblDataField, txtDataField, lblXTypes, dgvFieldValues, btnOK, btnCancel });
+            this.Controls.AddRange(new Control[] { lblDescription, txtDescription, lblDataField, txtDataField, lblXTypes, dgvFieldValues });
+            AddOkCancel(new Size(584, 370), dlgMain.msg.tbPresetAttribute);
         }
     }
 }

@@ -8,20 +8,17 @@ namespace SYBETO.UI.Pzv
     /// Name and description of a new hierarchy (also used to edit the title of the selected one);
     /// optionally the references of the selected hierarchy are copied into the new one.
     /// </summary>
-    public class FrmHierarchyNew : Form
+    public class FrmHierarchyNew : FrmDialogBase
     {
-        private DlgMain dlgMain;
         private Label lblName;
         private Label lblDescription;
         internal TextBox txtName;
         internal TextBox txtDescription;
         internal CheckBox chkCopyHierarchy;
-        private Button btnOK;
-        private Button btnCancel;
 
         public FrmHierarchyNew(DlgMain dlgMain)
+            : base(dlgMain)
         {
-            this.dlgMain = dlgMain;
             InitializeComponent();
         }
 
@@ -45,26 +42,8 @@ namespace SYBETO.UI.Pzv
             this.chkCopyHierarchy.Location = new Point(105, 72);
             this.chkCopyHierarchy.Size = new Size(267, 20);
             this.chkCopyHierarchy.Text = dlgMain.msg.chkCopyHierarchy;
-            this.btnOK = new Button();
-            this.btnOK.Location = new Point(210, 105);
-            this.btnOK.Size = new Size(75, 23);
-            this.btnOK.Text = dlgMain.msg.btnOk;
-            this.btnOK.DialogResult = DialogResult.OK;
-            this.btnCancel = new Button();
-            this.btnCancel.Location = new Point(297, 105);
-            this.btnCancel.Size = new Size(75, 23);
-            this.btnCancel.Text = dlgMain.msg.btnCancel;
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.AcceptButton = this.btnOK;
-            this.CancelButton = this.btnCancel;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(384, 140);
-            this.Text = dlgMain.msg.msgNewHierarchy;
-            this.Controls.AddRange(new Control[] { lblName, txtName, lblDescription, txtDescription, chkCopyHierarchy, btnOK, btnCancel });
+            this.Controls.AddRange(new Control[] { lblName, txtName, lblDescription, txtDescription, chkCopyHierarchy });
+            AddOkCancel(new Size(384, 140), dlgMain.msg.msgNewHierarchy);
             this.FormClosing += new FormClosingEventHandler(FrmHierarchyNew_FormClosing);
         }
 

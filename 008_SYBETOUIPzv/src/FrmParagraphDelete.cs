@@ -8,20 +8,17 @@ namespace SYBETO.UI.Pzv
     /// Asks how a paragraph is deleted: only its reference in the hierarchy (optionally with the
     /// references of its sub-paragraphs) or completely.
     /// </summary>
-    public class FrmParagraphDelete : Form
+    public class FrmParagraphDelete : FrmDialogBase
     {
-        private DlgMain dlgMain;
         internal Label lblItemToDelete;
         private GroupBox gbHowDelete;
         internal RadioButton rbRefOnly;
         internal RadioButton rbComplete;
         internal CheckBox chkDelSubItems;
-        private Button btnOK;
-        private Button btnCancel;
 
         public FrmParagraphDelete(DlgMain dlgMain)
+            : base(dlgMain)
         {
-            this.dlgMain = dlgMain;
             InitializeComponent();
             this.rbRefOnly.Checked = true;
             this.btnCancel.Select();
@@ -50,26 +47,8 @@ namespace SYBETO.UI.Pzv
             this.rbComplete.Size = new Size(340, 20);
             this.rbComplete.Text = dlgMain.msg.lblDelCompletePara;
             this.gbHowDelete.Controls.AddRange(new Control[] { rbRefOnly, chkDelSubItems, rbComplete });
-            this.btnOK = new Button();
-            this.btnOK.Location = new Point(210, 150);
-            this.btnOK.Size = new Size(75, 23);
-            this.btnOK.Text = dlgMain.msg.btnOk;
-            this.btnOK.DialogResult = DialogResult.OK;
-            this.btnCancel = new Button();
-            this.btnCancel.Location = new Point(297, 150);
-            this.btnCancel.Size = new Size(75, 23);
-            this.btnCancel.Text = dlgMain.msg.btnCancel;
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.AcceptButton = this.btnOK;
-            this.CancelButton = this.btnCancel;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(384, 185);
-            this.Text = dlgMain.msg.msgDelPara;
-            this.Controls.AddRange(new Control[] { lblItemToDelete, gbHowDelete, btnOK, btnCancel });
+            this.Controls.AddRange(new Control[] { lblItemToDelete, gbHowDelete });
+            AddOkCancel(new Size(384, 185), dlgMain.msg.msgDelPara);
         }
 
         private void rbRefOnly_CheckedChanged(object sender, EventArgs e)

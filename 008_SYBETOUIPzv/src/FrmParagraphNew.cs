@@ -7,19 +7,16 @@ namespace SYBETO.UI.Pzv
     /// <summary>
     /// Number and name of a new paragraph (also used to edit the selected one).
     /// </summary>
-    public class FrmParagraphNew : Form
+    public class FrmParagraphNew : FrmDialogBase
     {
-        private DlgMain dlgMain;
         private Label lblNumber;
         private Label lblName;
         internal TextBox txtNumber;
         internal TextBox txtName;
-        private Button btnOK;
-        private Button btnCancel;
 
         public FrmParagraphNew(DlgMain dlgMain)
+            : base(dlgMain)
         {
-            this.dlgMain = dlgMain;
             InitializeComponent();
         }
 
@@ -39,26 +36,8 @@ namespace SYBETO.UI.Pzv
             this.txtName = new TextBox();
             this.txtName.Location = new Point(105, 42);
             this.txtName.Size = new Size(267, 20);
-            this.btnOK = new Button();
-            this.btnOK.Location = new Point(210, 80);
-            this.btnOK.Size = new Size(75, 23);
-            this.btnOK.Text = dlgMain.msg.btnOk;
-            this.btnOK.DialogResult = DialogResult.OK;
-            this.btnCancel = new Button();
-            this.btnCancel.Location = new Point(297, 80);
-            this.btnCancel.Size = new Size(75, 23);
-            this.btnCancel.Text = dlgMain.msg.btnCancel;
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.AcceptButton = this.btnOK;
-            this.CancelButton = this.btnCancel;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(384, 115);
-            this.Text = dlgMain.msg.msgNewPara;
-            this.Controls.AddRange(new Control[] { lblNumber, txtNumber, lblName, txtName, btnOK, btnCancel });
+            this.Controls.AddRange(new Control[] { lblNumber, txtNumber, lblName, txtName });
+            AddOkCancel(new Size(384, 115), dlgMain.msg.msgNewPara);
             this.FormClosing += new FormClosingEventHandler(FrmParagraphNew_FormClosing);
         }
 

@@ -24,6 +24,12 @@ namespace SYBETO.UI.Pzv
             return false;
         }
 
+        /// <summary>Fills sb from the property bag's owner; true when a value was picked.</summary>
+        protected virtual Boolean GetValue(PropertyBag propertyBag, StringBuilder sb)
+        {
+            return propertyBag.proGraphicsData != null && GetManagerFileName(propertyBag.proGraphicsData, sb, 256);
+        }
+
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
             IWindowsFormsEditorService editorService = null;
@@ -33,16 +39,33 @@ namespace SYBETO.UI.Pzv
             if (editorService != null && context != null)
             {
                 PropertyBag propertyBag = context.Instance as PropertyBag;
-                if (propertyBag != null && propertyBag.proGraphicsData != null)
+                if (propertyBag != null)
                 {
                     StringBuilder sb = new StringBuilder(value == null ? "" : value.ToString(), 256);
-                    if (GetManagerFileName(propertyBag.proGraphicsData, sb, 256))
+                    if (GetValue(propertyBag, sb))
                     {
                         value = sb.ToString();
                     }
                 }
             }
             return value;
+        }
+    }
+
+    /// <summary>
+    /// The same editing flow for the balance data's pickers (legend file and key, object key, balance class):
+    /// the subclasses choose which ProBalanceData dialog fills the 256-character buffer.
+    /// </summary>
+    internal class BalanceDataEditor : ManagerFileEditor
+    {
+        protected virtual Boolean GetBalanceValue(ProBalanceData proBalanceData, StringBuilder sb, Int32 sCount)
+        {
+            return false;
+        }
+
+        protected override Boolean GetValue(PropertyBag propertyBag, StringBuilder sb)
+        {
+            return propertyBag.proBalanceData != null && GetBalanceValue(propertyBag.proBalanceData, sb, 256);
         }
     }
 }

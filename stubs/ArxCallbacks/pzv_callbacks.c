@@ -91,15 +91,6 @@ int Pzv_CB_GetLAUnits(const u16 *value, char *outValue, int maxCount, int unitsT
     return currentUnits < 0 ? 2 : currentUnits;
 }
 
-int Pzv_CB_GetLayerControlKey(const u16 *objectPath, char *s, int maxCount)
-{
-    char b[1024];
-    PZV_LOG("pick layer for '%s': 0", pzv_utf8(objectPath, b, sizeof b));
-    if (!s || maxCount < 2) return 0;
-    strcpy(s, "0");
-    return 1;
-}
-
 /* The CAD side's pickers (its dialogs over the drawing's tables) stand in with one fixed choice each. */
 static int pzv_pick(const char *what, const u16 *arg, const char *choice, char *s, int maxCount)
 {
@@ -108,6 +99,11 @@ static int pzv_pick(const char *what, const u16 *arg, const char *choice, char *
     if (!s || maxCount <= (int)strlen(choice)) return 0;
     strcpy(s, choice);
     return 1;
+}
+
+int Pzv_CB_GetLayerControlKey(const u16 *objectPath, char *s, int maxCount)
+{
+    return pzv_pick("layer", objectPath, "0", s, maxCount);
 }
 
 int Pzv_CB_GetLTypeFile(const u16 *objectPath, char *sLTypeFile, char *sLType, int maxCount)
