@@ -68,8 +68,8 @@ namespace SYBETO.ProfileManagement.Cuix
                     cloned.commonItemsField.Add(((SYBETO.ProfileManagement.Cuix.CommonItemsType)(item.Clone())));
                 }
             }
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
+            cloned.anyField = CuiClone.Nodes(this.anyField);
+            cloned.anyAttrField = CuiClone.Nodes(this.anyAttrField);
             return cloned;
         }
     }

@@ -90,8 +90,8 @@ namespace SYBETO.ProfileManagement.Cuix
             cloned.fileVersionField = (this.fileVersionField == null) ? null : ((SYBETO.ProfileManagement.Cuix.FileVersionType)(this.fileVersionField.Clone()));
             cloned.headerField = (this.headerField == null) ? null : ((SYBETO.ProfileManagement.Cuix.HeaderType)(this.headerField.Clone()));
             cloned.menuGroupField = (this.menuGroupField == null) ? null : ((SYBETO.ProfileManagement.Cuix.MenuGroupType)(this.menuGroupField.Clone()));
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
+            cloned.anyField = CuiClone.Nodes(this.anyField);
+            cloned.anyAttrField = CuiClone.Nodes(this.anyAttrField);
             return cloned;
         }
     }

@@ -71,8 +71,8 @@ namespace SYBETO.ProfileManagement.Cuix
             SYBETO.ProfileManagement.Cuix.HeaderType cloned = new SYBETO.ProfileManagement.Cuix.HeaderType();
             cloned.commonConfigurationField = (this.commonConfigurationField == null) ? null : ((SYBETO.ProfileManagement.Cuix.CommonConfigurationType)(this.commonConfigurationField.Clone()));
             cloned.workspaceRootField = (this.workspaceRootField == null) ? null : ((SYBETO.ProfileManagement.Cuix.WorkspaceRootType)(this.workspaceRootField.Clone()));
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
+            cloned.anyField = CuiClone.Nodes(this.anyField);
+            cloned.anyAttrField = CuiClone.Nodes(this.anyAttrField);
             return cloned;
         }
     }

@@ -6,45 +6,8 @@ namespace SYBETO.ProfileManagement.Cuix
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ModifiedRevType : System.ICloneable
+    public class ModifiedRevType : OpaqueType
     {
-        private System.Xml.XmlElement[] anyField;
-
-        private System.Xml.XmlAttribute[] anyAttrField;
-
-        [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any
-        {
-            get
-            {
-                return this.anyField;
-            }
-            set
-            {
-                this.anyField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr
-        {
-            get
-            {
-                return this.anyAttrField;
-            }
-            set
-            {
-                this.anyAttrField = value;
-            }
-        }
-
-        public object Clone()
-        {
-            SYBETO.ProfileManagement.Cuix.ModifiedRevType cloned = new SYBETO.ProfileManagement.Cuix.ModifiedRevType();
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
-            return cloned;
-        }
     }
 
 }

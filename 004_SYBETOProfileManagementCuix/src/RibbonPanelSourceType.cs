@@ -58,20 +58,9 @@ namespace SYBETO.ProfileManagement.Cuix
         public object Clone()
         {
             SYBETO.ProfileManagement.Cuix.RibbonPanelSourceType cloned = new SYBETO.ProfileManagement.Cuix.RibbonPanelSourceType();
-            if ((this.ribbonPanelSourceItemField == null))
-            {
-                cloned.ribbonPanelSourceItemField = null;
-            }
-            else
-            {
-                cloned.ribbonPanelSourceItemField = new System.Collections.Generic.List<object>();
-                foreach (object item in this.ribbonPanelSourceItemField)
-                {
-                    cloned.ribbonPanelSourceItemField.Add((item is System.ICloneable) ? ((System.ICloneable)(item)).Clone() : item);
-                }
-            }
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
+            cloned.ribbonPanelSourceItemField = CuiClone.Items(this.ribbonPanelSourceItemField);
+            cloned.anyField = CuiClone.Nodes(this.anyField);
+            cloned.anyAttrField = CuiClone.Nodes(this.anyAttrField);
             return cloned;
         }
     }
@@ -81,45 +70,8 @@ namespace SYBETO.ProfileManagement.Cuix
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class RibbonPanelBreakType : System.ICloneable
+    public class RibbonPanelBreakType : OpaqueType
     {
-        private System.Xml.XmlElement[] anyField;
-
-        private System.Xml.XmlAttribute[] anyAttrField;
-
-        [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any
-        {
-            get
-            {
-                return this.anyField;
-            }
-            set
-            {
-                this.anyField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr
-        {
-            get
-            {
-                return this.anyAttrField;
-            }
-            set
-            {
-                this.anyAttrField = value;
-            }
-        }
-
-        public object Clone()
-        {
-            SYBETO.ProfileManagement.Cuix.RibbonPanelBreakType cloned = new SYBETO.ProfileManagement.Cuix.RibbonPanelBreakType();
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
-            return cloned;
-        }
     }
 
 }

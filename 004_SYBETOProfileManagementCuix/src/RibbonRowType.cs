@@ -58,20 +58,9 @@ namespace SYBETO.ProfileManagement.Cuix
         public object Clone()
         {
             SYBETO.ProfileManagement.Cuix.RibbonRowType cloned = new SYBETO.ProfileManagement.Cuix.RibbonRowType();
-            if ((this.ribbonRowItemField == null))
-            {
-                cloned.ribbonRowItemField = null;
-            }
-            else
-            {
-                cloned.ribbonRowItemField = new System.Collections.Generic.List<object>();
-                foreach (object item in this.ribbonRowItemField)
-                {
-                    cloned.ribbonRowItemField.Add((item is System.ICloneable) ? ((System.ICloneable)(item)).Clone() : item);
-                }
-            }
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
+            cloned.ribbonRowItemField = CuiClone.Items(this.ribbonRowItemField);
+            cloned.anyField = CuiClone.Nodes(this.anyField);
+            cloned.anyAttrField = CuiClone.Nodes(this.anyAttrField);
             return cloned;
         }
     }
@@ -130,20 +119,9 @@ namespace SYBETO.ProfileManagement.Cuix
         public object Clone()
         {
             SYBETO.ProfileManagement.Cuix.RibbonSplitButtonType cloned = new SYBETO.ProfileManagement.Cuix.RibbonSplitButtonType();
-            if ((this.ribbonSplitButtonItemField == null))
-            {
-                cloned.ribbonSplitButtonItemField = null;
-            }
-            else
-            {
-                cloned.ribbonSplitButtonItemField = new System.Collections.Generic.List<object>();
-                foreach (object item in this.ribbonSplitButtonItemField)
-                {
-                    cloned.ribbonSplitButtonItemField.Add((item is System.ICloneable) ? ((System.ICloneable)(item)).Clone() : item);
-                }
-            }
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
+            cloned.ribbonSplitButtonItemField = CuiClone.Items(this.ribbonSplitButtonItemField);
+            cloned.anyField = CuiClone.Nodes(this.anyField);
+            cloned.anyAttrField = CuiClone.Nodes(this.anyAttrField);
             return cloned;
         }
     }
@@ -153,45 +131,8 @@ namespace SYBETO.ProfileManagement.Cuix
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class RibbonRowPanelType : System.ICloneable
+    public class RibbonRowPanelType : OpaqueType
     {
-        private System.Xml.XmlElement[] anyField;
-
-        private System.Xml.XmlAttribute[] anyAttrField;
-
-        [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any
-        {
-            get
-            {
-                return this.anyField;
-            }
-            set
-            {
-                this.anyField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr
-        {
-            get
-            {
-                return this.anyAttrField;
-            }
-            set
-            {
-                this.anyAttrField = value;
-            }
-        }
-
-        public object Clone()
-        {
-            SYBETO.ProfileManagement.Cuix.RibbonRowPanelType cloned = new SYBETO.ProfileManagement.Cuix.RibbonRowPanelType();
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
-            return cloned;
-        }
     }
 
 
@@ -199,45 +140,8 @@ namespace SYBETO.ProfileManagement.Cuix
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class RibbonToggleButtonType : System.ICloneable
+    public class RibbonToggleButtonType : OpaqueType
     {
-        private System.Xml.XmlElement[] anyField;
-
-        private System.Xml.XmlAttribute[] anyAttrField;
-
-        [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any
-        {
-            get
-            {
-                return this.anyField;
-            }
-            set
-            {
-                this.anyField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr
-        {
-            get
-            {
-                return this.anyAttrField;
-            }
-            set
-            {
-                this.anyAttrField = value;
-            }
-        }
-
-        public object Clone()
-        {
-            SYBETO.ProfileManagement.Cuix.RibbonToggleButtonType cloned = new SYBETO.ProfileManagement.Cuix.RibbonToggleButtonType();
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
-            return cloned;
-        }
     }
 
 
@@ -245,45 +149,8 @@ namespace SYBETO.ProfileManagement.Cuix
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class RibbonControlType : System.ICloneable
+    public class RibbonControlType : OpaqueType
     {
-        private System.Xml.XmlElement[] anyField;
-
-        private System.Xml.XmlAttribute[] anyAttrField;
-
-        [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any
-        {
-            get
-            {
-                return this.anyField;
-            }
-            set
-            {
-                this.anyField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr
-        {
-            get
-            {
-                return this.anyAttrField;
-            }
-            set
-            {
-                this.anyAttrField = value;
-            }
-        }
-
-        public object Clone()
-        {
-            SYBETO.ProfileManagement.Cuix.RibbonControlType cloned = new SYBETO.ProfileManagement.Cuix.RibbonControlType();
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
-            return cloned;
-        }
     }
 
 
@@ -291,45 +158,8 @@ namespace SYBETO.ProfileManagement.Cuix
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class RibbonSeparatorType : System.ICloneable
+    public class RibbonSeparatorType : OpaqueType
     {
-        private System.Xml.XmlElement[] anyField;
-
-        private System.Xml.XmlAttribute[] anyAttrField;
-
-        [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any
-        {
-            get
-            {
-                return this.anyField;
-            }
-            set
-            {
-                this.anyField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr
-        {
-            get
-            {
-                return this.anyAttrField;
-            }
-            set
-            {
-                this.anyAttrField = value;
-            }
-        }
-
-        public object Clone()
-        {
-            SYBETO.ProfileManagement.Cuix.RibbonSeparatorType cloned = new SYBETO.ProfileManagement.Cuix.RibbonSeparatorType();
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
-            return cloned;
-        }
     }
 
 }

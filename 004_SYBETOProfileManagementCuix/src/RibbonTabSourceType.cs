@@ -6,45 +6,8 @@ namespace SYBETO.ProfileManagement.Cuix
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class RibbonTabSourceType : System.ICloneable
+    public class RibbonTabSourceType : OpaqueType
     {
-        private System.Xml.XmlElement[] anyField;
-
-        private System.Xml.XmlAttribute[] anyAttrField;
-
-        [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any
-        {
-            get
-            {
-                return this.anyField;
-            }
-            set
-            {
-                this.anyField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr
-        {
-            get
-            {
-                return this.anyAttrField;
-            }
-            set
-            {
-                this.anyAttrField = value;
-            }
-        }
-
-        public object Clone()
-        {
-            SYBETO.ProfileManagement.Cuix.RibbonTabSourceType cloned = new SYBETO.ProfileManagement.Cuix.RibbonTabSourceType();
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
-            return cloned;
-        }
     }
 
 
@@ -52,45 +15,8 @@ namespace SYBETO.ProfileManagement.Cuix
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class RibbonTabSelectorsType : System.ICloneable
+    public class RibbonTabSelectorsType : OpaqueType
     {
-        private System.Xml.XmlElement[] anyField;
-
-        private System.Xml.XmlAttribute[] anyAttrField;
-
-        [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any
-        {
-            get
-            {
-                return this.anyField;
-            }
-            set
-            {
-                this.anyField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr
-        {
-            get
-            {
-                return this.anyAttrField;
-            }
-            set
-            {
-                this.anyAttrField = value;
-            }
-        }
-
-        public object Clone()
-        {
-            SYBETO.ProfileManagement.Cuix.RibbonTabSelectorsType cloned = new SYBETO.ProfileManagement.Cuix.RibbonTabSelectorsType();
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
-            return cloned;
-        }
     }
 
 }

@@ -72,8 +72,8 @@ namespace SYBETO.ProfileManagement.Cuix
             SYBETO.ProfileManagement.Cuix.WorkspaceConfigType cloned = new SYBETO.ProfileManagement.Cuix.WorkspaceConfigType();
             cloned.nameField = (this.nameField == null) ? null : ((SYBETO.ProfileManagement.Cuix.NameType)(this.nameField.Clone()));
             cloned.uIDField = this.uIDField;
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
+            cloned.anyField = CuiClone.Nodes(this.anyField);
+            cloned.anyAttrField = CuiClone.Nodes(this.anyAttrField);
             return cloned;
         }
     }

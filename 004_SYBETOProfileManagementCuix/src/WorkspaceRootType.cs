@@ -84,8 +84,8 @@ namespace SYBETO.ProfileManagement.Cuix
                     cloned.workspaceField.Add(((SYBETO.ProfileManagement.Cuix.WorkspaceType)(item.Clone())));
                 }
             }
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
+            cloned.anyField = CuiClone.Nodes(this.anyField);
+            cloned.anyAttrField = CuiClone.Nodes(this.anyAttrField);
             return cloned;
         }
     }
@@ -157,8 +157,8 @@ namespace SYBETO.ProfileManagement.Cuix
                     cloned.workspaceConfigField.Add(((SYBETO.ProfileManagement.Cuix.WorkspaceConfigType)(item.Clone())));
                 }
             }
-            cloned.anyField = (this.anyField == null) ? null : System.Array.ConvertAll(this.anyField, node => (System.Xml.XmlElement)node.CloneNode(true));
-            cloned.anyAttrField = (this.anyAttrField == null) ? null : System.Array.ConvertAll(this.anyAttrField, node => (System.Xml.XmlAttribute)node.CloneNode(true));
+            cloned.anyField = CuiClone.Nodes(this.anyField);
+            cloned.anyAttrField = CuiClone.Nodes(this.anyAttrField);
             return cloned;
         }
     }

@@ -27,7 +27,8 @@ namespace CadInstall
         {
             // Started by a Windows-style path (".../folder\acad.exe"), the folder is what precedes the
             // last separator of either kind.
-            string dir = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', '/'));
+            string exe = typeof(Program).Assembly.Location.Replace('\\', '/');
+            string dir = Path.GetDirectoryName(exe);
             if (args.Length == 1 && args[0] == "--register")
             {
                 Register(dir);
@@ -39,7 +40,7 @@ namespace CadInstall
                 return 0;
             }
             string line = string.Join(" ", args.Select(a => a.Contains(" ") ? "\"" + a + "\"" : a));
-            string log = Path.GetFileNameWithoutExtension(typeof(Program).Assembly.Location.Replace('\\', '/')) + ".log";
+            string log = Path.GetFileNameWithoutExtension(exe) + ".log";
             File.AppendAllText(Path.Combine(dir, log), line + Environment.NewLine);
             return 0;
         }
@@ -56,13 +57,15 @@ namespace CadInstall
                 foreach (string profileName in ProfileNames)
                 {
                     using (RegistryKey profile = version.CreateSubKey(@"Profiles\" + profileName))
+                    using (RegistryKey configuration = profile.CreateSubKey("General Configuration"))
+                    using (RegistryKey general = profile.CreateSubKey("General"))
                     {
                         // The menu file is a Windows-style path (a backslash before the file name);
                         // MONO_IOMAP=all resolves it.
-                        profile.CreateSubKey("General Configuration").SetValue("MenuFile", support + @"\acad.cui");
-                        profile.CreateSubKey("General Configuration").SetValue("EnterpriseMenuFile", ".");
-                        profile.CreateSubKey("General").SetValue("ACAD", support + ";");
-                        profile.CreateSubKey("General").SetValue("WSCURRENT", "2D Drafting");
+                        configuration.SetValue("MenuFile", support + @"\acad.cui");
+                        configuration.SetValue("EnterpriseMenuFile", ".");
+                        general.SetValue("ACAD", support + ";");
+                        general.SetValue("WSCURRENT", "2D Drafting");
                     }
                 }
             }

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Threading;
 using Xunit;
 
 /// <summary>
@@ -13,9 +12,7 @@ public class BricscadTests
     {
         LauncherRun.Reset();
         LauncherRun.CadInstall("--register-bricscad");
-        File.WriteAllText(Path.Combine(LauncherRun.UserDir, "StartupInfo.xml"),
-            "<?xml version=\"1.0\" encoding=\"utf-8\"?><StartupInfoRoot xmlns=\"http://tempuri.org/XMLSchema.xsd\">" +
-            "<StartupInfoEntry StartupKey=\"1\" XCadVersionName=\"Bricscad\" XCadProfileName=\"mechanical\" /></StartupInfoRoot>");
+        LauncherRun.SaveStartupEntry("Bricscad", "mechanical");
         string cfg = Path.Combine(LauncherRun.Dir, "Wslc.cfg");
         string autocad = File.ReadAllText(cfg);
         string log = Path.Combine(LauncherRun.Dir, "bricscad.log");
@@ -31,8 +28,7 @@ public class BricscadTests
             Assert.Contains("VERSION Bricscad\n", output);
             Assert.Contains("PROFILE mechanical\n", output);
             Assert.Contains("PROFILE default\n", output);
-            for (int i = 0; i < 100 && !File.Exists(log); i++) Thread.Sleep(100);
-            Assert.Equal(new[] { "/p mechanical" }, File.ReadAllLines(log));
+            Assert.Equal(new[] { "/p mechanical" }, LauncherRun.CadLog(log));
         }
         finally
         {

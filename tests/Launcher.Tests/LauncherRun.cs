@@ -36,7 +36,7 @@ static class LauncherRun
         File.WriteAllText(Path.Combine(Dir, "Wslc_sys.cfg"),
             "[WSLC_SYS_INI]\nUSER_ROOT=" + Path.Combine(Dir, "User") + "\nLIBRARY_ROOT=" + Path.Combine(Dir, "Library") + "\n");
         File.WriteAllText(Path.Combine(Dir, "WSLC_Startup.pl"), "ADDPATH#" + Path.Combine(Dir, "Library") + "\n");
-        Run(null, "acad.exe --register");
+        CadInstall("--register");
     }
 
     /// <summary>
@@ -79,6 +79,26 @@ static class LauncherRun
             Assert.DoesNotContain("EXCEPTION", output);
             return output;
         }
+    }
+
+    /// <summary>
+    /// A saved startup entry 1 (as a shortcut's "sk:1" names it) for this version and profile.
+    /// </summary>
+    public static void SaveStartupEntry(string versionName, string profileName)
+    {
+        File.WriteAllText(Path.Combine(UserDir, "StartupInfo.xml"),
+            "<?xml version=\"1.0\" encoding=\"utf-8\"?><StartupInfoRoot xmlns=\"http://tempuri.org/XMLSchema.xsd\">" +
+            "<StartupInfoEntry StartupKey=\"1\" XCadVersionName=\"" + versionName + "\" XCadProfileName=\"" + profileName + "\" /></StartupInfoRoot>");
+    }
+
+    /// <summary>
+    /// The lines of the log the stand-in CAD program writes when started; the launcher does not wait for
+    /// it, so this waits up to 10 s for the log to appear.
+    /// </summary>
+    public static string[] CadLog(string log)
+    {
+        for (int i = 0; i < 100 && !File.Exists(log); i++) System.Threading.Thread.Sleep(100);
+        return File.ReadAllLines(log);
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Threading;
 using IWshRuntimeLibrary;
 using Xunit;
 
@@ -81,8 +80,7 @@ public class ProfileJobTests
             "cell:dgv_Profiles:sybeto", "click:btn_StartWithCurrentProfile", "--");
 
         Assert.Contains("MSG Profile Manager: Start the CAD program with the profile \"SYBETO\"?", output);
-        for (int i = 0; i < 100 && !System.IO.File.Exists(log); i++) Thread.Sleep(100);
-        Assert.Equal(new[] { "/p SYBETO" }, System.IO.File.ReadAllLines(log));
+        Assert.Equal(new[] { "/p SYBETO" }, LauncherRun.CadLog(log));
     }
 
     [Fact]
