@@ -229,9 +229,7 @@ namespace SYBETO.StartupManagement
                 }
             }
             // No entry, no version of that name, or no CAD program.
-            {
-                this.OnXMessage(this, new XMessageEA(XMessageKeys.InvalidArgs));
-            }
+            this.OnXMessage(this, new XMessageEA(XMessageKeys.InvalidArgs));
         }
 
         //##ModelId=4B27225C0271
