@@ -22,8 +22,8 @@
 
 typedef uint16_t u16;
 
-/* UTF-16 argument to UTF-8 (BMP only) for logging and parsing. */
-static const char *utf8(const u16 *w, char *out, size_t max)
+/* UTF-16 argument to UTF-8 (BMP only) for logging and parsing (pzv_callbacks.c uses it too). */
+const char *utf8(const u16 *w, char *out, size_t max)
 {
     size_t n = 0;
     if (!w) { out[0] = 0; return out; }

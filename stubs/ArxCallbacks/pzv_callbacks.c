@@ -17,26 +17,15 @@
 
 typedef uint16_t u16;
 
-static const char *pzv_utf8(const u16 *w, char *out, size_t max)
-{
-    size_t n = 0;
-    if (!w) { out[0] = 0; return out; }
-    for (; *w && n + 4 < max; w++) {
-        u16 c = *w;
-        if (c < 0x80) out[n++] = (char)c;
-        else if (c < 0x800) { out[n++] = (char)(0xC0 | (c >> 6)); out[n++] = (char)(0x80 | (c & 0x3F)); }
-        else { out[n++] = (char)(0xE0 | (c >> 12)); out[n++] = (char)(0x80 | ((c >> 6) & 0x3F)); out[n++] = (char)(0x80 | (c & 0x3F)); }
-    }
-    out[n] = 0;
-    return out;
-}
+/* UTF-16 to UTF-8, from callbacks.c (the same library). */
+const char *utf8(const u16 *w, char *out, size_t max);
 
 #define PZV_LOG(...) (fprintf(stderr, "[cad] " __VA_ARGS__), fputc('\n', stderr), fflush(stderr))
 
 void Pzv_CB_SetDbPath(const u16 *dbPath)
 {
     char b[1024];
-    PZV_LOG("plan-symbol database is now '%s'", pzv_utf8(dbPath, b, sizeof b));
+    PZV_LOG("plan-symbol database is now '%s'", utf8(dbPath, b, sizeof b));
 }
 
 void Pzv_CB_DbModified(void)
@@ -47,13 +36,13 @@ void Pzv_CB_DbModified(void)
 void Pzv_CB_GetHelp(const u16 *helpKey)
 {
     char b[256];
-    PZV_LOG("help topic '%s'", pzv_utf8(helpKey, b, sizeof b));
+    PZV_LOG("help topic '%s'", utf8(helpKey, b, sizeof b));
 }
 
 void Pzv_CB_SetScale(const u16 *scale)
 {
     char b[64];
-    PZV_LOG("scale set to '%s'", pzv_utf8(scale, b, sizeof b));
+    PZV_LOG("scale set to '%s'", utf8(scale, b, sizeof b));
 }
 
 void Pzv_CB_SetReactor(int reactorOn)
@@ -70,7 +59,7 @@ int Pzv_CB_SaveOptions(void)
 void Pzv_CB_SaveLtxFile(const u16 *fileName)
 {
     char b[1024];
-    PZV_LOG("legend file '%s' saved", pzv_utf8(fileName, b, sizeof b));
+    PZV_LOG("legend file '%s' saved", utf8(fileName, b, sizeof b));
 }
 
 void *Pzv_CB_GetDocHWnd(void)
@@ -83,7 +72,7 @@ int Pzv_CB_GetLAUnits(const u16 *value, char *outValue, int maxCount, int unitsT
 {
     char b[256], *end;
     (void)unitsType;
-    pzv_utf8(value, b, sizeof b);
+    utf8(value, b, sizeof b);
     strtod(b, &end);
     if (end == b || *end != 0 || !outValue || maxCount <= 0) return -1;
     strncpy(outValue, b, (size_t)maxCount - 1);
@@ -95,7 +84,7 @@ int Pzv_CB_GetLAUnits(const u16 *value, char *outValue, int maxCount, int unitsT
 static int pzv_pick(const char *what, const u16 *arg, const char *choice, char *s, int maxCount)
 {
     char b[1024];
-    PZV_LOG("pick %s for '%s': %s", what, pzv_utf8(arg, b, sizeof b), choice);
+    PZV_LOG("pick %s for '%s': %s", what, utf8(arg, b, sizeof b), choice);
     if (!s || maxCount <= (int)strlen(choice)) return 0;
     strcpy(s, choice);
     return 1;
