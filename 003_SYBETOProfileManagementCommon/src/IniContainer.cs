@@ -311,7 +311,7 @@ namespace SYBETO.ProfileManagement.Common
                 }
                 else if (trimedLine.Contains("=")) {
                     // key-value-line
-                    string[] s = trimedLine.Split("=".ToCharArray());
+                    string[] s = trimedLine.Split("=".ToCharArray(), 2);
                     if (s.Length == 1) {
                         entries.Add(new SectionEntry(s[0], string.Empty));
                     }

@@ -434,6 +434,7 @@ namespace SYBETO.ProfileManagement.Cuix
         public void ReconcileWithExisting(WorkspaceConfigType wsCfg, WorkspaceType ws)
         {
             wsCfg.UID = uid_WSCU.GenerateUid();
+            wsCfg.Name.UID = this.uid_XLS.GenerateUid();
             ws.UID = uid_WSU.GenerateUid();
 
             if (ws.Description != null)

@@ -594,7 +594,7 @@ namespace SYBETO.StartupManagement
                 profileClone.IsLandcadProfile = true;
                 profileClone.FromModelToView();
 
-                this.InitMessageBoxParameters(out msgText, out msgCaption, "MessageBoxes", "OnNewProfileCreated.MessageBox", dlg.DestinationName,
+                this.InitMessageBoxParameters(out msgText, out msgCaption, "MessageBoxes", "OnNewProfileCreated.MessageBox", profileClone.Name,
                     null, null);
                 MessageBox.Show(msgText, msgCaption);
 

@@ -41,6 +41,14 @@ public class ProfileJobTests
     }
 
     [Fact]
+    public void CreateWithAnEmptyNameNamesTheFallbackProfileInItsMessage()
+    {
+        string output = LauncherRun.Launcher("cell:dgv_Profiles:architecture", "name:", "click:btn_CreateNewProfile", "--");
+
+        Assert.Contains("MSG Profile Manager: The profile \"architecture_1\" has been created.", output);
+    }
+
+    [Fact]
     public void RenameMovesKeyShortcutAndStartupEntryAndTheProfileStaysLinked()
     {
         LauncherRun.Launcher("cell:dgv_Profiles:architecture", "click:btn_CreateNewProfile", "--");
@@ -68,6 +76,16 @@ public class ProfileJobTests
         Assert.Empty(Directory.GetFiles(LauncherRun.Desktop));
         Assert.DoesNotContain("StartupKey", System.IO.File.ReadAllText(Path.Combine(LauncherRun.UserDir, "StartupInfo.xml")));
         Assert.Empty(Directory.GetDirectories(Path.Combine(LauncherRun.UserDir, "Support", "r24.0", "acad-4101_409")));
+    }
+
+    [Fact]
+    public void DeleteBeforeTheLastRowEndsWithItsMessage()
+    {
+        // The grid then moves its current row onto the last row, whose profile is already gone.
+        string output = LauncherRun.Launcher("cell:dgv_Profiles:architecture", "click:btn_CreateNewProfile",
+            "cell:dgv_Profiles:architecture", "click:btn_CreateNewProfile", "cell:dgv_Profiles:sybeto", "click:btn_DeleteProfile", "--");
+
+        Assert.Contains("MSG Profile Manager: The profile \"SYBETO\" has been deleted.", output);
     }
 
     [Fact]

@@ -27,6 +27,17 @@ public class StartArgumentTests
     }
 
     [Fact]
+    public void AUserRootHoldingAnEqualsSignIsReadWhole()
+    {
+        string cfg = Path.Combine(LauncherRun.Dir, "Wslc_sys.cfg");
+        string root = Path.Combine(LauncherRun.Dir, "User", "u=1");
+        Directory.CreateDirectory(root);
+        File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("USER_ROOT=" + Path.Combine(LauncherRun.Dir, "User"), "USER_ROOT=" + root));
+
+        Assert.Contains("FORM ProfileManagementForm", LauncherRun.Launcher());
+    }
+
+    [Fact]
     public void StartupKeyStartsTheCadProgramWithTheSavedProfile()
     {
         File.Delete(AcadLog);

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
@@ -43,6 +45,15 @@ public class WorkspaceAndSettingsJobTests
         Assert.Contains(">2D Drafting_SYBETO</Name>", menu);
         Assert.Contains(">Drawing and annotation in 2D(SYBETO)</Description>", menu);
         Assert.Contains(">SYBETO template workspace</Description>", menu);
+    }
+
+    [Fact]
+    public void EachWeldedWorkspaceHasUidsOfItsOwn()
+    {
+        LauncherRun.Launcher(Steps("cell:dgv_EnterpriseWorkspaces:Classic", "click:btn_WeldWithLandcadWorkspace"));
+
+        string[] uids = Regex.Matches(MenuFile(), " UID=\"(\\w+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+        Assert.Equal(uids.Distinct(), uids);
     }
 
     [Fact]

@@ -49,8 +49,9 @@ public class CuiContainerTests : IDisposable
         // The clone takes the lowest free number of each prefix: WSCU_0002 fills the gap.
         Assert.Equal("WSCU_0002", reread.GetWorkspaceConfig__ByName("Drafting LC").UID);
         Assert.Equal("WSU_0003", clone.UID);
-        Assert.Equal("XLS_0006", clone.Description.UID);
-        Assert.Equal("XLS_0007", clone.Name.UID);
+        Assert.Equal("XLS_0006", reread.GetWorkspaceConfig__ByName("Drafting LC").Name.UID);
+        Assert.Equal("XLS_0007", clone.Description.UID);
+        Assert.Equal("XLS_0008", clone.Name.UID);
     }
 
     [Fact]

@@ -211,7 +211,7 @@ namespace SYBETO.StartupManagement.Controls
         private void dgv_Profiles_CurrentCellChanged(object sender, System.EventArgs e)
         {
 
-            if (dgv_Profiles.CurrentRow == null)
+            if (dgv_Profiles.CurrentRow == null || dgv_Profiles.CurrentRow.DataBoundItem == null)
             {
                 return;
             }
