@@ -101,6 +101,19 @@ public class WorkspaceAndSettingsJobTests
     }
 
     [Fact]
+    public void ResetSettingsBringsBackTheDefaultsSoTheNextStartChecksForUpdates()
+    {
+        string log = Path.Combine(LauncherRun.Dir, "WS_Updater.log");
+        File.Delete(log);
+
+        LauncherRun.Launcher("setting:CheckingUpdates=Monthly", "setting:LastUpdateChecking=" + DateTime.Now.ToString("s"),
+            "click:mnuItem_ResetSettings", "--");
+        Assert.False(File.Exists(log));
+        LauncherRun.Launcher("--");
+        Assert.Single(File.ReadAllLines(log));
+    }
+
+    [Fact]
     public void CancelRestoresTheViewAndApplyUnlinksTheProfile()
     {
         string output = LauncherRun.Launcher("cell:dgv_Profiles:architecture", "click:btn_CreateNewProfile",
