@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
@@ -46,6 +48,15 @@ public class WorkspaceAndSettingsJobTests
     }
 
     [Fact]
+    public void EachWeldedWorkspaceHasUidsOfItsOwn()
+    {
+        LauncherRun.Launcher(Steps("cell:dgv_EnterpriseWorkspaces:Classic", "click:btn_WeldWithLandcadWorkspace"));
+
+        string[] uids = Regex.Matches(MenuFile(), " UID=\"(\\w+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+        Assert.Equal(uids.Distinct(), uids);
+    }
+
+    [Fact]
     public void SetAsCurrentWritesWsCurrent()
     {
         string output = LauncherRun.Launcher(Steps("cell:dgv_Workspaces:2D Drafting_SYBETO", "click:btn_SetWorkspaceAsCurrent"));
@@ -87,6 +98,19 @@ public class WorkspaceAndSettingsJobTests
             "setting:CheckingUpdates=Now", "--");
 
         Assert.DoesNotContain("ProfileManagementForm", output);
+    }
+
+    [Fact]
+    public void ResetSettingsBringsBackTheDefaultsSoTheNextStartChecksForUpdates()
+    {
+        string log = Path.Combine(LauncherRun.Dir, "WS_Updater.log");
+        File.Delete(log);
+
+        LauncherRun.Launcher("setting:CheckingUpdates=Monthly", "setting:LastUpdateChecking=" + DateTime.Now.ToString("s"),
+            "click:mnuItem_ResetSettings", "--");
+        Assert.False(File.Exists(log));
+        LauncherRun.Launcher("--");
+        Assert.Single(File.ReadAllLines(log));
     }
 
     [Fact]
