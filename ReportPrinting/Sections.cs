@@ -1,6 +1,6 @@
-// Replacement for the ReportPrinting library (SYBETO.ReportPrinting: TextStyle, LinearSections, SectionBox,
-// SectionImage, SectionText and the line of ReportBuilder.AddHorizontalLine), which NuGet does not serve.
-// Written from its caller RptMain.cs: only the members it uses. Sizes and margins are in inches.
+// SYBETO.ReportPrinting, this code base's own report library (TextStyle, LinearSections, SectionBox, SectionImage,
+// SectionText and the line of ReportBuilder.AddHorizontalLine), which was missing from it.
+// Written from its caller RptMain.cs (in 007 and 008): only the members it uses. Sizes and margins are in inches.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -66,15 +66,18 @@ namespace SYBETO.ReportPrinting
         /// <summary>Draws the content into r (the width it was measured in, its measured height).</summary>
         internal abstract void Draw(Graphics g, RectangleF r);
 
-        // Inches to the pixels of g (text placed in inch page units lands wrong under Mono, so g stays in pixels).
-        internal static RectangleF Pixels(Graphics g, RectangleF r)
+        /// <summary>Units an inch of the page drawn on (ReportDocument scales each page to them).</summary>
+        internal const float Dpi = 96f;
+
+        // Inches to the units of the page drawn on.
+        internal static RectangleF Pixels(RectangleF r)
         {
-            return new RectangleF(r.X * g.DpiX, r.Y * g.DpiY, r.Width * g.DpiX, r.Height * g.DpiY);
+            return new RectangleF(r.X * Dpi, r.Y * Dpi, r.Width * Dpi, r.Height * Dpi);
         }
 
         internal static float TextWidth(Graphics g, string text, Font font)
         {
-            return g.MeasureString(text, font).Width / g.DpiX;
+            return g.MeasureString(text, font).Width / Dpi;
         }
 
         // Left edge of an item of this width in r, by the alignment.
@@ -206,7 +209,7 @@ namespace SYBETO.ReportPrinting
             SizeF s = Measure(g, r.Width);
             float scale = Math.Min(1f, r.Height / s.Height);
             s = new SizeF(s.Width * scale, s.Height * scale);
-            g.DrawImage(image, Pixels(g, new RectangleF(AlignX(r, s.Width), r.Y, s.Width, s.Height)));
+            g.DrawImage(image, Pixels(new RectangleF(AlignX(r, s.Width), r.Y, s.Width, s.Height)));
         }
     }
 
@@ -277,7 +280,7 @@ namespace SYBETO.ReportPrinting
         internal void DrawLine(Graphics g, string line, RectangleF r)
         {
             using (Font font = style.CreateFont())
-                g.DrawString(line, font, style.Brush, AlignX(r, TextWidth(g, line, font)) * g.DpiX, r.Y * g.DpiY);
+                g.DrawString(line, font, style.Brush, AlignX(r, TextWidth(g, line, font)) * Dpi, r.Y * Dpi);
         }
     }
 
@@ -291,8 +294,8 @@ namespace SYBETO.ReportPrinting
 
         internal override void Draw(Graphics g, RectangleF r)
         {
-            RectangleF p = Pixels(g, r);
-            using (Pen pen = new Pen(Color.Black, g.DpiY / 72f))
+            RectangleF p = Pixels(r);
+            using (Pen pen = new Pen(Color.Black, Dpi / 72f))
                 g.DrawLine(pen, p.X, p.Y + p.Height / 2f, p.Right, p.Y + p.Height / 2f);
         }
     }

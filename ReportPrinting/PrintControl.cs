@@ -1,5 +1,5 @@
-// Replacement for the ReportPrinting library's PrintControl (SYBETO.ReportPrinting), which NuGet does not serve.
-// Written from its caller FrmReport.cs: Document, HideOnPrint, SetButtonText, btnHelp. A row of buttons:
+// PrintControl of SYBETO.ReportPrinting, this code base's own report library, which was missing from it.
+// Written from its caller FrmReport.cs (in 007 and 008): Document, HideOnPrint, SetButtonText, btnHelp. A row of buttons:
 // page setup, preview, print (OK), cancel and help (help is left to the caller).
 using System;
 using System.Drawing;
@@ -55,11 +55,14 @@ namespace SYBETO.ReportPrinting
 
         private void Preview_Click(object sender, EventArgs e)
         {
+            // Mono's preview leaves its own print controller on the document; Print needs the document's back.
+            PrintController controller = Document.PrintController;
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
                 dlg.Document = Document;
                 dlg.ShowDialog(this);
             }
+            Document.PrintController = controller;
         }
 
         private void Print_Click(object sender, EventArgs e)

@@ -1,5 +1,5 @@
-// Replacement for the ReportPrinting library (SYBETO.ReportPrinting: ReportDocument, IReportMaker, ReportBuilder),
-// which NuGet does not serve. Written from its callers in 007 (FrmReport.cs, RptMain.cs): only the members they use.
+// SYBETO.ReportPrinting, this code base's own report library (ReportDocument, IReportMaker, ReportBuilder), which was
+// missing from it. Written from its callers in 007 and 008 (FrmReport.cs, RptMain.cs): only the members they use.
 // At print time the report maker builds the sections; they are laid out in inches inside the first page's margins
 // and broken into pages (a section marked KeepTogether, or a horizontal row, moves whole to the next page;
 // other text breaks between lines; other vertical layouts break between their parts).
@@ -47,7 +47,12 @@ namespace SYBETO.ReportPrinting
         {
             base.OnPrintPage(e);
             Graphics g = e.Graphics;
-            g.PageUnit = GraphicsUnit.Pixel;
+            // Mono draws text at the given point in device units, sized for 96 of them an inch, whatever the page
+            // unit; the device unit is a preview image's pixel and a printer page's point. So the page unit is the
+            // device's and the page is scaled to ReportSection.Dpi units an inch, in which text, images and lines agree.
+            bool preview = PrintController.IsPreview;
+            g.PageUnit = preview ? GraphicsUnit.Pixel : GraphicsUnit.Point;
+            g.ScaleTransform((preview ? g.DpiX : 72f) / ReportSection.Dpi, (preview ? g.DpiY : 72f) / ReportSection.Dpi);
             RectangleF area = new RectangleF(e.MarginBounds.Left / 100f, e.MarginBounds.Top / 100f, e.MarginBounds.Width / 100f, e.MarginBounds.Height / 100f);
             if (pages == null)
             {
