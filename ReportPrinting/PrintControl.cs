@@ -55,7 +55,7 @@ namespace SYBETO.ReportPrinting
 
         private void Preview_Click(object sender, EventArgs e)
         {
-            // Mono's preview leaves its own print controller on the document; Print needs the document's back.
+            // Mono's preview leaves its print controller (into images) on the document: Print needs the document's own.
             PrintController controller = Document.PrintController;
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
