@@ -422,15 +422,15 @@ namespace SYBETO.UI.Manager
 
         private void ctxMnuListView_PasteItem_Click(object sender, EventArgs e)
         {
-            // Pasting into the file explorer's own list is skipped. Paths are added as given, with
-            // no duplicate check in the list, so pasting twice lists each path twice; the
-            // favourites keep each path once.
+            // Pasting into the file explorer's own list is skipped. A favourites list takes each
+            // path once, through its favourites; another list adds paths as given, with no
+            // duplicate check, so pasting twice lists each path twice.
             if (this.fileExplorer != null && !(this.fileExplorer.lvFiles == this.ctrlElementsListView))
             {
                 foreach (string strFileName in this.fileExplorer.fileNamesTemp)
                 {
-                    this.ctrlElementsListView.Items.Add(new CShItem((string)strFileName));
                     if (this.favorites != null) this.favorites.AddItem(strFileName);
+                    else this.ctrlElementsListView.Items.Add(new CShItem((string)strFileName));
                 }
             }
         }

@@ -122,6 +122,7 @@ namespace SYBETO.UI.Manager
 		public void Clear ()
 		{
 			drawingList.Clear ();
+			bmpImage = null;
 		}
 
 		/// <summary>

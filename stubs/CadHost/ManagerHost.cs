@@ -55,7 +55,7 @@ namespace CadHost
                 return string.IsNullOrEmpty(file) ? "(no element selected)" : file;
             };
             dlg.mnuElementUse.Click += (s, e) => say("Use: would insert " + element() + " into the drawing");
-            // The legend manager saves (X1) and saves as (Open) by itself; the host does not.
+            // The legend manager makes new (New), saves (X1) and saves as (Open) by itself; the host does not.
             bool legend = dlg is DlgMainPZVLeg;
             dlg.mnuElementX1.Click += (s, e) => { if (!legend) say("X1: would run the manager's first element command on " + element()); };
             dlg.mnuElementX2.Click += (s, e) => say("X2: would run the manager's second element command on " + element());
@@ -69,7 +69,7 @@ namespace CadHost
                 SYBETO.UI.Manager.Wizards.DlgWiz wiz = WizardHost.Create(dlg.GetType().Name.Substring("DlgMain".Length));
                 if (wiz == null)
                 {
-                    say("New: this manager has no wizard");
+                    if (!legend) say("New: this manager has no wizard");
                     return;
                 }
                 using (wiz)
@@ -78,9 +78,10 @@ namespace CadHost
             };
             dlg.mnuElementOpen.Click += (s, e) => { if (!legend) say("Open: would open " + element() + " in the drawing editor"); };
             dlg.mnuElementExit.Click += (s, e) => { say("Exit: closes the manager"); exit(); };
-            // The command panel's buttons carry the same captions as Use and X1; the host hooked them.
+            // The command panel's buttons carry the same captions as Use, X1 and Exit; the host hooked them.
             dlg.btnUse.Click += (s, e) => dlg.mnuElementUse.PerformClick();
             dlg.btnMisc.Click += (s, e) => dlg.mnuElementX1.PerformClick();
+            dlg.btnClose.Click += (s, e) => dlg.mnuElementExit.PerformClick();
             // The keys pressed in the host's window reach the system key state the manager asks
             // for (GetAsyncKeyState in the user32 stand-in): Esc aborts a search.
             if (!escFilterAdded)

@@ -6,6 +6,7 @@
 //   Or a wizard alone: WizPark, WizHouse, ... (see WizardHost.cs).
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using SYBETO.UI.Manager;
 
@@ -13,19 +14,14 @@ namespace CadHost
 {
     static partial class Program
     {
-        /// <summary>
-        /// Hook for the Pzv manager (SYBETO.UI.Pzv, folder 008), implemented in PzvHost.cs of this
-        /// folder (its presence also adds the 008 project reference, see CadHost.csproj).
-        /// Contract: called first in Main with the unchanged command line. When args[0] names the
-        /// Pzv manager ("Pzv", any case) it runs that manager to the end (its own window and
-        /// Application.Run) and sets handled = true; for any other argument it returns at once,
-        /// leaving handled false. Without PzvHost.cs the call is removed by the compiler.
-        /// </summary>
-        static partial void RunPzv(string[] args, ref bool handled);
-
         [STAThread]
         static int Main(string[] args)
         {
+            // The library as named from the folder the host was started in (the managers and
+            // wizards are made in the host's own folder).
+            if (args.Length > 1)
+                args[1] = Path.GetFullPath(args[1]);
+            // The Pzv manager (PzvHost.cs) runs to the end when args[0] names it.
             bool handled = false;
             RunPzv(args, ref handled);
             if (handled)

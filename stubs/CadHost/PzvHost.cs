@@ -16,7 +16,7 @@ namespace CadHost
 {
     static partial class Program
     {
-        static partial void RunPzv(string[] args, ref bool handled)
+        static void RunPzv(string[] args, ref bool handled)
         {
             if (args.Length < 1 || !args[0].Equals("Pzv", StringComparison.OrdinalIgnoreCase))
                 return;

@@ -1,9 +1,10 @@
 // Stands in for the CAD program's side of the new-element wizards (the ARX modules held
 // SYBETO.UI.Manager.Wizards' DlgWiz* forms and answered their buttons): creates a wizard by name,
 // sets it up as the host did (message file, library folder) and answers what the CAD side did:
-// picks layers and drawing elements (plain answers: layer "0", three elements), inserts the test
-// element, makes the preview, and on Finish writes the element into the folder (the wizards'
-// own Finish writes nothing but the legend file), a preview beside it, and closes the wizard.
+// picks layers and drawing elements (plain answers: layer $CADHOST_LAYER, default "0", three
+// elements), inserts the test element, makes the preview, and on Finish writes the element into
+// the folder (the wizards' own Finish writes nothing but the legend file), a preview beside it,
+// and closes the wizard.
 //
 // Usage: CadHost Wiz<Name> [library folder]   (Name: Detail, Hatch, House, Park, PLS, ShLine,
 //        PLLeg, PLine, Cmd), or the manager's File/Element > New.
@@ -65,7 +66,10 @@ namespace CadHost
             wiz.Text = "CAD host - " + wiz.wizardName;
 
             string preview = null;
-            Hook(wiz.btnSelectLayer, () => { wiz.SetElementLayer("0"); say("Layer: picked layer 0"); });
+            string layer = Environment.GetEnvironmentVariable("CADHOST_LAYER");
+            if (string.IsNullOrEmpty(layer))
+                layer = "0";
+            Hook(wiz.btnSelectLayer, () => { wiz.SetElementLayer(layer); say("Layer: picked layer " + layer); });
             if (!(wiz is DlgWizShLine))
             {
                 Hook(wiz.btnSelectElements, () => { wiz.SetSelectedElementsCount(3); say("Select: picked 3 drawing elements"); });
@@ -82,13 +86,13 @@ namespace CadHost
             DlgWizHouse house = wiz as DlgWizHouse;
             if (house != null)
             {
-                Hook(house.btnWallLayer, () => house.SetWallLayer("0"));
-                Hook(house.btnBaseLineLayer, () => house.SetBaseLineLayer("0"));
-                Hook(house.btnRoofLineLayer, () => house.SetRoofLineLayer("0"));
-                Hook(house.btnRoofLayer, () => house.SetRoofLayer("0"));
-                Hook(house.btnBorderLayer, () => house.SetBorderLayer("0"));
-                Hook(house.btnWindowLayer, () => house.SetWindowLayer("0"));
-                Hook(house.btnDistAreaLayer, () => house.SetDistAreaLayer("0"));
+                Hook(house.btnWallLayer, () => house.SetWallLayer(layer));
+                Hook(house.btnBaseLineLayer, () => house.SetBaseLineLayer(layer));
+                Hook(house.btnRoofLineLayer, () => house.SetRoofLineLayer(layer));
+                Hook(house.btnRoofLayer, () => house.SetRoofLayer(layer));
+                Hook(house.btnBorderLayer, () => house.SetBorderLayer(layer));
+                Hook(house.btnWindowLayer, () => house.SetWindowLayer(layer));
+                Hook(house.btnDistAreaLayer, () => house.SetDistAreaLayer(layer));
                 Hook(house.btnPropertiesHouse, () => { house.SetHouseSelected(true); say("House: picked the building's outline and set its type"); });
             }
             DlgWizPark park = wiz as DlgWizPark;
@@ -187,7 +191,7 @@ namespace CadHost
                     break;
                 case "House":
                     text.AppendLine(name).AppendLine(oneLine);
-                    IniFile ini = new IniFile(Path.Combine(folder, "BUILDING.INI"));
+                    IniFile ini = new IniFile(Path.Combine(folder, "Building.ini"));
                     ini.SetValue("Layer", name, layer);
                     ini.Flush();
                     break;

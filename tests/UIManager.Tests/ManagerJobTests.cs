@@ -1,11 +1,14 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CadHost;
+using ExplorerControls;
 using SYBETO.UI;
 using SYBETO.UI.Manager;
+using SYBETO.UI.Manager.Wizards;
 using Xunit;
 
 namespace UIManager.Tests
@@ -23,6 +26,7 @@ namespace UIManager.Tests
         string shipped;
         string[] shippedTexts;
         Form form;
+        readonly System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
 
         DlgMain Open(string name, Action<string> prepareIni = null)
         {
@@ -35,7 +39,7 @@ namespace UIManager.Tests
             dlg.Dock = DockStyle.Fill;
             form.Controls.Add(dlg);
             form.Show();
-            ManagerHost.Connect(dlg, lib, s => { }, () => { });
+            ManagerHost.Connect(dlg, lib, said.Add, () => { });
             return dlg;
         }
 
@@ -105,6 +109,68 @@ namespace UIManager.Tests
             Assert.Equal("Ordner neu", Grid(bag, dlg.msg.propFolderDescription));
         }
 
+        [Theory]
+        [InlineData("Park", typeof(DlgWizPark))]
+        [InlineData("House", typeof(DlgWizHouse))]
+        [InlineData("Cmd", typeof(DlgWizCmd))]
+        public void FolderDescriptionOfTheWizardIsShownByItsManager(string name, Type wizard)
+        {
+            DlgMain dlg = Open(name);
+            using (DlgWiz wiz = (DlgWiz)Activator.CreateInstance(wizard))
+            {
+                wiz.SetFolderName(lib);
+                wiz.SetFolderDescription("Ordner");
+                wiz.SaveDescription();
+            }
+            dlg.propertiesMain.ResetCShItem();
+            Assert.Equal("Ordner", Grid(dlg.propertiesMain.propBag, dlg.msg.propFolderDescription));
+        }
+
+        [Fact]
+        public void PreviewIsEmptiedForAnElementWithoutOne()
+        {
+            string alpha = Element("Alpha.pat", "*ALPHA, Schraffur\r\n");
+            using (Bitmap red = new Bitmap(40, 30))
+            {
+                Graphics.FromImage(red).Clear(Color.Red);
+                red.Save(Path.ChangeExtension(alpha, ".png"));
+            }
+            string beta = Element("Beta.pat", "*BETA, Schraffur\r\n");
+            DlgMain dlg = Open("Hatch");
+            dlg.SetSelectedFileName(alpha);
+            dlg.SetSelectedFileName(beta);
+
+            DrawingCanvas preview = dlg.fileExplorer.gvPreview;
+            using (Bitmap shown = new Bitmap(preview.Width, preview.Height))
+            {
+                preview.DrawToBitmap(shown, new Rectangle(Point.Empty, shown.Size));
+                Assert.Equal(preview.bgColor.ToArgb(), shown.GetPixel(shown.Width / 2, shown.Height / 2).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void ElementDroppedOnTheDrawingIsInserted()
+        {
+            string alpha = Element("Alpha.pat", "*ALPHA, Schraffur\r\n");
+            DlgMain dlg = Open("Hatch");
+            dlg.SetSelectedFileName(alpha);
+            Control drawing = form.Controls.Cast<Control>().Single(c => c.Text == "Zeichnung");
+            Cursor.Position = drawing.PointToScreen(new Point(drawing.Width / 2, drawing.Height / 2));
+            // The drag of the list's items ends there (ExpList raises ItemsDropped after DoDragDrop).
+            ((Delegate)typeof(ExpList).GetField("ItemsDropped", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(dlg.fileExplorer.lvFiles)).DynamicInvoke(dlg.fileExplorer.lvFiles, EventArgs.Empty);
+
+            Assert.Contains("Use: would insert " + alpha + " into the drawing", said);
+        }
+
+        [Fact]
+        public void SaveOptionsReachesTheHost()
+        {
+            DlgMain dlg = Open("Hatch");
+            Answer(d => DialogResult.Yes);
+            Assert.True(dlg.optionsMain.SaveOptions());
+        }
+
         [Fact]
         public void FavouritesAreCreatedFilledRenamedSortedAndKeptInTheFavFile()
         {
@@ -120,6 +186,7 @@ namespace UIManager.Tests
             dlg.SetSelectedFileName(beta);
             dlg.ctrlDockingManager.ctrlElementsPanel.ctxMnuListView_CopyItem.PerformClick();
             mine.ctrlElements.ctxMnuListView_PasteItem.PerformClick();
+            Assert.Single(mine.ctrlElements.ctrlElementsListView.Items);
             dlg.favoritesCollection.GetFavorites("Zweite").strFavoritesNames.Add(beta);
 
             dlg.fileExplorer.SetActiveElementsPanel("Meine");

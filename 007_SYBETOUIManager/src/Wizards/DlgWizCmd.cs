@@ -23,6 +23,7 @@ namespace SYBETO.UI.Manager.Wizards
 		protected override void InitFileNames()
 		{
 			msgFileName = "DlgWizCmd_de.msg";
+			iniFileName = "Cmd.ini";
 			wizardExt = ".cmd";
 		}
 
@@ -73,6 +74,16 @@ namespace SYBETO.UI.Manager.Wizards
 		public string GetCmdName()
 		{
 			return ((SelectCmdPage)wizPages[SELECTCMD]).cbCmdName.Text;
+		}
+
+		public override void SaveDescription()
+		{
+			if (iniFile != null)
+			{
+				iniFile.Refresh();
+				iniFile.SetValue("Path", "Text", GetFolderDescription());
+				iniFile.Flush();
+			}
 		}
 
 		internal override void btnHelp_Click(object sender, System.EventArgs e)

@@ -58,7 +58,7 @@ namespace SYBETO.UI.Manager.Wizards
 		protected override void InitFileNames()
 		{
 			msgFileName = "DlgWizHouse_de.msg";
-			iniFileName = "BUILDING.INI";
+			iniFileName = "Building.ini";
 			wizardExt = ".BLD";
 		}
 

@@ -28,7 +28,7 @@ namespace SYBETO.UI.Manager.Wizards
 		protected override void InitFileNames()
 		{
 			msgFileName = "DlgWizPark_de.msg";
-			iniFileName = "PPL_LINE.INI";
+			iniFileName = "PPL_Line.ini";
 			wizardExt = ".PPL";			
 		}
 		protected override void SetWizardPageNumbers()
