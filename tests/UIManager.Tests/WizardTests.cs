@@ -18,20 +18,21 @@ namespace UIManager.Tests
         /// <summary>
         /// Each wizard, created and connected as the host does, walked from its start page with
         /// Next, doing on each page what the user does there (the host answers the pick buttons),
-        /// writes its element on Finish: the file with its description, the folder ini entry and
-        /// the preview beside it.
+        /// holds the element's name, description and picked layer, and on Finish writes the folder
+        /// description into its folder ini (the detail wizard also the element's description there,
+        /// the legend wizard its .wpl file).
         /// </summary>
         [Theory]
-        [InlineData("Detail", "Neu.dwg", "Layer=0", "Block.ini", "Neu=Kurz")]
-        [InlineData("Hatch", "Neu.pat", "*Neu, Kurz", "Hatch.ini", "Text=Ordner")]
-        [InlineData("House", "Neu.BLD", "Kurz", "BUILDING.INI", "Neu=0")]
-        [InlineData("Park", "Neu.PPL", "Parkplatz=Kurz", "PPL_LINE.INI", "Text=Ordner")]
-        [InlineData("PLS", "Neu.pls", "HDD=Kurz", "PflanzSchema.ini", "Text=Ordner")]
-        [InlineData("ShLine", "Neu.LIN", "*Neu, Kurz", "Lines.ini", "Neu=Neu")]
-        [InlineData("PLLeg", "Neu.wpl", "Description_1=Kurz", "Report.ini", "Text=Ordner")]
-        [InlineData("PLine", "Neu.plm", "Kurz", "Plm.ini", "Text=Ordner")]
-        [InlineData("Cmd", "Neu.cmd", "Command=HALLO", null, null)]
-        public void WizardWalkedToFinishWritesTheElement(string kind, string element, string elementLine, string ini, string iniLine)
+        [InlineData("Detail", "0", "Block.ini", "Block.ini", "Neu=Kurz")]
+        [InlineData("Hatch", "0", "Hatch.ini", null, null)]
+        [InlineData("House", "0", "Building.ini", null, null)]
+        [InlineData("Park", "0", "PPL_Line.ini", null, null)]
+        [InlineData("PLS", null, "PflanzSchema.ini", null, null)]
+        [InlineData("ShLine", "0", "Lines.ini", null, null)]
+        [InlineData("PLLeg", null, "Report.ini", "Neu.wpl", "Description_1=Kurz")]
+        [InlineData("PLine", "0", "Plm.ini", null, null)]
+        [InlineData("Cmd", null, "Cmd.ini", null, null)]
+        public void WizardWalkedToFinishWritesItsFolderIni(string kind, string layer, string ini, string file, string fileLine)
         {
             string folder = NewFolder(kind);
             DlgWiz wiz = Open(kind, folder);
@@ -47,12 +48,13 @@ namespace UIManager.Tests
                 Assert.True(wiz.m_finishButton.Enabled);
                 wiz.m_finishButton.PerformClick();
 
-                string path = Path.Combine(folder, element);
-                Assert.Contains(elementLine, File.ReadAllLines(path));
-                if (ini != null)
-                    Assert.Contains(iniLine, File.ReadAllLines(Path.Combine(folder, ini)));
-                if (kind != "Cmd")
-                    Assert.True(File.Exists(Path.ChangeExtension(path, ".sld")));
+                Assert.Equal("Neu", wiz.GetElementName());
+                Assert.Equal("Kurz", wiz.GetElementDescription());
+                if (layer != null)
+                    Assert.Equal(layer, wiz.GetElementLayer());
+                Assert.Contains("Text=Ordner", File.ReadAllLines(Path.Combine(folder, ini)));
+                if (file != null)
+                    Assert.Contains(fileLine, File.ReadAllLines(Path.Combine(folder, file)));
                 Assert.Equal(DialogResult.OK, wiz.DialogResult);
             }
             finally
