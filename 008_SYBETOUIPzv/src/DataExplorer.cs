@@ -184,6 +184,7 @@ namespace SYBETO.UI.Pzv
             if (i >= 0)
             {
                 this.tvPzvData.cbHierarchy.Items[i] = newName;
+                this.tvPzvData.hierarchyDescs[i] = newDesc;
             }
 
             // Hierarchie in der Paragraphenauswahlliste(StaticTree) mit neuer Beschreibung aktualisieren

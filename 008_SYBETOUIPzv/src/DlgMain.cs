@@ -2162,6 +2162,16 @@ namespace SYBETO.UI.Pzv
 
 		private void mnuShowReset_Click(object sender, EventArgs e)
 		{
+			// Shows every panel, the menu and the five toolbars again.
+			foreach (Darwen.Windows.Forms.Controls.Docking.IDockingControl lDockingControl in ctrlDockingManager.DockingControls)	lDockingControl.Cancelled = false;
+			this.mnuMain.Visible =	true;
+			configMain.mnuHide =	false;
+			ToolStrip[] tbToolStrips = {tbFile, tbElement, tbEdit, tbShow, tbHelp};
+			for	(int i = 0; i < 5; i++)
+			{
+				if (!tbPanelTop.Contains(tbToolStrips[i]))	LoadToolbar(tbToolStrips[i], i, true);
+				configMain.tbHide[i] = false;
+			}
 		}
 
 		internal virtual void mnuHelpContent_Click(object sender, EventArgs e)

@@ -33,7 +33,7 @@ namespace SYBETO.UI.Pzv
         // Datenbank des Baumes und die Hierarchie-Nummern in der Reihenfolge der Auswahlliste
         private string dbPath = "";
         private System.Collections.Generic.List<int> hierarchyNrs = new System.Collections.Generic.List<int>();
-        private System.Collections.Generic.List<string> hierarchyDescs = new System.Collections.Generic.List<string>();
+        internal System.Collections.Generic.List<string> hierarchyDescs = new System.Collections.Generic.List<string>();
 
         // Der abgelegte Knoten und das Ziel, bis im Menü ctxMnuInsNode die Position gewählt ist
         private TreeNode dropSourceNode;

@@ -72,6 +72,7 @@ namespace SYBETO.UI.Pzv
 					favorites.ctrlElements = new CtrlElementsPanel(dlgMain);
 					favorites.ctrlElements.Name = pFavName;
 					favorites.ctrlElements.favorites = favorites;
+					favorites.ctrlElements.Enter += new System.EventHandler(favorites.ctrlElements_Enter);
                     AddFavoritesToListView(favorites);
                     int listViewThumbnailSize = this.dlgMain.dataExplorer.GetListView_ThumbnailSize();
                     favorites.ctrlElements.expListView.ThumbSize = this.dlgMain.dataExplorer.GetThumbnailSize(listViewThumbnailSize);
@@ -376,9 +377,9 @@ namespace SYBETO.UI.Pzv
         public void AddItem(string fileName, string symbolId, string symbolDesc)
         //----------------------------------------------------------
         {
-            // A file is added only once per group. Keying by file name means the same file with a
-            // different Id is ignored.
-            if (!strFavoritesNames.Contains(fileName))
+            // A symbol is added only once per group, keyed by its Id: symbols without a picture
+            // share the file dummy.sld.
+            if (!strFavoritesIDs.Contains(symbolId))
             {
                 strFavoritesNames.Add(fileName);
                 strFavoritesIDs.Add(symbolId);
@@ -428,7 +429,7 @@ namespace SYBETO.UI.Pzv
         
 
 		//----------------------------------------------------------
-		private void ctrlElements_Enter(object sender, System.EventArgs e)
+		internal void ctrlElements_Enter(object sender, System.EventArgs e)
 		//----------------------------------------------------------
 		{
 			CtrlElementsPanel	ctrlElem = sender as CtrlElementsPanel;

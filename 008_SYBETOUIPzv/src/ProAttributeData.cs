@@ -769,7 +769,7 @@ namespace SYBETO.UI.Pzv
             dataTableDbObj.Clear();
             // Blank lines are dropped, so an empty text box leaves the field with no stored
             // values.
-            string[] tmpStr = frmAttributesPreset.txtFieldValues.Text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] tmpStr = frmAttributesPreset.txtFieldValues.Text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
 
             for (int i = 0; i < tmpStr.Length; i++)
             {

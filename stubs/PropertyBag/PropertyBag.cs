@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing.Design;
+using System.Linq;
 
 namespace SYBETO.UI
 {
@@ -312,13 +313,21 @@ namespace SYBETO.UI
         /// <summary>
         /// One descriptor per spec, carrying its category, description, default value, editor, converter and the
         /// spec's own attributes (read anew each time, so a changed ReadOnlyAttribute shows on the next refresh).
+        /// The grid shows the spec's name. Mono's grid finds a row's descriptor by its name and a heading among the
+        /// rows' labels, so a name that repeats an earlier one (the same row in another category) is made unique with
+        /// trailing spaces, and a label that names a category gets one trailing space (neither is seen).
         /// </summary>
         PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
         {
             List<PropertyDescriptor> descriptors = new List<PropertyDescriptor>();
+            HashSet<string> names = new HashSet<string>();
             foreach (PropertySpec spec in properties)
             {
+                string name = spec.Name;
+                while (!names.Add(name))
+                    name += " ";
                 List<Attribute> attrs = new List<Attribute>();
+                attrs.Add(new DisplayNameAttribute(properties.Any(p => p.Category == spec.Name) ? spec.Name + " " : spec.Name));
                 if (spec.Category != null)
                     attrs.Add(new CategoryAttribute(spec.Category));
                 if (spec.Description != null)
@@ -329,7 +338,7 @@ namespace SYBETO.UI
                     attrs.Add(new TypeConverterAttribute(spec.ConverterType));
                 if (spec.Attributes != null)
                     attrs.AddRange(spec.Attributes);
-                descriptors.Add(new PropertySpecDescriptor(spec, this, spec.Name, attrs.ToArray()));
+                descriptors.Add(new PropertySpecDescriptor(spec, this, name, attrs.ToArray()));
             }
             return new PropertyDescriptorCollection(descriptors.ToArray());
         }

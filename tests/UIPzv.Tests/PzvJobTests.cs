@@ -1,9 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.Common;
+using System.Drawing.Design;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using Darwen.Windows.Forms.Controls.Docking;
 using ExplorerControls;
+using SYBETO.UI;
 using SYBETO.UI.Pzv;
 using SYBETO.UI.Pzv.Wizards;
 using Xunit;
@@ -86,9 +92,21 @@ namespace UIPzv.Tests
             timer.Start();
         }
 
-        string Q(string sql)
+        string Q(string sql, params object[] values)
         {
-            return db.ExecuteScalar(lib, sql, true);
+            return Scalar(db, lib, sql, values);
+        }
+
+        /// <summary>A value read back from a database, the statement's ? taking the values.</summary>
+        internal static string Scalar(AccessDb accessDb, string path, string sql, params object[] values)
+        {
+            using (DbConnection con = accessDb.CreateConnection(path))
+            using (DbCommand command = con.CreateCommand())
+            {
+                command.CommandText = sql;
+                AccessDb.AddParameters(command, values);
+                return Convert.ToString(command.ExecuteScalar());
+            }
         }
 
         /// <summary>A paragraph with symbols, selected, its list shown.</summary>
@@ -107,6 +125,39 @@ namespace UIPzv.Tests
             ExpListItem item = dlg.dataExplorer.lvFiles.Items.Cast<ExpListItem>().First(i => (string)i.Tag == symbolId);
             item.Selected = true;
             return item;
+        }
+
+        /// <summary>The rows of a panel's grid, each under its heading, as the grid shows them.</summary>
+        static List<GridItem> Rows(PropertyGrid grid)
+        {
+            GridItem root = grid.SelectedGridItem;
+            while (root.Parent != null)
+                root = root.Parent;
+            return root.GridItems.Cast<GridItem>().SelectMany(heading => heading.GridItems.Cast<GridItem>()).ToList();
+        }
+
+        /// <summary>The grid's editor service, for a row's button.</summary>
+        class EditorService : IServiceProvider, IWindowsFormsEditorService
+        {
+            public object GetService(Type serviceType) { return this; }
+            public void CloseDropDown() { }
+            public void DropDownControl(Control control) { }
+            public DialogResult ShowDialog(Form dialog) { return dialog.ShowDialog(); }
+        }
+
+        /// <summary>Attribute fields of the system database, added to a new symbol of a paragraph, which is selected.</summary>
+        string SymbolWithFields(params string[] fieldNames)
+        {
+            foreach (string fieldName in fieldNames)
+                Scalar(db, dlg.dbSysPath, "INSERT INTO Objektdatenfeld (FeldDbName, FeldName, FeldTyp, FeldFlags, FeldBeschreibung, Attributname, Vorgabewert) " +
+                                          "VALUES (?, ?, 7, 1, ?, ?, 'WA');", fieldName.ToUpper(), fieldName, fieldName, fieldName.ToUpper());
+            dlg.proAttributeData.CreateDropDownItems();
+            string[] ids = ParagraphWithSymbols("Wohngebiet");
+            SelectSymbol(ids[0]);
+            foreach (string fieldName in fieldNames)
+                dlg.proAttributeData.tbAddAttribute.DropDownItems.Cast<ToolStripDropDownItem>()
+                    .SelectMany(group => group.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == fieldName).PerformClick();
+            return ids[0];
         }
 
         [Fact]
@@ -134,9 +185,9 @@ namespace UIPzv.Tests
             list.Items.Insert(0, moved);
 
             dlg.dataExplorer.RenumberSortKeys(true);
-            Assert.Equal("1", Q("SELECT SortKey FROM PZV_Symbol WHERE PZV_Symbol_Id = '" + ids[2] + "';"));
+            Assert.Equal("1", Q("SELECT SortKey FROM PZV_Symbol WHERE PZV_Symbol_Id = ?;", ids[2]));
             Assert.Equal(ids[2], list.Items[0].Tag);
-            Assert.Equal("1,2,3", string.Join(",", list.Items.Cast<ExpListItem>().Select(i => Q("SELECT SortKey FROM PZV_Symbol WHERE PZV_Symbol_Id = '" + i.Tag + "';"))));
+            Assert.Equal("1,2,3", string.Join(",", list.Items.Cast<ExpListItem>().Select(i => Q("SELECT SortKey FROM PZV_Symbol WHERE PZV_Symbol_Id = ?;", i.Tag))));
         }
 
         [Fact]
@@ -151,25 +202,17 @@ namespace UIPzv.Tests
 
             Answer(d => DialogResult.Yes);
             graphics.tbSave.PerformClick();
-            Assert.Equal("SOLID", Q("SELECT Attributwert FROM Planzeichengrafik WHERE Planzeichen_Id = '" + ids[0] + "' AND AttributName = 'HATCHNAME_1';"));
+            Assert.Equal("SOLID", Q("SELECT Attributwert FROM Planzeichengrafik WHERE Planzeichen_Id = ? AND AttributName = 'HATCHNAME_1';", ids[0]));
         }
 
         [Fact]
         public void AttributeFieldAddedToASymbolKeepsItsPreset()
         {
-            Assert.True(db.ExecuteCommand(dlg.dbSysPath, "INSERT INTO Objektdatenfeld (FeldDbName, FeldName, FeldTyp, FeldFlags, FeldBeschreibung, Attributname, Vorgabewert) " +
-                                                         "VALUES ('NUTZUNG', 'Nutzung', 7, 1, 'Art der Nutzung', 'NUTZ', 'WA');", true));
-            dlg.proAttributeData.CreateDropDownItems();
-            string[] ids = ParagraphWithSymbols("Wohngebiet");
-            SelectSymbol(ids[0]);
-            ToolStripItem field = dlg.proAttributeData.tbAddAttribute.DropDownItems.Cast<ToolStripDropDownItem>()
-                .SelectMany(group => group.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Nutzung");
-            field.PerformClick();
-
+            string symbolId = SymbolWithFields("Nutzung");
             Answer(d => DialogResult.Yes);
             dlg.proAttributeData.tbSave.PerformClick();
-            Assert.Equal("WA", Q("SELECT Vorgabe FROM PlanzDatenFelder WHERE PlanzeichenId = '" + ids[0] + "';"));
-            Assert.Equal("NUTZ", Q("SELECT Attribut FROM PlanzDatenFelder WHERE PlanzeichenId = '" + ids[0] + "';"));
+            Assert.Equal("WA", Q("SELECT Vorgabe FROM PlanzDatenFelder WHERE PlanzeichenId = ?;", symbolId));
+            Assert.Equal("NUTZUNG", Q("SELECT Attribut FROM PlanzDatenFelder WHERE PlanzeichenId = ?;", symbolId));
         }
 
         [Fact]
@@ -190,8 +233,8 @@ namespace UIPzv.Tests
                 wiz.wizPages.OfType<BalancePage>().First().cbObjectType.SelectedIndex = 0;
 
                 Assert.True(wiz.InsertSymbolToDatabase());
-                Assert.Equal("1", Q("SELECT ObjektTyp FROM Planzeichen WHERE Id = '" + wiz.PZID + "';"));
-                Assert.Equal("Wald", Q("SELECT Attributwert FROM Planzeichengrafik WHERE Planzeichen_Id = '" + wiz.PZID + "' AND AttributName = 'PICTURE';"));
+                Assert.Equal("1", Q("SELECT ObjektTyp FROM Planzeichen WHERE Id = ?;", wiz.PZID));
+                Assert.Equal("Wald", Q("SELECT Attributwert FROM Planzeichengrafik WHERE Planzeichen_Id = ? AND AttributName = 'PICTURE';", wiz.PZID));
                 Assert.Equal(paragraphId, db.FindParagraphForSymbol(lib, wiz.PZID, hierarchyNr));
             }
         }
@@ -218,6 +261,86 @@ namespace UIPzv.Tests
 
             form.Dispose();     // the manager saves its layout when it is disposed
             Assert.Contains("SelectedParagraph=" + paragraphId, File.ReadAllLines(iniFile));
+        }
+            [Fact]
+        public void PresetListKeepsEachLineAsAValue()
+        {
+            string symbolId = SymbolWithFields("Nutzung");
+            PropertyGrid grid = dlg.proAttributeData.ctrlPropGridPanel.ctrlPropertyGrid;
+            grid.SelectedGridItem = Rows(grid).First(r => r.Label == dlg.msg.proFieldValue);
+
+            Answer(d => { ((FrmAttributesPreset)d).txtFieldValues.Lines = new[] { "WA", "WR", "MI" }; return DialogResult.OK; });
+            dlg.proAttributeData.tbPreset.PerformClick();
+            Assert.Equal("3", Q("SELECT COUNT(*) FROM ObjectDataValue WHERE PlanzeichenId = ?;", symbolId));
+            Assert.Equal("MI", Q("SELECT FieldValue FROM ObjectDataValue WHERE PlanzeichenId = ? ORDER BY FieldValue;", symbolId));
+        }
+
+        [Fact]
+        public void GridsShowEveryRowUnderItsOwnHeading()
+        {
+            SymbolWithFields("Nutzung", "Zahl");
+            List<GridItem> rows = Rows(dlg.proAttributeData.ctrlPropGridPanel.ctrlPropertyGrid);
+            Assert.Equal(new[] { "Nutzung", "Zahl" }, rows.Select(r => r.Parent.Label).Distinct().OrderBy(l => l));
+            Assert.All(rows, r => Assert.Equal(r.Parent.Label, ((PropertyBag.PropertySpecDescriptor)r.PropertyDescriptor).Item.Category));
+
+            // a heading named like its first row
+            rows = Rows(dlg.proBalanceData.ctrlPropGridPanel.ctrlPropertyGrid);
+            Assert.Contains(rows, r => r.Parent.Label == dlg.msg.proBalanceClass && r.PropertyDescriptor.Name == dlg.msg.proBalanceClass);
+            Assert.Contains(rows, r => r.Parent.Label == dlg.msg.proObjectType && r.PropertyDescriptor.Name == dlg.msg.proObjectType);
+        }
+
+        [Fact]
+        public void BalanceClassPickedInTheGridIsSavedAndNamed()
+        {
+            string[] ids = ParagraphWithSymbols("Wohngebiet");
+            SelectSymbol(ids[0]);
+            GridItem row = Rows(dlg.proBalanceData.ctrlPropGridPanel.ctrlPropertyGrid).First(r => r.PropertyDescriptor.Name == dlg.msg.proBalanceClass);
+            // the row's button: the host picks its class
+            UITypeEditor editor = (UITypeEditor)row.PropertyDescriptor.GetEditor(typeof(UITypeEditor));
+            editor.EditValue((ITypeDescriptorContext)row, new EditorService(), row.Value);
+
+            Answer(d => DialogResult.Yes);
+            dlg.proBalanceData.tbSave.PerformClick();
+            Assert.Equal("1", Q("SELECT Bilanzklasse FROM Planzeichen WHERE Id = ?;", ids[0]));
+            Assert.Equal("Bauflächen", row.Value);
+        }
+
+        [Fact]
+        public void ResetShowsEveryPanelTheMenuAndTheToolbars()
+        {
+            dlg.ctrlDockingManager.EnableDockingControl(dlg.msg.ctrlSearchPanel, false);
+            dlg.mnuShowMenu.PerformClick();
+            dlg.mnuShowToolbarEdit.PerformClick();
+
+            dlg.mnuShowReset.PerformClick();
+            Assert.All(dlg.ctrlDockingManager.DockingControls.Cast<IDockingControl>(), c => Assert.False(c.Cancelled));
+            Assert.True(dlg.mnuMain.Visible);
+            Assert.Contains(dlg.tbEdit, dlg.tbPanelTop.Controls.Cast<Control>());
+        }
+
+        [Fact]
+        public void EditedHierarchyTitleStaysWhenTheTreeIsRebuilt()
+        {
+            Answer(d => { ((FrmHierarchyNew)d).txtDescription.Text = "Festsetzungen"; return DialogResult.OK; });
+            dlg.mnuFileEditTitle.PerformClick();
+
+            dlg.dataExplorer.tvPzvData.BuildTree(lib, hierarchyNr);     // as a delete, sort or move does
+            Assert.Equal("Festsetzungen", dlg.GetSelectedHierarchyDesc());
+        }
+
+        [Fact]
+        public void SearchListsEverySymbolFound()
+        {
+            ParagraphWithSymbols("Wohngebiet", "Mischgebiet", "Wald");
+            dlg.mnuEditSearch.PerformClick();
+            CtrlSearchPanel search = dlg.ctrlDockingManager.ctrlSearchPanel;
+            search.Controls.OfType<TextBox>().Single().Text = "gebiet";
+            search.Controls.OfType<CheckBox>().Last().Checked = true;     // in the description
+
+            Answer(d => DialogResult.OK);
+            search.Controls.OfType<Button>().Single().PerformClick();
+            ExpList results = dlg.favoritesCollection.GetFavorites(dlg.msg.ctrlSearchResults).ctrlElements.expListView;
+            Assert.Equal(new[] { "Mischgebiet", "Wohngebiet" }, results.Items.Cast<ExpListItem>().Select(i => i.Text));
         }
     }
 }
