@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Common;
+using System.Drawing;
 using System.Drawing.Design;
+using System.Drawing.Printing;
 using System.IO;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
@@ -94,11 +97,11 @@ namespace UIPzv.Tests
 
         string Q(string sql, params object[] values)
         {
-            return Scalar(db, lib, sql, values);
+            return Execute(db, lib, sql, values);
         }
 
-        /// <summary>A value read back from a database, the statement's ? taking the values.</summary>
-        internal static string Scalar(AccessDb accessDb, string path, string sql, params object[] values)
+        /// <summary>Runs a statement on a database, its ? taking the values; gives the first value read back, or "".</summary>
+        internal static string Execute(AccessDb accessDb, string path, string sql, params object[] values)
         {
             using (DbConnection con = accessDb.CreateConnection(path))
             using (DbCommand command = con.CreateCommand())
@@ -114,10 +117,15 @@ namespace UIPzv.Tests
         {
             string paragraphId = db.CreateNewParagraph(lib, "", hierarchyNr, "1", "Art der Nutzung", 1);
             string[] ids = descriptions.Select(d => db.InsertNewSymbolToParagraph(lib, d, paragraphId, hierarchyNr, "", "1")).ToArray();
+            SelectParagraph(paragraphId);
+            return ids;
+        }
+
+        void SelectParagraph(string paragraphId)
+        {
             dlg.dataExplorer.tvPzvData.BuildTree(lib, hierarchyNr);
             dlg.SetSelectedParagraph(paragraphId);
             dlg.dataExplorer.AddFilesFromDb(lib, paragraphId, hierarchyNr);
-            return ids;
         }
 
         ExpListItem SelectSymbol(string symbolId)
@@ -149,7 +157,7 @@ namespace UIPzv.Tests
         string SymbolWithFields(params string[] fieldNames)
         {
             foreach (string fieldName in fieldNames)
-                Scalar(db, dlg.dbSysPath, "INSERT INTO Objektdatenfeld (FeldDbName, FeldName, FeldTyp, FeldFlags, FeldBeschreibung, Attributname, Vorgabewert) " +
+                Execute(db, dlg.dbSysPath, "INSERT INTO Objektdatenfeld (FeldDbName, FeldName, FeldTyp, FeldFlags, FeldBeschreibung, Attributname, Vorgabewert) " +
                                           "VALUES (?, ?, 7, 1, ?, ?, 'WA');", fieldName.ToUpper(), fieldName, fieldName, fieldName.ToUpper());
             dlg.proAttributeData.CreateDropDownItems();
             string[] ids = ParagraphWithSymbols("Wohngebiet");
@@ -191,7 +199,7 @@ namespace UIPzv.Tests
         }
 
         [Fact]
-        public void GraphicsKeywordAddedToASymbolIsSaved()
+        public void GraphicsKeywordAddedToASymbolIsSavedUnderItsNewNumber()
         {
             string[] ids = ParagraphWithSymbols("Wald");
             SelectSymbol(ids[0]);
@@ -199,10 +207,14 @@ namespace UIPzv.Tests
             ToolStripItem hatch = graphics.tbAddAttribute.DropDownItems.Cast<ToolStripDropDownItem>()
                 .SelectMany(section => section.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Schraffur");
             hatch.PerformClick();
+            PropertyGrid grid = graphics.ctrlPropGridPanel.ctrlPropertyGrid;
+            grid.SelectedGridItem = Rows(grid).First(r => r.Label.StartsWith("Schraffur"));
+            Answer(d => { ((FrmGraphicsNumber)d).txtNumber.Text = "2"; return DialogResult.OK; });
+            graphics.tbNumbers.PerformClick();
 
             Answer(d => DialogResult.Yes);
             graphics.tbSave.PerformClick();
-            Assert.Equal("SOLID", Q("SELECT Attributwert FROM Planzeichengrafik WHERE Planzeichen_Id = ? AND AttributName = 'HATCHNAME_1';", ids[0]));
+            Assert.Equal("SOLID", Q("SELECT Attributwert FROM Planzeichengrafik WHERE Planzeichen_Id = ? AND AttributName = 'HATCHNAME_2';", ids[0]));
         }
 
         [Fact]
@@ -219,8 +231,7 @@ namespace UIPzv.Tests
         public void WizardFinishInsertsTheSymbolIntoTheSelectedParagraph()
         {
             string paragraphId = db.CreateNewParagraph(lib, "", hierarchyNr, "1", "Art der Nutzung", 1);
-            dlg.dataExplorer.tvPzvData.BuildTree(lib, hierarchyNr);
-            dlg.SetSelectedParagraph(paragraphId);
+            SelectParagraph(paragraphId);
             using (DlgWiz wiz = new DlgWiz())
             {
                 wiz.SetMainDialog(dlg);
@@ -256,8 +267,7 @@ namespace UIPzv.Tests
         public void LayoutSavedOnCloseKeepsTheSelectedParagraph()
         {
             string paragraphId = db.CreateNewParagraph(lib, "", hierarchyNr, "1", "Art der Nutzung", 1);
-            dlg.dataExplorer.tvPzvData.BuildTree(lib, hierarchyNr);
-            dlg.SetSelectedParagraph(paragraphId);
+            SelectParagraph(paragraphId);
 
             form.Dispose();     // the manager saves its layout when it is disposed
             Assert.Contains("SelectedParagraph=" + paragraphId, File.ReadAllLines(iniFile));
@@ -341,6 +351,108 @@ namespace UIPzv.Tests
             search.Controls.OfType<Button>().Single().PerformClick();
             ExpList results = dlg.favoritesCollection.GetFavorites(dlg.msg.ctrlSearchResults).ctrlElements.expListView;
             Assert.Equal(new[] { "Mischgebiet", "Wohngebiet" }, results.Items.Cast<ExpListItem>().Select(i => i.Text));
+        }
+            [Fact]
+        public void ParagraphDeletedByReferenceStaysInTheLibraryDeletedCompletelyGoes()
+        {
+            string[] ids = { db.CreateNewParagraph(lib, "", hierarchyNr, "1", "Art der Nutzung", 1),
+                             db.CreateNewParagraph(lib, "", hierarchyNr, "2", "Maß der Nutzung", 2) };
+            foreach (string paragraphId in ids)
+            {
+                SelectParagraph(paragraphId);
+                Answer(d => { ((FrmParagraphDelete)d).rbComplete.Checked = paragraphId == ids[1]; return DialogResult.OK; });
+                dlg.mnuFileDeleteParagraph.PerformClick();
+            }
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM PZV_Symbol WHERE PZV_Id IN (?, ?);", ids[0], ids[1]));
+            Assert.Equal(ids[0], Q("SELECT Id FROM PZV;"));
+        }
+
+        [Fact]
+        public void NewHierarchyTakesTheReferencesOfTheSelectedOne()
+        {
+            string[] ids = ParagraphWithSymbols("Wohngebiet");
+            Answer(d =>
+            {
+                FrmHierarchyNew dialog = (FrmHierarchyNew)d;
+                dialog.txtName.Text = "Bebauungsplan";
+                dialog.txtDescription.Text = "Festsetzungen";
+                dialog.chkCopyHierarchy.Checked = true;
+                return DialogResult.OK;
+            });
+            dlg.mnuFileNewHierarchy.PerformClick();
+            Assert.Equal("Festsetzungen", dlg.GetSelectedHierarchyDesc());
+            Assert.NotEqual(hierarchyNr, dlg.GetSelectedHierarchyNr());
+            Assert.Equal(db.FindParagraphForSymbol(lib, ids[0], hierarchyNr), db.FindParagraphForSymbol(lib, ids[0], dlg.GetSelectedHierarchyNr()));
+        }
+
+        [Fact]
+        public void NewSymbolIsAddedToTheSelectedParagraph()
+        {
+            string paragraphId = db.CreateNewParagraph(lib, "", hierarchyNr, "1", "Art der Nutzung", 1);
+            SelectParagraph(paragraphId);
+            Answer(d => { ((FrmSymbolNew)d).txtDescription.Text = "Dorfgebiet"; return DialogResult.OK; });
+            dlg.mnuElementNew.PerformClick();
+
+            string symbolId = dlg.GetSelectedSymbolId();
+            Assert.Equal("Dorfgebiet", Q("SELECT Beschreibung FROM Planzeichen WHERE Id = ?;", symbolId));
+            Assert.Equal(paragraphId, db.FindParagraphForSymbol(lib, symbolId, hierarchyNr));
+        }
+
+        [Fact]
+        public void ParagraphOfAnImportedLibraryIsTakenWithItsSymbol()
+        {
+            string other = Path.Combine(libDir, "Import", "Bibliothek.mdb");
+            Directory.CreateDirectory(Path.GetDirectoryName(other));
+            File.Copy(lib, other);      // its system database: the one in the folder above
+            string paragraphId = db.CreateNewParagraph(other, "", hierarchyNr, "1", "Art der Nutzung", 1);
+            string symbolId = db.InsertNewSymbolToParagraph(other, "Wohngebiet", paragraphId, hierarchyNr, "", "1");
+            dlg.OpenImportDb(other);
+
+            // the import tree's paragraph dropped on the library's root, its ids kept
+            ExpDbTree tree = dlg.dataExplorer.tvPzvData;
+            Point root = tree.tvEx.PointToScreen(tree.rootNode.Bounds.Location);
+            Answer(d => DialogResult.OK);
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree.tvEx, new object[]
+                { new DragEventArgs(new DataObject(dlg.dataExplorer.tvImportData.rootNode.Nodes[0]), 0, root.X + 2, root.Y + 2, DragDropEffects.Copy, DragDropEffects.Copy) });
+            Assert.Equal(paragraphId, db.FindParagraphForSymbol(lib, symbolId, hierarchyNr));
+            Assert.Equal("Wohngebiet", Q("SELECT Beschreibung FROM Planzeichen WHERE Id = ?;", symbolId));
+        }
+
+        /// <summary>Prints into a bitmap a page, instead of on a printer.</summary>
+        class BitmapPrintController : PrintController
+        {
+            internal readonly List<Bitmap> Pages = new List<Bitmap>();
+
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                Pages.Add(new Bitmap(e.PageBounds.Width, e.PageBounds.Height));
+                return Graphics.FromImage(Pages.Last());
+            }
+
+            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                e.Graphics.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ReportHasAnEntryForEachSymbolPrinted()
+        {
+            string[] ids = ParagraphWithSymbols(Enumerable.Range(1, 30).Select(i => "Gebiet " + i).ToArray());
+            using (FrmReport report = new FrmReport(dlg))
+            {
+                // all symbols of the list, then the selected one only
+                PrintDocument document = report.ctrlReportPrint.Document;
+                BitmapPrintController all = new BitmapPrintController(), selected = new BitmapPrintController();
+                document.PrintController = all;
+                document.Print();
+                SelectSymbol(ids[0]);
+                report.rbShowSelection.Checked = true;
+                document.PrintController = selected;
+                document.Print();
+                Assert.Single(selected.Pages);
+                Assert.True(all.Pages.Count > 1);
+            }
         }
     }
 }

@@ -77,8 +77,8 @@ namespace UIPzv.Tests
             int hierarchyNr = accessDb.GetFirstHierarchyNr(lib);
             Assert.True(accessDb.ExecuteCommand(lib, "INSERT INTO PZV (Id, Paragraph, ParagraphName) VALUES ('{b}', '1.2', 'Unterpunkt');", true));
             Assert.True(accessDb.ExecuteCommand(lib, "INSERT INTO PZV (Id, Paragraph, ParagraphName) VALUES ('{a}', '1', 'Oberpunkt');", true));
-            Assert.True(accessDb.ExecuteCommand(lib, "INSERT INTO PZV_Symbol (PZV_Id, PZV_Symbol_Id, SortKey, Hierarchy) VALUES ('{b}', '{s}', 1, " + hierarchyNr + ");", true));
-            Assert.True(accessDb.ExecuteCommand(lib, "INSERT INTO PZV_Symbol (PZV_Id, Hierarchy) VALUES ('{a}', " + hierarchyNr + ");", true));
+            PzvJobTests.Execute(accessDb, lib, "INSERT INTO PZV_Symbol (PZV_Id, PZV_Symbol_Id, SortKey, Hierarchy) VALUES ('{b}', '{s}', 1, ?);", hierarchyNr);
+            PzvJobTests.Execute(accessDb, lib, "INSERT INTO PZV_Symbol (PZV_Id, Hierarchy) VALUES ('{a}', ?);", hierarchyNr);
 
             // ALTER TABLE ... ADD COLUMN ... TEXT(38) / INT, then the nesting by paragraph number
             Assert.True(accessDb.SortParagraphTable(lib));
@@ -90,11 +90,6 @@ namespace UIPzv.Tests
             Assert.True(accessDb.ExecuteCommand(lib, "CREATE INDEX ID_Map ON PZV_Symbol (PZV_Id, PZV_Symbol_Id, Hierarchy)", true));
             Assert.True(accessDb.RenumberHierarchy(lib, hierarchyNr));
             Assert.Equal("2", accessDb.ExecuteScalar(lib, "SELECT PZV_Sort FROM PZV_Symbol WHERE PZV_Id = '{b}';", true));
-
-            // ? parameters: the references copied into a new hierarchy
-            int copyNr = accessDb.InsertNewHierarchy(lib, "Kopie", "Kopie");
-            Assert.True(accessDb.CopyHierarchyRef(lib, hierarchyNr, copyNr));
-            Assert.Equal("{b}", accessDb.FindParagraphForSymbol(lib, "{s}", copyNr));
         }
 
         [Fact]
