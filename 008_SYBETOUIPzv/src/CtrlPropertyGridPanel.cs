@@ -46,6 +46,8 @@ namespace SYBETO.UI.Pzv
 		internal string		   currentLabel;	// label	of current property
 		internal string		   currentValue;	// value	of current property
 		internal object		   currentTag;		// tag      of current property
+		// the panel's toolbar items, in their order
+		private System.Collections.Generic.List<ToolStripItem> toolbarItems = new System.Collections.Generic.List<ToolStripItem>();
 
 		// UI controls on CtrlPropertyGridPanel
 		private System.ComponentModel.IContainer components;
@@ -71,6 +73,16 @@ namespace SYBETO.UI.Pzv
 			// Registered after the sort is set, so the initial assignment never reaches the
 			// handler.
 			ctrlPropertyGrid.PropertySortChanged += new EventHandler(this.ctrlPropertyGrid_PropertySortChanged);
+			// Mono lays the grid out by docking (Dock None leaves the toolstrip under the grid) and rebuilds
+			// its toolstrip for each new object, dropping the panel's items: they are put back.
+			ctrlPropertyGrid.ToolStrip.Dock = DockStyle.Top;
+			ctrlPropertyGrid.SelectedObjectsChanged += delegate { foreach (ToolStripItem item in toolbarItems) if (!ctrlPropertyGrid.ToolStrip.Items.Contains(item)) ctrlPropertyGrid.ToolStrip.Items.Add(item); };
+		}
+
+		private void AddToolbarItem(ToolStripItem item)
+		{
+			toolbarItems.Add(item);
+			ctrlPropertyGrid.ToolStrip.Items.Add(item);
 		}
 
 		/// <summary>
@@ -80,6 +92,7 @@ namespace SYBETO.UI.Pzv
 		{
 			// Remove all Toolbar Buttons
 			ctrlPropertyGrid.ToolStrip.Items.Clear();
+			toolbarItems.Clear();
 		}
 
 		/// <summary>
@@ -91,7 +104,7 @@ namespace SYBETO.UI.Pzv
 			// Add separator
 			if (addSeparator)
 			{
-				ctrlPropertyGrid.ToolStrip.Items.Add(new ToolStripSeparator());
+				AddToolbarItem(new ToolStripSeparator());
 			}
 
 			// Create Single Toolbar Button
@@ -99,7 +112,7 @@ namespace SYBETO.UI.Pzv
 			newButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			newButton.Name = buttonName;
 			newButton.Image = imageList.Images[imageIndex];
-			ctrlPropertyGrid.ToolStrip.Items.Add(newButton);
+			AddToolbarItem(newButton);
 
 			// Return newly created Button
 			return newButton;
@@ -110,7 +123,7 @@ namespace SYBETO.UI.Pzv
 			// Add separator
 			if (addSeparator)
 			{
-				ctrlPropertyGrid.ToolStrip.Items.Add(new ToolStripSeparator());
+				AddToolbarItem(new ToolStripSeparator());
 			}
 
 			// Create Single Toolbar Button
@@ -118,7 +131,7 @@ namespace SYBETO.UI.Pzv
 			newButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			newButton.Name = buttonName;
 			newButton.Image = imageList.Images[imageIndex];
-			ctrlPropertyGrid.ToolStrip.Items.Add(newButton);
+			AddToolbarItem(newButton);
 
 			// Return newly created Button
 			return newButton;
@@ -132,12 +145,12 @@ namespace SYBETO.UI.Pzv
 			// Add separator
 			if (addSeparator)
 			{
-				ctrlPropertyGrid.ToolStrip.Items.Add(new ToolStripSeparator());
+				AddToolbarItem(new ToolStripSeparator());
 			}
 
 			// Create Combo-Box
 			ToolStripComboBox newCombo = new ToolStripComboBox(comboName);
-			ctrlPropertyGrid.ToolStrip.Items.Add(newCombo);
+			AddToolbarItem(newCombo);
 
 			return newCombo;
 		}

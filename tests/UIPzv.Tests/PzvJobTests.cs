@@ -276,10 +276,11 @@ namespace UIPzv.Tests
         public void PresetListKeepsEachLineAsAValue()
         {
             string symbolId = SymbolWithFields("Nutzung");
-            PropertyGrid grid = dlg.proAttributeData.ctrlPropGridPanel.ctrlPropertyGrid;
+            var grid = dlg.proAttributeData.ctrlPropGridPanel.ctrlPropertyGrid;
             grid.SelectedGridItem = Rows(grid).First(r => r.Label == dlg.msg.proFieldValue);
 
             Answer(d => { ((FrmAttributesPreset)d).txtFieldValues.Lines = new[] { "WA", "WR", "MI" }; return DialogResult.OK; });
+            Assert.Contains(dlg.proAttributeData.tbPreset, grid.ToolStrip.Items.Cast<ToolStripItem>());     // on the grid's toolbar
             dlg.proAttributeData.tbPreset.PerformClick();
             Assert.Equal("3", Q("SELECT COUNT(*) FROM ObjectDataValue WHERE PlanzeichenId = ?;", symbolId));
             Assert.Equal("MI", Q("SELECT FieldValue FROM ObjectDataValue WHERE PlanzeichenId = ? ORDER BY FieldValue;", symbolId));
