@@ -272,7 +272,8 @@ namespace UIPzv.Tests
             form.Dispose();     // the manager saves its layout when it is disposed
             Assert.Contains("SelectedParagraph=" + paragraphId, File.ReadAllLines(iniFile));
         }
-            [Fact]
+
+        [Fact]
         public void PresetListKeepsEachLineAsAValue()
         {
             string symbolId = SymbolWithFields("Nutzung");
@@ -353,7 +354,8 @@ namespace UIPzv.Tests
             ExpList results = dlg.favoritesCollection.GetFavorites(dlg.msg.ctrlSearchResults).ctrlElements.expListView;
             Assert.Equal(new[] { "Mischgebiet", "Wohngebiet" }, results.Items.Cast<ExpListItem>().Select(i => i.Text));
         }
-            [Fact]
+
+        [Fact]
         public void ParagraphDeletedByReferenceStaysInTheLibraryDeletedCompletelyGoes()
         {
             string[] ids = { db.CreateNewParagraph(lib, "", hierarchyNr, "1", "Art der Nutzung", 1),
