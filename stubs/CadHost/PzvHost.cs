@@ -86,6 +86,12 @@ namespace CadHost
             dlg.mnuEditZoom.Click += (s, e) => say("Zoom: would zoom the drawing to " + symbol());
             dlg.tbScale.Click += (s, e) => say("Scale: would set the drawing's scale to " + dlg.optionsMain.Scale);
             dlg.mnuFileExit.Click += (s, e) => { say("Exit: closes the manager"); form.Close(); };
+            // The command panel's buttons carry the captions of Use, ConvertLine, ConvertArea, Take and Exit; the host hooked them.
+            dlg.btnUse.Click += (s, e) => dlg.mnuElementUse.PerformClick();
+            dlg.btnConvertLine.Click += (s, e) => dlg.mnuElementConvertLine.PerformClick();
+            dlg.btnConvertArea.Click += (s, e) => dlg.mnuElementConvertArea.PerformClick();
+            dlg.btnTake.Click += (s, e) => dlg.mnuElementTake.PerformClick();
+            dlg.btnClose.Click += (s, e) => dlg.mnuFileExit.PerformClick();
             form.FormClosing += (s, e) => dlg.SaveLayout(iniFile);
 
             Application.Run(form);
