@@ -114,6 +114,19 @@ public class WorkspaceAndSettingsJobTests
     }
 
     [Fact]
+    public void CheckForUpdatesNowRunsTheUpdaterAndExitEndsTheLauncher()
+    {
+        string log = Path.Combine(LauncherRun.Dir, "WS_Updater.log");
+        File.Delete(log);
+
+        string output = LauncherRun.Launcher("setting:CheckingUpdates=Monthly", "setting:LastUpdateChecking=" + DateTime.Now.ToString("s"),
+            "click:mnuItem_CheckUpdateNow", "click:btn_Exit", "--");
+
+        Assert.Single(File.ReadAllLines(log));
+        Assert.DoesNotContain("WORKSPACE", output);
+    }
+
+    [Fact]
     public void CancelRestoresTheViewAndApplyUnlinksTheProfile()
     {
         string output = LauncherRun.Launcher("cell:dgv_Profiles:architecture", "click:btn_CreateNewProfile",
