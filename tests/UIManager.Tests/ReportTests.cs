@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using CadHost;
 using SYBETO.UI.Manager;
@@ -13,34 +11,6 @@ namespace UIManager.Tests
 {
     public class ReportTests
     {
-        /// <summary>
-        /// The pages of the document as PrintDocument.Print hands them to a preview's print controller, but
-        /// at a printer's 300 dpi: A4 with 1-inch margins. (Mono's Print itself needs an installed printer for
-        /// the paper size, which a test machine need not have.)
-        /// </summary>
-        static List<Bitmap> PrintedPages(PrintDocument document)
-        {
-            document.PrintController = new PreviewPrintController();
-            Func<string, EventArgs, object> call = (name, e) => typeof(PrintDocument)
-                .GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(document, new object[] { e });
-            call("OnBeginPrint", new PrintEventArgs());
-            List<Bitmap> pages = new List<Bitmap>();
-            PrintPageEventArgs page;
-            do
-            {
-                Bitmap image = new Bitmap(2481, 3507);
-                image.SetResolution(300, 300);
-                pages.Add(image);
-                using (Graphics g = Graphics.FromImage(image))
-                {
-                    g.Clear(Color.White);
-                    page = new PrintPageEventArgs(g, new Rectangle(100, 100, 627, 969), new Rectangle(0, 0, 827, 1169), null);
-                    call("OnPrintPage", page);
-                }
-            } while (page.HasMorePages);
-            return pages;
-        }
-
         /// <summary>The bounds of the pixels of the area in this colour, or of the dark ones (ink) without one.</summary>
         static Rectangle Find(Bitmap page, Rectangle area, Color? color = null)
         {
@@ -91,7 +61,7 @@ namespace UIManager.Tests
             for (int i = 0; i < report.chkListBox.Items.Count; i++)
                 report.chkListBox.SetItemChecked(i, (string)report.chkListBox.Items[i] == dlg.msg.propDescription);
             report.chkShowPropNames.Checked = false;
-            Bitmap page = Assert.Single(PrintedPages(report.ctrlReportPrint.Document));
+            Bitmap page = Assert.Single(ReportPages.Print(report.ctrlReportPrint.Document));
             form.Hide();
             Directory.Delete(lib, true);
 

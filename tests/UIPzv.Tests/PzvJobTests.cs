@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data.Common;
 using System.Drawing;
 using System.Drawing.Design;
-using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
 using System.Linq;
@@ -421,23 +420,6 @@ namespace UIPzv.Tests
             Assert.Equal("Wohngebiet", Q("SELECT Beschreibung FROM Planzeichen WHERE Id = ?;", symbolId));
         }
 
-        /// <summary>Prints into a bitmap a page, instead of on a printer.</summary>
-        class BitmapPrintController : PrintController
-        {
-            internal readonly List<Bitmap> Pages = new List<Bitmap>();
-
-            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
-            {
-                Pages.Add(new Bitmap(e.PageBounds.Width, e.PageBounds.Height));
-                return Graphics.FromImage(Pages.Last());
-            }
-
-            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
-            {
-                e.Graphics.Dispose();
-            }
-        }
-
         [Fact]
         public void ReportHasAnEntryForEachSymbolPrinted()
         {
@@ -445,16 +427,12 @@ namespace UIPzv.Tests
             using (FrmReport report = new FrmReport(dlg))
             {
                 // all symbols of the list, then the selected one only
-                PrintDocument document = report.ctrlReportPrint.Document;
-                BitmapPrintController all = new BitmapPrintController(), selected = new BitmapPrintController();
-                document.PrintController = all;
-                document.Print();
+                List<Bitmap> all = ReportPages.Print(report.ctrlReportPrint.Document);
                 SelectSymbol(ids[0]);
                 report.rbShowSelection.Checked = true;
-                document.PrintController = selected;
-                document.Print();
-                Assert.Single(selected.Pages);
-                Assert.True(all.Pages.Count > 1);
+                List<Bitmap> selected = ReportPages.Print(report.ctrlReportPrint.Document);
+                Assert.Single(selected);
+                Assert.True(all.Count > 1);
             }
         }
     }
