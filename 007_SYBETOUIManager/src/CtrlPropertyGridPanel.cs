@@ -119,7 +119,7 @@ namespace SYBETO.UI.Manager
                 // Mono lays the grid out by docking: the designer's Dock None would leave the toolstrip under the grid.
                 this.ctrlPropertyGrid.ToolStrip.Dock = DockStyle.Top;
                 ToolStripSeparator tsSeparator = new ToolStripSeparator();
-                this.ctrlPropertyGrid.ToolStrip.Items.Add(tsSeparator);
+                this.ctrlPropertyGrid.AddToolStripItem(tsSeparator);
 
                 tbSave = new ToolStripButton();
                 this.tbSave.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
@@ -128,9 +128,7 @@ namespace SYBETO.UI.Manager
                 this.tbSave.Image = this.imageList.Images[0];
                 this.tbSave.Click += new System.EventHandler(this.tbSave_Click);
 
-                this.ctrlPropertyGrid.ToolStrip.Items.Add(tbSave);
-                // Mono's grid rebuilds its toolstrip for each new object and drops added items: they are put back.
-                this.ctrlPropertyGrid.SelectedObjectsChanged += delegate { if (!this.ctrlPropertyGrid.ToolStrip.Items.Contains(tbSave)) this.ctrlPropertyGrid.ToolStrip.Items.AddRange(new ToolStripItem[] { tsSeparator, tbSave }); };
+                this.ctrlPropertyGrid.AddToolStripItem(tbSave);
 
                 dlgMain.btnSaveOptions = tbSave;
             }

@@ -32,6 +32,38 @@ namespace SYBETO.UI.Manager
             oToolStrip.Renderer = new ToolStripSystemRenderer();
         }//PropertyGridEx
 
+        // The items added by AddToolStripItem: Mono's grid rebuilds its toolstrip for each new object and drops them.
+        private readonly System.Collections.Generic.List<ToolStripItem> addedItems = new System.Collections.Generic.List<ToolStripItem>();
+
+        /// <summary>
+        /// Adds an item to the toolstrip that stays there when the grid shows another object.
+        /// </summary>
+        public void AddToolStripItem(ToolStripItem item)
+        {
+            addedItems.Add(item);
+            oToolStrip.Items.Add(item);
+        }
+
+        /// <summary>
+        /// Takes every item off the toolstrip, the grid's own and the added ones.
+        /// </summary>
+        public void ClearToolStrip()
+        {
+            addedItems.Clear();
+            oToolStrip.Items.Clear();
+        }
+
+        /// <summary>
+        /// Puts the added items back once the grid has rebuilt its toolstrip for the new object.
+        /// </summary>
+        protected override void OnSelectedObjectsChanged(System.EventArgs e)
+        {
+            base.OnSelectedObjectsChanged(e);
+            foreach (ToolStripItem item in addedItems)
+                if (!oToolStrip.Items.Contains(item))
+                    oToolStrip.Items.Add(item);
+        }
+
         /// <summary>
         /// Setting the object shown again re-reads its values, as the grid does on Windows (Mono's
         /// grid ignores the same object).

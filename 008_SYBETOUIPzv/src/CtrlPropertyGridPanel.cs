@@ -46,8 +46,6 @@ namespace SYBETO.UI.Pzv
 		internal string		   currentLabel;	// label	of current property
 		internal string		   currentValue;	// value	of current property
 		internal object		   currentTag;		// tag      of current property
-		// the panel's toolbar items, in their order
-		private System.Collections.Generic.List<ToolStripItem> toolbarItems = new System.Collections.Generic.List<ToolStripItem>();
 
 		// UI controls on CtrlPropertyGridPanel
 		private System.ComponentModel.IContainer components;
@@ -73,16 +71,8 @@ namespace SYBETO.UI.Pzv
 			// Registered after the sort is set, so the initial assignment never reaches the
 			// handler.
 			ctrlPropertyGrid.PropertySortChanged += new EventHandler(this.ctrlPropertyGrid_PropertySortChanged);
-			// Mono lays the grid out by docking (Dock None leaves the toolstrip under the grid) and rebuilds
-			// its toolstrip for each new object, dropping the panel's items: they are put back.
+			// Mono lays the grid out by docking: the designer's Dock None would leave the toolstrip under the grid.
 			ctrlPropertyGrid.ToolStrip.Dock = DockStyle.Top;
-			ctrlPropertyGrid.SelectedObjectsChanged += delegate { foreach (ToolStripItem item in toolbarItems) if (!ctrlPropertyGrid.ToolStrip.Items.Contains(item)) ctrlPropertyGrid.ToolStrip.Items.Add(item); };
-		}
-
-		private void AddToolbarItem(ToolStripItem item)
-		{
-			toolbarItems.Add(item);
-			ctrlPropertyGrid.ToolStrip.Items.Add(item);
 		}
 
 		/// <summary>
@@ -91,8 +81,7 @@ namespace SYBETO.UI.Pzv
 		internal void RemoveToolbarButtons()
 		{
 			// Remove all Toolbar Buttons
-			ctrlPropertyGrid.ToolStrip.Items.Clear();
-			toolbarItems.Clear();
+			ctrlPropertyGrid.ClearToolStrip();
 		}
 
 		/// <summary>
@@ -104,7 +93,7 @@ namespace SYBETO.UI.Pzv
 			// Add separator
 			if (addSeparator)
 			{
-				AddToolbarItem(new ToolStripSeparator());
+				ctrlPropertyGrid.AddToolStripItem(new ToolStripSeparator());
 			}
 
 			// Create Single Toolbar Button
@@ -112,7 +101,7 @@ namespace SYBETO.UI.Pzv
 			newButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			newButton.Name = buttonName;
 			newButton.Image = imageList.Images[imageIndex];
-			AddToolbarItem(newButton);
+			ctrlPropertyGrid.AddToolStripItem(newButton);
 
 			// Return newly created Button
 			return newButton;
@@ -123,7 +112,7 @@ namespace SYBETO.UI.Pzv
 			// Add separator
 			if (addSeparator)
 			{
-				AddToolbarItem(new ToolStripSeparator());
+				ctrlPropertyGrid.AddToolStripItem(new ToolStripSeparator());
 			}
 
 			// Create Single Toolbar Button
@@ -131,7 +120,7 @@ namespace SYBETO.UI.Pzv
 			newButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			newButton.Name = buttonName;
 			newButton.Image = imageList.Images[imageIndex];
-			AddToolbarItem(newButton);
+			ctrlPropertyGrid.AddToolStripItem(newButton);
 
 			// Return newly created Button
 			return newButton;
@@ -145,12 +134,12 @@ namespace SYBETO.UI.Pzv
 			// Add separator
 			if (addSeparator)
 			{
-				AddToolbarItem(new ToolStripSeparator());
+				ctrlPropertyGrid.AddToolStripItem(new ToolStripSeparator());
 			}
 
 			// Create Combo-Box
 			ToolStripComboBox newCombo = new ToolStripComboBox(comboName);
-			AddToolbarItem(newCombo);
+			ctrlPropertyGrid.AddToolStripItem(newCombo);
 
 			return newCombo;
 		}
