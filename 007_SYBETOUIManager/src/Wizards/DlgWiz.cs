@@ -289,8 +289,17 @@ namespace SYBETO.UI.Manager.Wizards
             return finishPage.chkRemoveTemp.Checked;
         }
 
+        /// <summary>
+        /// Writes the folder description into the folder's ini file; a wizard that keeps more there overrides it.
+        /// </summary>
         public virtual void SaveDescription()
         {
+            if (iniFile != null)
+            {
+                iniFile.Refresh();
+                iniFile.SetValue("Path", "Text", GetFolderDescription());
+                iniFile.Flush();
+            }
         }
 
         public bool IsTaskSolved(int pageNr)

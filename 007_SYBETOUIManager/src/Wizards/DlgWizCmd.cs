@@ -76,16 +76,6 @@ namespace SYBETO.UI.Manager.Wizards
 			return ((SelectCmdPage)wizPages[SELECTCMD]).cbCmdName.Text;
 		}
 
-		public override void SaveDescription()
-		{
-			if (iniFile != null)
-			{
-				iniFile.Refresh();
-				iniFile.SetValue("Path", "Text", GetFolderDescription());
-				iniFile.Flush();
-			}
-		}
-
 		internal override void btnHelp_Click(object sender, System.EventArgs e)
 		{
 			try

@@ -78,16 +78,6 @@ namespace SYBETO.UI.Manager.Wizards
 			((SelectPLinePage)wizPages[SELECTPLINE]).btnResetLine.Enabled = bSelected;
 		}
 
-		public override void SaveDescription()
-		{
-			if (iniFile != null)
-			{
-				iniFile.Refresh();
-				iniFile.SetValue("Path", "Text", GetFolderDescription());
-				iniFile.Flush();
-			}
-		}
-
 		internal override bool GetLayerName(string blockPath, StringBuilder sb, int sCount)
 		{
 			try
