@@ -21,12 +21,6 @@ namespace CadHost
             // wizards are made in the host's own folder).
             if (args.Length > 1)
                 args[1] = Path.GetFullPath(args[1]);
-            // The Pzv manager (PzvHost.cs) runs to the end when args[0] names it.
-            bool handled = false;
-            RunPzv(args, ref handled);
-            if (handled)
-                return 0;
-
             if (args.Length < 1)
             {
                 Console.Error.WriteLine("usage: CadHost <" + string.Join("|", ManagerHost.Names) + "|" + string.Join("|", WizardHost.Names) + "> [library folder]");
@@ -35,6 +29,10 @@ namespace CadHost
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            // The Pzv manager (PzvHost.cs).
+            if (args[0].Equals("Pzv", StringComparison.OrdinalIgnoreCase))
+                return RunPzv(args);
 
             // A wizard by name ("WizPark"): alone, as the host's new-element command started it.
             if (args[0].StartsWith("Wiz", StringComparison.OrdinalIgnoreCase))
@@ -55,8 +53,21 @@ namespace CadHost
                 return 2;
             }
 
+            Action<string> say;
+            Form form = HostWindow(dlg, args[0], out say);
+            ManagerHost.Connect(dlg, args.Length > 1 ? args[1] : null, say, () => form.Close());
+
+            Application.Run(form);
+            return 0;
+        }
+
+        /// <summary>
+        /// The host's window: the manager above a status line; say writes to the status line and the console.
+        /// </summary>
+        static Form HostWindow(Control dlg, string name, out Action<string> say)
+        {
             Form form = new Form();
-            form.Text = "CAD host - " + args[0];
+            form.Text = "CAD host - " + name;
             form.ClientSize = new Size(1000, 700);
             StatusStrip status = new StatusStrip();
             ToolStripStatusLabel statusLabel = new ToolStripStatusLabel("Ready");
@@ -64,13 +75,8 @@ namespace CadHost
             dlg.Dock = DockStyle.Fill;
             form.Controls.Add(dlg);
             form.Controls.Add(status);
-
-            ManagerHost.Connect(dlg, args.Length > 1 ? args[1] : null,
-                text => { statusLabel.Text = text; Console.WriteLine(text); },
-                () => form.Close());
-
-            Application.Run(form);
-            return 0;
+            say = text => { statusLabel.Text = text; Console.WriteLine(text); };
+            return form;
         }
     }
 }

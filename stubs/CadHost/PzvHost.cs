@@ -8,7 +8,6 @@
 //   A library that does not exist yet is made from the template PzvTempl.mdb of the arx folder
 //   (with the system database PzvSysDb.mdb next to it), as the manager's File > New does.
 using System;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -16,15 +15,8 @@ namespace CadHost
 {
     static partial class Program
     {
-        static void RunPzv(string[] args, ref bool handled)
+        static int RunPzv(string[] args)
         {
-            if (args.Length < 1 || !args[0].Equals("Pzv", StringComparison.OrdinalIgnoreCase))
-                return;
-            handled = true;
-
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             Environment.CurrentDirectory = baseDir;
             string arxDir = Path.Combine(baseDir, "Pzv");
@@ -35,21 +27,14 @@ namespace CadHost
             dlg.SetMsgFileName(Path.Combine(baseDir, "DlgMainPzv_de.msg"));
             dlg.InitConfig(iniFile);
 
-            Form form = new Form();
-            form.Text = "CAD host - Pzv";
-            form.ClientSize = new Size(1000, 700);
-            StatusStrip status = new StatusStrip();
-            ToolStripStatusLabel statusLabel = new ToolStripStatusLabel("Ready");
-            status.Items.Add(statusLabel);
-            dlg.Dock = DockStyle.Fill;
-            form.Controls.Add(dlg);
-            form.Controls.Add(status);
+            Action<string> say;
+            Form form = HostWindow(dlg, "Pzv", out say);
 
             // the library is opened and the layout restored once the manager's window exists (as in the
             // module's dialog set-up), so the restored selection reaches the tree and the list
             if (args.Length > 1)
             {
-                string dbPath = Path.GetFullPath(args[1]);
+                string dbPath = args[1];
                 if (!File.Exists(dbPath))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(dbPath));
@@ -66,7 +51,6 @@ namespace CadHost
                 };
             }
 
-            Action<string> say = text => { statusLabel.Text = text; Console.WriteLine(text); };
             Func<string> symbol = () =>
             {
                 string id = dlg.GetSelectedSymbolId();
@@ -95,6 +79,7 @@ namespace CadHost
             form.FormClosing += (s, e) => dlg.SaveLayout(iniFile);
 
             Application.Run(form);
+            return 0;
         }
 
         /// <summary>
