@@ -321,13 +321,14 @@ namespace SYBETO.UI
         {
             List<PropertyDescriptor> descriptors = new List<PropertyDescriptor>();
             HashSet<string> names = new HashSet<string>();
+            HashSet<string> categories = new HashSet<string>(properties.Select(p => p.Category));
             foreach (PropertySpec spec in properties)
             {
                 string name = spec.Name;
                 while (!names.Add(name))
                     name += " ";
                 List<Attribute> attrs = new List<Attribute>();
-                attrs.Add(new DisplayNameAttribute(properties.Any(p => p.Category == spec.Name) ? spec.Name + " " : spec.Name));
+                attrs.Add(new DisplayNameAttribute(categories.Contains(spec.Name) ? spec.Name + " " : spec.Name));
                 if (spec.Category != null)
                     attrs.Add(new CategoryAttribute(spec.Category));
                 if (spec.Description != null)
