@@ -342,8 +342,8 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
             RKTools tools = new RKTools();
             // The folder, menus, startup entry and shortcuts are updated only for Landcad
             // profiles. Other profiles have only their registry key renamed.
-            if (tools.RenameSubKey(RkXCadVersion.OpenSubKey(lcSettings.ProfileKey, true), name, newProfileName)
-                && IsLandcadProfile)
+            bool renamed = tools.RenameSubKey(RkXCadVersion.OpenSubKey(lcSettings.ProfileKey, true), name, newProfileName);
+            if (renamed && IsLandcadProfile)
             {
                 // rk must point to the renamed key before any value is written.
                 rk = RkXCadVersion.OpenSubKey(lcSettings.ProfileKey).OpenSubKey(newProfileName, true);
@@ -351,7 +351,7 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
                 string oldProfileLocDir = diProfileLc.FullName; 
                 name = newProfileName;
 
-                FileInfo fiEntCuiLoc = new FileInfo(enterpriseCuiLocation);
+                FileInfo fiEntCuiLoc = string.IsNullOrEmpty(enterpriseCuiLocation) ? null : new FileInfo(enterpriseCuiLocation);
                 FileInfo fiMainCuiLoc = new FileInfo(cuiLocation);
 
                 RegistryKey rkLcSettings = rk.OpenSubKey(lcSettings.GenCfgKey, true);
@@ -362,7 +362,7 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
 
                 // Menu paths are rewritten only when the menu file lies directly in the profile
                 // folder, and this must happen before the folder is moved.
-                if (diProfileLc.FullName.TrimEnd("\\".ToCharArray()) == fiEntCuiLoc.DirectoryName.TrimEnd("\\".ToCharArray()))
+                if (fiEntCuiLoc != null && diProfileLc.FullName.TrimEnd("\\".ToCharArray()) == fiEntCuiLoc.DirectoryName.TrimEnd("\\".ToCharArray()))
                 {
                     rkLcSettings.SetValue(lcSettings.EnterpriseMenuKey, profileDir + "\\" + fiEntCuiLoc.Name);
                 }
@@ -399,8 +399,8 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
                     name + " (" + xCadVersion.Name + ")");
             }
 
-            // Returns true even when the registry rename fails.
-            return true;
+            // Returns whether the registry key was renamed.
+            return renamed;
         }
 
         /// <summary>
