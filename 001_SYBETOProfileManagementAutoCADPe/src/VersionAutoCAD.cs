@@ -52,7 +52,7 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
                 {
                     return string.Empty;
                 }
-                return "/Id " + appLocation + "\\AecBase.dbx";
+                return "/Id \"" + appLocation + "\\AecBase.dbx\"";
             }
         }
 
