@@ -129,7 +129,8 @@ namespace SYBETO.ProfileManagement.Bricscad.PersistentUnits
             // Returns true even when the profile does not belong to the workspace; in that case
             // only the registry key is renamed, and folders, settings and shortcuts are left as
             // they were.
-            if (tools.RenameSubKey(this.RkXCadVersion.OpenSubKey(keys.ProfileKey, true), name, newProfileName) && this.IsLandcadProfile)
+            if (!tools.RenameSubKey(this.RkXCadVersion.OpenSubKey(keys.ProfileKey, true), name, newProfileName)) return false;
+            if (this.IsLandcadProfile)
             {
                 rk = this.RkXCadVersion.OpenSubKey(keys.ProfileKey).OpenSubKey(newProfileName, true);
                 var oldName = name;
