@@ -22,6 +22,7 @@ namespace SYBETO.ProfileManagement.Bricscad.PersistentUnits
                 var rk = lmrk.OpenSubKey("V" + searchKey);
                 if (rk == null) continue;
                 var currentVersion = (string)rk.GetValue("CURVER");
+                if (currentVersion == null) continue;
                 var subKeys = rk.GetSubKeyNames();
                 foreach (var subKey in subKeys)
                 {
