@@ -46,10 +46,12 @@ namespace SYBETO.ProfileManagement.Common
             if (lnkFi.Exists == true)
             {
                 // The new name gets the .lnk extension appended here, so callers pass the bare
-                // name; an existing file with that name is deleted first because MoveTo fails when
+                // name; another existing file with that name is deleted first because MoveTo fails when
                 // the destination exists.
                 String newNameFN = lnkFi.DirectoryName.TrimEnd("\\".ToCharArray()) + "\\" + newName + ".lnk";
-                if (File.Exists(newNameFN) == true)
+                if (String.Equals(lnkFi.FullName, newNameFN, StringComparison.Ordinal))
+                    return;
+                if (File.Exists(newNameFN) == true && !String.Equals(lnkFi.FullName, newNameFN, StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(newNameFN);
                 }
