@@ -587,7 +587,7 @@ namespace SYBETO.ProfileManagement.Cuix
                 }
             }
 
-            // When neither branch applies (workspace 2 has none) an empty root is set, so the
+            // When neither workspace has one an empty root is set, so the
             // merged workspace always has a quick access toolbar root. The same happens for
             // ribbons below.
             if (dst_ws.WSQuickAccessToolbarRoot == null && src2_ws.WSQuickAccessToolbarRoot != null)
@@ -606,7 +606,7 @@ namespace SYBETO.ProfileManagement.Cuix
                     dst_ws.WSQuickAccessToolbarRoot.WSQuickAccessToolbarReference.Add(i.Clone() as WSQuickAccessToolbarReferenceType);
                 }
             }
-            else
+            else if (dst_ws.WSQuickAccessToolbarRoot == null)
             {
                 dst_ws.WSQuickAccessToolbarRoot = new WSQuickAccessToolbarRootType();
             }
@@ -627,7 +627,7 @@ namespace SYBETO.ProfileManagement.Cuix
                     dst_ws.WSRibbonRoot.WSRibbonTabSourceReference.Add(i.Clone() as WSRibbonTabSourceReferenceType);
                 }
             }
-            else
+            else if (dst_ws.WSRibbonRoot == null)
             {
                 dst_ws.WSRibbonRoot = new WSRibbonRootType();
             }
@@ -759,7 +759,7 @@ namespace SYBETO.ProfileManagement.Cuix
                     dst_ws.WSQuickAccessToolbarRoot.WSQuickAccessToolbarReference.Add(i.Clone() as WSQuickAccessToolbarReferenceType);
                 }
             }
-            else
+            else if (dst_ws.WSQuickAccessToolbarRoot == null)
             {
                 dst_ws.WSQuickAccessToolbarRoot = new WSQuickAccessToolbarRootType();
             }
@@ -780,7 +780,7 @@ namespace SYBETO.ProfileManagement.Cuix
                     dst_ws.WSRibbonRoot.WSRibbonTabSourceReference.Add(i.Clone() as WSRibbonTabSourceReferenceType);
                 }
             }
-            else
+            else if (dst_ws.WSRibbonRoot == null)
             {
                 dst_ws.WSRibbonRoot = new WSRibbonRootType();
             }
