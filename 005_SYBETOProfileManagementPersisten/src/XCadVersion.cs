@@ -387,13 +387,9 @@ namespace SYBETO.ProfileManagement.PersistentUnits
         /// <returns>List[XCadProfile]</returns>
         public IList<XCadProfile> GetProfiles__ByPatternOfName(string pattern, bool caseSensitive)
         {
-            // Upper-casing the pattern also changes escapes and classes, for example \d becomes \D
-            // and \w becomes \W, so patterns with lower-case escapes behave differently when
-            // caseSensitive is false.
-            string e = caseSensitive ? pattern : pattern.ToUpper();
-
+            // When caseSensitive is false, matching ignores case through the regex option.
             List<XCadProfile> profiles = new List<XCadProfile>();
-            Regex regex = new Regex(e);
+            Regex regex = new Regex(pattern, caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase);
             foreach (XCadProfile prf in this.profiles)
             {
                 string ex = caseSensitive ? prf.Name : prf.Name.ToUpper();
