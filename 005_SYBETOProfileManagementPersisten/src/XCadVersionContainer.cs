@@ -156,10 +156,9 @@ namespace SYBETO.ProfileManagement.PersistentUnits
             // HKEY_LOCAL_MACHINE and HKEY_CURRENT_USER are accepted, and any other hive gives
             // null.
             Regex hkeyRegex = new Regex(@"^[a-zA-Z_]{1,}[\\]{1}");
-            // Inside the brackets \s is a literal backslash and 's', not whitespace. The subkey
-            // match therefore stops at the first digit, space or other character, for example
-            // "HKEY_CURRENT_USER\Software\App 2\X" yields "Software\App".
-            Regex subkeyRegex = new Regex(@"[\\]{1,}[a-zA-Z_\\s]{1,}");
+            // The subkey match takes everything from the first backslash to the end of the name,
+            // for example "HKEY_CURRENT_USER\Software\App 2\X" yields "Software\App 2\X".
+            Regex subkeyRegex = new Regex(@"[\\]{1,}.{1,}");
 
             RegistryKey returnKey = null;
 
