@@ -121,6 +121,7 @@ namespace SYBETO.StartupManagement.Controls
                     // The dependent grids are unbound first. The columns are then rebuilt with
                     // their resource headers and widths, as in the constructor.
                     dgv_Workspaces.DataSource = null;
+                    dgv_EnterpriseWorkspaces.DataSource = null;
                     dgv_Profiles.DataSource = null;
                     dgv_Versions.DataSource = null;
                     InitializeDgvColumns(typeof(XCadVersion), dgv_Versions, true, out versions1stVN);
@@ -796,6 +797,7 @@ namespace SYBETO.StartupManagement.Controls
             if (tlp_Workspaces.ContainsFocus &&
                 dgv_Workspaces.DataSource != null &&
                (dgv_Workspaces.DataSource as IList).Count > 0 &&
+                CurrentProfile != null &&
                 CurrentProfile.IsLandcadProfile)
             {
                 // A workspace whose name equals the template profile name from LandcadSettings can
