@@ -15,7 +15,7 @@ namespace SYBETO.UI.Manager
         private int indexOfItemUnderMouseToDrag;
         private Rectangle dragBoxFromMouseDown;
         private Point screenOffset;
-        private int oriIndex;
+        private int oriIndex = -1;
         private int newIndex;
 
         public CheckedListBoxEx()
@@ -84,6 +84,7 @@ namespace SYBETO.UI.Manager
             // DoDragDrop blocks until the drag ends, so a drag starts on every press over an item.
             // The drag-box steps below run only after the drop has been handled.
             this.DoDragDrop(item, DragDropEffects.Move);
+            this.oriIndex = -1;
             this.indexOfItemUnderMouseToDrag = this.IndexFromPoint(e.X, e.Y);
             if (this.indexOfItemUnderMouseToDrag != ListBox.NoMatches)
             {
@@ -124,7 +125,7 @@ namespace SYBETO.UI.Manager
 
         protected void chkListBox_DragDrop(object sender, DragEventArgs e)
         {
-            if (e.Data.GetDataPresent(typeof(String)) && e.Data.GetDataPresent(DataFormats.StringFormat))
+            if (this.oriIndex > -1 && e.Data.GetDataPresent(typeof(String)) && e.Data.GetDataPresent(DataFormats.StringFormat))
             {
                 // Zieldaten
                 string strName = (string)e.Data.GetData(DataFormats.StringFormat);
