@@ -463,7 +463,6 @@ namespace SYBETO.UI.Manager
             // Does nothing until CreateContextMenus has set fileExplorer.
             if (this.fileExplorer != null)
             {
-                this.fileExplorer.fileNamesTemp.Clear();
                 foreach (ExpListItem lvi in this.ctrlElementsListView.Items)
                 {
                     lvi.Selected = true;
