@@ -447,7 +447,23 @@ namespace SYBETO.UI.Manager
 
             System.IO.DirectoryInfo currentDir = new System.IO.DirectoryInfo(folderName);
 
-            foreach (System.IO.DirectoryInfo dir in currentDir.GetDirectories())
+            System.IO.DirectoryInfo[] subDirs;
+            System.IO.FileInfo[] files;
+            try
+            {
+                subDirs = currentDir.GetDirectories();
+                files = currentDir.GetFiles();
+            }
+            catch (System.IO.IOException)
+            {
+                return;
+            }
+            catch (System.UnauthorizedAccessException)
+            {
+                return;
+            }
+
+            foreach (System.IO.DirectoryInfo dir in subDirs)
             {
                 if (searchSubFolders)
                 {
@@ -455,7 +471,7 @@ namespace SYBETO.UI.Manager
                 }
             }
 
-            foreach (System.IO.FileInfo file in currentDir.GetFiles())
+            foreach (System.IO.FileInfo file in files)
             {
                 Application.DoEvents();
                 if (ARXCall.GetAsyncKeyState(27) == -32767) stopSearch = true;    // Escape Taste abfragen...
