@@ -397,8 +397,8 @@ namespace SYBETO.UI.Manager
           {
             try
             {
-              // File.Copy does not overwrite. If the target already exists it throws, the empty
-              // catch swallows the error, and nothing happens.
+              // File.Copy does not overwrite. If the target already exists it throws, and the
+              // catch shows the error to the user.
               System.IO.File.Copy(cShItemActive.Path, filePath);
 
               if (System.IO.File.Exists(filePath))
@@ -418,8 +418,9 @@ namespace SYBETO.UI.Manager
                 this.fileExplorer.SetSelectedFile(filePath);
               }
             }
-            catch
+            catch (Exception ex)
             {
+              MessageBox.Show(ex.Message, this.msg.msgProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
           }
         }
