@@ -451,7 +451,7 @@ namespace SYBETO.UI.Manager
 				byte[] temp	= new byte [16];
 				temp = reader.ReadBytes (16);
 
-				if (startSentinel.ToString () == temp.ToString ()) {
+				if (BitConverter.ToString (startSentinel) == BitConverter.ToString (temp)) {
 					UInt32 size = reader.ReadUInt32 ();
 					byte num_of_headers = reader.ReadByte ();
 
