@@ -44,9 +44,8 @@ namespace SYBETO.UI.Manager
 
                 if (pMain != null && pMain.propertiesMain != null)
                 {
-                    // value must be non-null here, since ToString is called on it directly; a null
-                    // value throws.
-                    string sCurrentProp = value.ToString();
+                    // value may be null here, e.g. when the property has never been set.
+                    string sCurrentProp = value != null ? value.ToString() : null;
 
                     StringBuilder sb = new StringBuilder(256);
                     PropertiesHouse pHMain = pMain.propertiesMain as PropertiesHouse;
@@ -73,7 +72,7 @@ namespace SYBETO.UI.Manager
                 // name overrides the properties result.
                 if (pMain != null && pMain.optionsMain != null)
                 {
-                    string sCurrentProp = value.ToString();
+                    string sCurrentProp = value != null ? value.ToString() : null;
 
                     StringBuilder sb = new StringBuilder(256);
 
