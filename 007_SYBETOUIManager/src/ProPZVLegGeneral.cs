@@ -125,6 +125,7 @@ namespace SYBETO.UI.Manager
                 _pictureBlockScale = ReadItemString("PictureBlock_Scale");
                 _pictureBlockHasText = ReadItemBool("PictureBlock_HasText");
                 _pictureBlockLayerKey = ReadItemString("PictureBlock_Layer");
+                _pictureBlockLayerName = _pictureBlockLayerKey;
                 // Any failure of the native lookup is swallowed so that loading the remaining
                 // settings still proceeds.
                 try
@@ -134,8 +135,8 @@ namespace SYBETO.UI.Manager
                         // The native call fills at most 256 characters; an empty result falls back
                         // to showing the raw key as the layer name.
                         StringBuilder sb = new StringBuilder(256);
-                        // If the lookup returns false, _pictureBlockLayerName keeps whatever value
-                        // it had before, which may belong to the previously selected item.
+                        // If the lookup returns false, _pictureBlockLayerName keeps the raw key
+                        // of this item.
                         if (ARXCallPZVLeg.Manager_CB_GetPZVLegLayerNameByKey(_pictureBlockLayerKey, sb, 256))
                         {
                             if (sb.ToString() != "")
