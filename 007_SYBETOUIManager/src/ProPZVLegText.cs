@@ -189,10 +189,10 @@ namespace SYBETO.UI.Manager {
                 // The item file stores the layer key, never the name; the name is looked up below
                 // and only the name is shown in the grid.
                 _textLayerKey = ReadItemString("Text_Layer");
+                _textLayerName = _textLayerKey;
                 try {
                     // With an empty key, or when the host call returns false or throws,
-                    // _textLayerName is left as it was, so it can still hold the previous item's
-                    // or the default name.
+                    // _textLayerName keeps the key read above for this item.
                     if (_textLayerKey != "") {
                         // The capacity of 256 must match the size passed to the callback, or the
                         // host could write past the buffer.
