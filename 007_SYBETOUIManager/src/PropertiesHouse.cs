@@ -417,7 +417,8 @@ namespace SYBETO.UI.Manager
         {
             // Needs the building file loaded by SetCShItem. houseLineNr comes from the last
             // ReadItemDescription.
-            if (this.lineFile != null && this.cshItem != null)
+            if (this.lineFile != null && this.cshItem != null &&
+                this.houseLineNr > 0 && this.houseLineNr < this.lineFile.GetLineCount())
             {
                 string msg = dlgMain.msg.msgPropertyDescChanged1 + itemName +
                     dlgMain.msg.msgPropertyDescChanged2 + " " +
