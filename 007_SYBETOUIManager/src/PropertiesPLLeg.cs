@@ -134,12 +134,13 @@ namespace SYBETO.UI.Manager
 					// that would cut the reading short.
 					string[] pDescArray = pDescription.Split(splitChars, StringSplitOptions.RemoveEmptyEntries);
 					
-					// Only keys up to the new line count are written; higher numbered keys from a
-					// longer earlier text stay in the file.
+					// Keys up to the new line count are written and the next key is emptied, so
+					// higher numbered keys from a longer earlier text are no longer read.
 					for(int lineNr = 0; lineNr < pDescArray.Length; lineNr++)
 					{
 						wplFile.SetValue(sectionDescKey, "Description_"+(lineNr+1).ToString(), pDescArray[lineNr]);
 					}
+					wplFile.SetValue(sectionDescKey, "Description_"+(pDescArray.Length+1).ToString(), "");
 					wplFile.Flush();
 				}
 			}
