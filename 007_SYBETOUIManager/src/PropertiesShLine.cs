@@ -338,9 +338,10 @@ namespace SYBETO.UI.Manager
 		{
 			string trimStr = shLine.Trim();
 
-			// This is a case-insensitive prefix test, so type "DA" also matches "*DASH"; an empty
-			// type matches every "*" line.
-			if (trimStr.StartsWith("*" + lineType, StringComparison.CurrentCultureIgnoreCase))
+			// The line's whole type is compared case-insensitively; an empty type matches every
+			// "*" line.
+			if (trimStr.StartsWith("*") && (lineType == "" ||
+				string.Equals(GetShLineType(trimStr), lineType, StringComparison.CurrentCultureIgnoreCase)))
 			{
 				int pos = trimStr.IndexOf(',');
 				if (pos > 0)
