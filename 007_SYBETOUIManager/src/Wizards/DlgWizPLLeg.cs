@@ -345,14 +345,15 @@ namespace SYBETO.UI.Manager.Wizards
             // save element description
             string[] delimStr = new string[] { "\r\n", "\n" };
             // Empty lines are dropped, so blank lines inside a description are lost. Stale
-            // Description_n entries with a higher n than this save writes stay in the file and are
-            // read back as extra lines.
+            // Description_n entries with a higher n than this save writes stay in the file but are
+            // not read back, as the entry after the last written line is cleared.
             string[] strPart = elementDesc.Split(delimStr, StringSplitOptions.RemoveEmptyEntries);
 
             for (int i = 0; i < strPart.Length; i++)
             {
                 wplFile.SetValue("Description", "Description_" + (i + 1).ToString(), strPart[i]);
             }
+            wplFile.SetValue("Description", "Description_" + (strPart.Length + 1).ToString(), "");
 
             // General
             wplFile.SetValue("General", "BorderBlockX", borderBlockX);
