@@ -145,6 +145,7 @@ namespace SYBETO.UI.Manager.Wizards
                 int r = ((DlgWizPLLeg)dlgWiz).rowCount;
                 int c = 0;
                 bool isReserve = false;
+                reserveFirstColumn = false;
 
                 //if field KeyPLLegPicture is selected then this field will be dispalyed at column '0',
                 //and the other fields will arrange in column '1'.
@@ -154,7 +155,7 @@ namespace SYBETO.UI.Manager.Wizards
                     if (field.selected)
                     {
                         // The picture field is always put at row 0, column 0. This reserves the
-                        // first column for the rest of the page's life.
+                        // first column for this activation.
                         if (field.fieldKey == ((DlgWizPLLeg)dlgWiz).keyPLLegPicture)
                         {
                             field.idxTop = 0;
