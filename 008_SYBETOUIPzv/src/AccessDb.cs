@@ -203,11 +203,11 @@ namespace SYBETO.UI.Pzv
             }
 
             // Den Provider testen
-            if (dbProvider == "")
+            if ((dbProvider == "") || !CheckConnection(dataBasePath))
             {
-                // The provider is found once per process and cached in the static field. Jet is
-                // tried first, then ACE. After a failure the field is cleared, so the next call
-                // tries again.
+                // The provider is cached in the static field and tested again for each database.
+                // Jet is tried first, then ACE. After a failure the field is cleared, so the next
+                // call tries again.
                 dbProvider = GetProviderStringJet();
                 if (!CheckConnection(dataBasePath))
                 {
@@ -273,11 +273,13 @@ namespace SYBETO.UI.Pzv
                 {
                     dataBaseCon.Open();
                 }
-                dataReader = dataBaseCmd.ExecuteReader();
                 if (closeCon)
                 {
-                    dataBaseCon.Close();
-                    dataBaseCon.Dispose();
+                    dataReader = dataBaseCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                }
+                else
+                {
+                    dataReader = dataBaseCmd.ExecuteReader();
                 }
             }
             catch (Exception exc)
@@ -2174,7 +2176,11 @@ namespace SYBETO.UI.Pzv
             }
 
             // Das Ergebnis anzeigen
-            return uid;
+            if (retVal)
+            {
+                return uid;
+            }
+            return "";
         }
 
         /// <summary>
