@@ -563,7 +563,7 @@ namespace SYBETO.UI.Pzv
                 ret = ARXCallPzv.Pzv_CB_GetLtxKey(sFileName, sLtxKey, sCount);
                 if (ret)
                 {
-                    _ltxFileName = sFileName.ToString();
+                    SetLtxFileName(sFileName.ToString());
                 }
                 return ret;
             }
