@@ -280,6 +280,7 @@ namespace SYBETO.UI.Pzv {
 				_dbId = "";
 				_description = "";
 				_folderDescription = "";
+				dataTableDbPz = null;
 			}
 		}
 
