@@ -40,7 +40,7 @@ namespace SYBETO.UI.Pzv
                                 listBox.Items.Add(scaleStrings[i]);
                                 // Exact string match. A value not offered by OptionsMain leaves
                                 // nothing preselected.
-                                if (scaleStrings[i] == value.ToString())
+                                if (value != null && scaleStrings[i] == value.ToString())
                                 {
                                     listBox.SelectedIndex = i;
                                 }
