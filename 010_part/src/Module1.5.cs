@@ -1226,8 +1226,9 @@ internal partial class Module1
 	// Readable text angle
 	internal static double TextwinkelLesbar(double w)
 	{
-		// Angles in the second through fourth quadrants are shifted back by PI so text reads left
-		// to right. Example: 3PI/4 gives -PI/4. A negative input fits no branch and gives 0.
+		// Angles in the second and third quadrants are shifted back by PI, and the fourth by 2PI,
+		// so text reads left to right. Example: 3PI/4 gives -PI/4. A negative input fits no branch
+		// and gives 0.
 		double result = 0.0;
 		while (w > 6.283185307179586)
 		{
@@ -1247,7 +1248,7 @@ internal partial class Module1
 		}
 		if (w >= 4.71238898038469 && w < 6.283185307179586)
 		{
-			result = w - 3.141592653589793;
+			result = w - 6.283185307179586;
 		}
 		return result;
 	}
@@ -1257,8 +1258,9 @@ internal partial class Module1
 		double* pt)
 	{
 		// A point that equals either end of the line counts as on the line. Otherwise the angle
-		// from each end to the point must match the line's direction through eq_wink with 3. A
-		// point behind the start fails the start test, but it can pass the end test.
+		// from the start to the point must match the line's direction and the angle from the end
+		// to the point must match the reverse direction, both through eq_wink with 3. A point
+		// beyond either end fails one of the tests.
 		int flag = eq_punkt(ptLineStart, pt, 1E-08);
 		double angleLine = 0.0;
 		double angleEnd;
@@ -1274,9 +1276,9 @@ internal partial class Module1
 			angleStart = acutAngle(ptLineStart, pt);
 			angleEnd = acutAngle(ptLineEnd, pt);
 			flag = eq_wink(angleLine, angleStart, 3);
-			if (flag == 0)
+			if (flag != 0)
 			{
-				flag = eq_wink(angleLine, angleEnd, 3);
+				flag = eq_wink(Winkel_0_2PI(angleLine + 3.141592653589793), angleEnd, 3);
 			}
 		}
 		int result = flag;
