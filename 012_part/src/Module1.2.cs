@@ -124,8 +124,6 @@ internal partial class Module1
         {
             span = acutAngle(mp, ap);
             endAngle = acutAngle(mp, ep);
-            span = span - epsrad;
-            endAngle = endAngle + epsrad;
             pointAngle = acutAngle(mp, pkt);
             // With richtung 1 the start and end angles swap, so the arc is walked the other way.
             // Any other value keeps ap-to-ep order.
@@ -135,6 +133,8 @@ internal partial class Module1
                 endAngle = span;
                 span = swap;
             }
+            span = span + epsrad;
+            endAngle = endAngle - epsrad;
             // After this step span is the sweep measured from endAngle, wrapped into [0, 2π). For
             // example, a start at 0.1 and an end at 6.0 give 0.1 - 6.0 + 2π ≈ 0.383.
             span = span - endAngle;
