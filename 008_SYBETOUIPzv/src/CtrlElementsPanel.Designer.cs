@@ -370,7 +370,6 @@ public class CtrlElementsPanel : System.Windows.Forms.UserControl
         internal void ctxMnuListView_SelectAll_Click (object sender, System.EventArgs e)
         {
             if (dataExplorer != null) {
-                dataExplorer.expListTemp.Clear ();
                 foreach (ExplorerControls.ExpListItem item in expListView.Items) {
                     item.Selected = true;
                 }
