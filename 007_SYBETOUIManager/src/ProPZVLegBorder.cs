@@ -172,8 +172,9 @@ namespace SYBETO.UI.Manager
                 _boxHeight = ReadItemString("Box_Height");
                 _boxLength = ReadItemString("Box_Length");
                 _boxLayerKey = ReadItemString("Box_Layer");
+                _boxLayerName = _boxLayerKey;
                 // The layer key is resolved to a display name through the host. Any failure is
-                // swallowed and the previous name is kept.
+                // swallowed and the key of this item is shown.
                 try
                 {
                     if (_boxLayerKey != "")
