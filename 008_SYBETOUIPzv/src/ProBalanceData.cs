@@ -287,6 +287,7 @@ namespace SYBETO.UI.Pzv
             else
             {
                 this._dbId = "";
+                dataTableDbPz = null;
             }
         }
 
