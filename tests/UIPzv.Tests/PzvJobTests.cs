@@ -317,6 +317,26 @@ namespace UIPzv.Tests
         }
 
         [Fact]
+        public void EditsWithNoSymbolSelectedLeaveThePreviousSymbolUnchanged()
+        {
+            string[] ids = ParagraphWithSymbols("Wohngebiet");
+            SelectSymbol(ids[0]);
+            dlg.SetSelectedParagraph("");     // the hierarchy's node: the panels show no symbol
+            PropertyGrid grid = dlg.ctrlDockingManager.ctrlPropertyPanel.ctrlPropertyGrid;
+            Rows(grid).First(r => r.Label == dlg.msg.propDescription).PropertyDescriptor.SetValue(grid.SelectedObject, "Mischgebiet");
+            GridItem row = Rows(dlg.proBalanceData.ctrlPropGridPanel.ctrlPropertyGrid).First(r => r.PropertyDescriptor.Name == dlg.msg.proBalanceClass);
+            ((UITypeEditor)row.PropertyDescriptor.GetEditor(typeof(UITypeEditor))).EditValue((ITypeDescriptorContext)row, new EditorService(), row.Value);
+
+            foreach (ToolStripButton save in new[] { dlg.propertiesMain.tbSave, dlg.proBalanceData.tbSave })
+            {
+                Answer(d => DialogResult.Yes);
+                save.PerformClick();
+            }
+            Assert.Equal("Wohngebiet", Q("SELECT Beschreibung FROM Planzeichen WHERE Id = ?;", ids[0]));
+            Assert.Equal("", Q("SELECT Bilanzklasse FROM Planzeichen WHERE Id = ?;", ids[0]));
+        }
+
+        [Fact]
         public void ResetShowsEveryPanelTheMenuAndTheToolbars()
         {
             dlg.ctrlDockingManager.EnableDockingControl(dlg.msg.ctrlSearchPanel, false);
