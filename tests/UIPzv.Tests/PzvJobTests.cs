@@ -256,6 +256,7 @@ namespace UIPzv.Tests
             SelectSymbol(ids[0]);
             Favorites favorites = dlg.favoritesCollection.AddFavoritesTab("Meine", false);
             dlg.ctrlDockingManager.ctrlElementsPanel.ctxMnuListView_CopyItem_Click(null, null);
+            dlg.ctrlDockingManager.ctrlElementsPanel.ctxMnuListView_SelectAll_Click(null, null);
             favorites.ctrlElements.ctxMnuListView_PasteItem_Click(null, null);
 
             dlg.favoritesCollection.WriteFavoritesToIniFile();
