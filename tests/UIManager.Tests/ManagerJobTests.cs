@@ -109,6 +109,42 @@ namespace UIManager.Tests
             Assert.Equal("Ordner neu", Grid(bag, dlg.msg.propFolderDescription));
         }
 
+        [Fact]
+        public void ShorterLegendDescriptionDropsTheOldTrailingLines()
+        {
+            string legend = Element("Legende.wpl", "[Description]\r\nDescription_1=Eins\r\nDescription_2=Zwei\r\nDescription_3=Drei\r\n");
+            DlgMain dlg = Open("PLLeg");
+            dlg.SetSelectedFileName(legend);
+            Answer(d => DialogResult.Yes);
+            Grid(dlg.propertiesMain.propBag, dlg.msg.propDescription, "Neu");
+
+            dlg.propertiesMain.ResetCShItem();
+            Assert.Equal("Neu", Grid(dlg.propertiesMain.propBag, dlg.msg.propDescription));
+        }
+
+        [Fact]
+        public void DescriptionOfAHouseMissingFromTheBuildingFileLeavesTheFileAlone()
+        {
+            string building = Element("HausB.bld", "HausA\r\nBeschreibung A\r\n");
+            DlgMain dlg = Open("House");
+            dlg.SetSelectedFileName(building);
+            Answer(d => DialogResult.Yes);
+            Grid(dlg.propertiesMain.propBag, dlg.msg.propDescription, "Neu");
+
+            Assert.Equal("HausA\r\nBeschreibung A\r\n", File.ReadAllText(building));
+        }
+
+        [Fact]
+        public void LineTypeShowsItsOwnDescriptionNotThatOfALongerTypeBeforeIt()
+        {
+            Element("Lines.ini", "[LINES]\r\nStrich=DASH\r\n");
+            string lines = Element("Strich.lin", "*DASHDOT, Strichpunkt\r\nA,1,-1,0,-1\r\n*DASH, Gestrichelt\r\nA,1,-1\r\n");
+            DlgMain dlg = Open("ShLine");
+            dlg.SetSelectedFileName(lines);
+
+            Assert.Equal("Gestrichelt", Grid(dlg.propertiesMain.propBag, dlg.msg.propDescription));
+        }
+
         [Theory]
         [InlineData("Park", typeof(DlgWizPark))]
         [InlineData("House", typeof(DlgWizHouse))]
@@ -185,6 +221,7 @@ namespace UIManager.Tests
             dlg.fileExplorer.SetActiveElementsPanel(dlg.msg.ctrlElementsPanel);
             dlg.SetSelectedFileName(beta);
             dlg.ctrlDockingManager.ctrlElementsPanel.ctxMnuListView_CopyItem.PerformClick();
+            dlg.ctrlDockingManager.ctrlElementsPanel.ctxMnuListView_SelectAll.PerformClick();
             mine.ctrlElements.ctxMnuListView_PasteItem.PerformClick();
             Assert.Single(mine.ctrlElements.ctrlElementsListView.Items);
             dlg.favoritesCollection.GetFavorites("Zweite").strFavoritesNames.Add(beta);
