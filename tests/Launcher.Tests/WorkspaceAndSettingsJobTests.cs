@@ -48,6 +48,30 @@ public class WorkspaceAndSettingsJobTests
     }
 
     [Fact]
+    public void WeldKeepsTheQuickAccessToolbarAndRibbonOfTheEnterpriseWorkspace()
+    {
+        // The template workspace it is welded with has neither root.
+        string enterprise = Path.Combine(LauncherRun.Dir, "Support", "acad.cui");
+        string installed = File.ReadAllText(enterprise);
+        try
+        {
+            File.WriteAllText(enterprise, installed.Replace("<Workspace UID=\"WSU_0001\">", "<Workspace UID=\"WSU_0001\">" +
+                "<WSQuickAccessToolbarRoot><WSQuickAccessToolbarReference MenuGroup=\"ACAD\" ToolbarId=\"QAT_0001\" /></WSQuickAccessToolbarRoot>" +
+                "<WSRibbonRoot><WSRibbonTabSourceReference MenuGroup=\"ACAD\" TabId=\"RBN_0001\" Show=\"true\" IsActive=\"true\" /></WSRibbonRoot>"));
+
+            LauncherRun.Launcher(Steps());
+
+            string menu = MenuFile();
+            Assert.Contains("<WSQuickAccessToolbarReference MenuGroup=\"ACAD\" ToolbarId=\"QAT_0001\"", menu);
+            Assert.Contains("<WSRibbonTabSourceReference MenuGroup=\"ACAD\" TabId=\"RBN_0001\"", menu);
+        }
+        finally
+        {
+            File.WriteAllText(enterprise, installed);
+        }
+    }
+
+    [Fact]
     public void EachWeldedWorkspaceHasUidsOfItsOwn()
     {
         LauncherRun.Launcher(Steps("cell:dgv_EnterpriseWorkspaces:Classic", "click:btn_WeldWithLandcadWorkspace"));
