@@ -7,6 +7,12 @@ using Xunit;
 /// </summary>
 public class BricscadTests
 {
+    static string ForBricscad(string autocadCfg)
+    {
+        return autocadCfg.Replace(@"Software\Autodesk\AutoCAD", @"Software\Bricsys\Bricscad")
+            .Replace("LOCATION_KEY=AcadLocation", "LOCATION_KEY=InstallDir");
+    }
+
     [Fact]
     public void TheLauncherListsTheBricscadProfilesAndStartsBricscadWithTheSavedOne()
     {
@@ -19,8 +25,7 @@ public class BricscadTests
         File.Delete(log);
         try
         {
-            File.WriteAllText(cfg, autocad.Replace(@"Software\Autodesk\AutoCAD", @"Software\Bricsys\Bricscad")
-                .Replace("LOCATION_KEY=AcadLocation", "LOCATION_KEY=InstallDir"));
+            File.WriteAllText(cfg, ForBricscad(autocad));
 
             string output = LauncherRun.Launcher();
             LauncherRun.Launcher("sk:1");
@@ -29,6 +34,32 @@ public class BricscadTests
             Assert.Contains("PROFILE mechanical\n", output);
             Assert.Contains("PROFILE default\n", output);
             Assert.Equal(new[] { "/p mechanical" }, LauncherRun.CadLog(log));
+        }
+        finally
+        {
+            File.WriteAllText(cfg, autocad);
+        }
+    }
+
+    [Fact]
+    public void AMajorVersionKeyWithoutCurrentVersionLeavesTheInstalledVersionListed()
+    {
+        LauncherRun.Reset();
+        LauncherRun.CadInstall("--register-bricscad");
+        // An older major version, looked for first, left with a build key but no CURVER value.
+        Directory.CreateDirectory(Path.Combine(LauncherRun.Home, ".mono", "registry", "CurrentUser", "software", "bricsys", "bricscad",
+            "v23.0", "en_us"));
+        string cfg = Path.Combine(LauncherRun.Dir, "Wslc.cfg");
+        string autocad = File.ReadAllText(cfg);
+        try
+        {
+            File.WriteAllText(cfg, ForBricscad(autocad).Replace("SEARCHKEY_1=24.0", "SEARCHKEY_1=23.0\nSEARCHKEY_2=24.0"));
+
+            string output = LauncherRun.Launcher();
+
+            Assert.Contains("VERSION Bricscad\n", output);
+            Assert.Contains("PROFILE mechanical\n", output);
+            Assert.Contains("PROFILE default\n", output);
         }
         finally
         {
