@@ -100,6 +100,22 @@ public class WorkspaceAndSettingsJobTests
     }
 
     [Fact]
+    public void AVersionWithoutProfilesLeavesTheWorkspaceActionsOff()
+    {
+        // A second product of the release, installed beside the first, whose profiles key is still empty.
+        string version = Path.GetDirectoryName(LauncherRun.ProfilesKey);
+        string other = Path.Combine(Path.GetDirectoryName(version), "acad-4102:409");
+        Directory.CreateDirectory(Path.Combine(other, "profiles"));
+        File.WriteAllText(Path.Combine(other, "values.xml"),
+            File.ReadAllText(Path.Combine(version, "values.xml")).Replace("AutoCAD 2021", "AutoCAD Map 3D 2021"));
+
+        string output = LauncherRun.Launcher(Steps("cell:dgv_Versions:AutoCAD Map 3D 2021", "cell:dgv_Workspaces:2D Drafting_SYBETO",
+            "click:btn_DeleteWorkspace"));
+
+        Assert.Contains("DISABLED btn_DeleteWorkspace", output);
+    }
+
+    [Fact]
     public void UpdateCheckRunsAtStartOnlyWhenItsTimeHasCome()
     {
         string log = Path.Combine(LauncherRun.Dir, "WS_Updater.log");

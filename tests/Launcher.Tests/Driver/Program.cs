@@ -13,7 +13,7 @@
 //   name:text           the next name dialog gets this name; it is confirmed with OK
 //   view:Name=Value     a view property of the current profile is set, as an edit in the view would
 // Message boxes are answered Yes (OK where there is no Yes) and written as "MSG <caption>: <text>", name dialogs as "DIALOG <caption>: <name>",
-// exceptions the launcher logs as "EXCEPTION"; at the end the profiles ("PROFILE name [SYBETO]") and
+// exceptions the launcher logs or a step throws as "EXCEPTION"; at the end the profiles ("PROFILE name [SYBETO]") and
 // the workspaces of the current profile ("WORKSPACE name") are written and the manager is closed.
 using System;
 using System.Collections.Generic;
@@ -64,7 +64,12 @@ static class Program
                         foreach (XCadProfile profile in version.Profiles) Console.WriteLine("PROFILE " + profile.Name);
                     }
                     if (scripted)
-                        manager.BeginInvoke(new MethodInvoker(delegate { RunSteps(manager, steps); }));
+                        manager.BeginInvoke(new MethodInvoker(delegate
+                        {
+                            // An exception out of a step would otherwise end only the steps and leave the manager open.
+                            try { RunSteps(manager, steps); }
+                            catch (Exception ex) { Console.WriteLine("EXCEPTION " + ex); manager.Close(); }
+                        }));
                     else
                         manager.Close();
                 }
