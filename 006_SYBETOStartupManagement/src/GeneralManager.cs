@@ -146,7 +146,7 @@ namespace SYBETO.StartupManagement
             // The argument is dispatched only after ShowWithTimer returns, so whatever
             // ShowWithTimer does with showtimeMs happens before the profile manager or the CAD
             // program is started.
-            this.Pa1();
+            this.AnalyzeStartupArg();
         }
 
         //##ModelId=4B26C0F403D0
@@ -158,7 +158,7 @@ namespace SYBETO.StartupManagement
         }
 
         //##ModelId=4B26BEE503B9
-        private void Pa1()
+        private void AnalyzeStartupArg()
         {
             string arg = startupArgs[0];
 
