@@ -34,11 +34,11 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
         /// </summary>
         private void EnterpriseCuiLocationFromRk()
         {
-            string cuiLocation_fromRk = EnterpriseCuiLocationFromRk_1();
+            string cuiLocation_fromRk = EnterpriseMenuNameFromRk();
             if (cuiLocation_fromRk.Contains("\\"))
             {
                 enterpriseCuiLocation = cuiLocation_fromRk;
-                EnterpriseCuiLocationFromRk_3();
+                CheckEnterpriseCuiLocation();
                 if (string.IsNullOrEmpty(enterpriseCuiLocation))
                 {
                     // Validation records the path as read from the registry, because the check
@@ -48,12 +48,12 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
             }
             else if (!cuiLocation_fromRk.Contains("\\"))
             {
-                string[] dirStrArray = EnterpriseCuiLocationFromRk_2();
+                string[] dirStrArray = EnterpriseSearchPathsFromRk();
                 foreach (var dirStr in dirStrArray)
                 {
                     string location = dirStr.TrimEnd("\\".ToCharArray());
                     enterpriseCuiLocation = location + "\\" + cuiLocation_fromRk;
-                    if (EnterpriseCuiLocationFromRk_3())
+                    if (CheckEnterpriseCuiLocation())
                     {
                         return;
                     }
@@ -63,13 +63,13 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
             }
         }
 
-        private string EnterpriseCuiLocationFromRk_1()
+        private string EnterpriseMenuNameFromRk()
         {
             LandcadSettings lcSettings = LandcadSettings.GetInstance();
             return (string)rk.OpenSubKey(lcSettings.GenCfgKey).GetValue(lcSettings.EnterpriseMenuKey);
         }
 
-        private string[] EnterpriseCuiLocationFromRk_2()
+        private string[] EnterpriseSearchPathsFromRk()
         {
             return ((string)rk.OpenSubKey(LandcadSettings.GetInstance().GeneralKey).GetValue("ACAD")).Split(";".ToCharArray());
         }
@@ -79,7 +79,7 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
         /// is tried before .CUI and the found full name is stored. Any other extension, or a
         /// missing file, clears the field and returns false.
         /// </summary>
-        protected bool EnterpriseCuiLocationFromRk_3()
+        protected bool CheckEnterpriseCuiLocation()
         {
             FileInfo fi = new FileInfo(enterpriseCuiLocation);
             if (fi.Extension.ToUpper() == ".CUIX" || fi.Extension.ToUpper() == ".CUI")
@@ -119,7 +119,7 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
             EnterpriseCuiLocationFromRk();
         }
 
-        protected override string[] CuiLocationFromRk_2()
+        protected override string[] SupportSearchPathsFromRk()
         {
             return ((string)rk.OpenSubKey(LandcadSettings.GetInstance().GeneralKey).GetValue("ACAD")).Split(";".ToCharArray());
         }

@@ -17,7 +17,7 @@ namespace SYBETO.ProfileManagement.Bricscad.PersistentUnits
         {
         }
 
-        protected override string[] CuiLocationFromRk_2()
+        protected override string[] SupportSearchPathsFromRk()
         {
             var rkGeneral = this.rk.OpenSubKey(LandcadSettings.GetInstance().GeneralKey);
             var searchPath = (string)rkGeneral.GetValue("SRCHPATH");

@@ -219,13 +219,13 @@ namespace SYBETO.ProfileManagement.PersistentUnits
 				// File.Exists return false, so this branch also catches that case.
 				if(!File.Exists(cuiLocation))
 				{
-					validationInfo = "NotExists.MenuFile|" + CuiLocationFromRk_1();
+					validationInfo = "NotExists.MenuFile|" + MainMenuNameFromRk();
 					return false;
 				}
 			}
 			catch(Exception)
 			{
-				validationInfo = "NotExists.MenuFile|" + CuiLocationFromRk_1();
+				validationInfo = "NotExists.MenuFile|" + MainMenuNameFromRk();
 				return false;
 			}
 			// A subclass check may have set validationInfo without failing; any text there still
@@ -566,20 +566,20 @@ namespace SYBETO.ProfileManagement.PersistentUnits
 		/// </summary>
 		protected virtual void CuiLocationFromRk()
 		{
-			string cuiName = CuiLocationFromRk_1();
+			string cuiName = MainMenuNameFromRk();
 			if(cuiName.Contains(@"\"))
 			{
 				cuiLocation = cuiName;
-				CuiLocationFromRk_3();
+				CheckCuiLocation();
 			}
 			else if(!(cuiName.Contains(@"\")))
 			{
-				string[] rkSeachPaths = CuiLocationFromRk_2();
+				string[] rkSeachPaths = SupportSearchPathsFromRk();
 				foreach(string rkSearchPath in rkSeachPaths)
 				{
 					string path = rkSearchPath.TrimEnd(@"\".ToCharArray());
 					cuiLocation = path + @"\" + cuiName;
-					if(CuiLocationFromRk_3())
+					if(CheckCuiLocation())
 					{
 						return;
 					}
@@ -588,19 +588,19 @@ namespace SYBETO.ProfileManagement.PersistentUnits
 			}
 		}
 
-		protected virtual string CuiLocationFromRk_1()
+		protected virtual string MainMenuNameFromRk()
 		{
 			LandcadSettings ls = LandcadSettings.GetInstance();
 			return (string)(rk.OpenSubKey(ls.GenCfgKey).GetValue(ls.MainMenuKey));
 		}
 
-		protected abstract string[] CuiLocationFromRk_2();
+		protected abstract string[] SupportSearchPathsFromRk();
 
 		/// <summary>
 		/// Accepts only .cuix or .cui, and tries both when there is no extension. On failure
 		/// cuiLocation is cleared; on success it may be rewritten with the extension added.
 		/// </summary>
-		protected bool CuiLocationFromRk_3()
+		protected bool CheckCuiLocation()
 		{
 			FileInfo fi = new FileInfo(cuiLocation);
 			if(fi.Extension.ToUpper() == ".CUIX" ||
