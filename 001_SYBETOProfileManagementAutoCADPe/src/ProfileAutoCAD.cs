@@ -124,7 +124,7 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
             return ((string)rk.OpenSubKey(LandcadSettings.GetInstance().GeneralKey).GetValue("ACAD")).Split(";".ToCharArray());
         }
 
-        protected override void SetBindingWithLC_1()
+        protected override void SetBindingWithLCInRk()
         {
             LandcadSettings lcSettings = LandcadSettings.GetInstance();
 
@@ -209,7 +209,7 @@ namespace SYBETO.ProfileManagement.AutoCAD.PersistentUnits
             rk.OpenSubKey("General", true).SetValue("WSCURRENT", workspaces[wsCurrentIndex].Name);
         }
 
-        protected override void DestroyBindingWithLC_1()
+        protected override void DestroyBindingWithLCInRk()
         {
             LandcadSettings lcSettings = LandcadSettings.GetInstance();
 

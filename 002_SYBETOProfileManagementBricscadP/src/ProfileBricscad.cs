@@ -58,7 +58,7 @@ namespace SYBETO.ProfileManagement.Bricscad.PersistentUnits
 
             diProfileLc = new DirectoryInfo(xCadSettings.UserRoot + sDirConstruct);
         }
-        protected override void SetBindingWithLC_1()
+        protected override void SetBindingWithLCInRk()
         {
             var keys = LandcadSettings.GetInstance();
             RefreshSearchPathList();
@@ -97,7 +97,7 @@ namespace SYBETO.ProfileManagement.Bricscad.PersistentUnits
             }
             catch (Exception) { }
         }
-        protected override void DestroyBindingWithLC_1()
+        protected override void DestroyBindingWithLCInRk()
         {
             var keys = LandcadSettings.GetInstance();
             var rkGenCfg = rk.OpenSubKey(keys.GenCfgKey, true);

@@ -337,7 +337,7 @@ namespace SYBETO.ProfileManagement.PersistentUnits
 			}
 			// The subclass updates the registry first, so the menu path and workspaces read
 			// afterwards reflect the linked setup.
-			SetBindingWithLC_1();
+			SetBindingWithLCInRk();
 			CuiLocationFromRk();
 			FillWorkspaces();
 
@@ -383,7 +383,7 @@ namespace SYBETO.ProfileManagement.PersistentUnits
 				diProfileLc.Delete(true);
 				diProfileLc.Refresh();
 			}
-			DestroyBindingWithLC_1();
+			DestroyBindingWithLCInRk();
 			CuiLocationFromRk();
 			FillWorkspaces();
 			StartupInfoSettings sis = StartupInfoSettings.GetInstance();
@@ -548,9 +548,9 @@ namespace SYBETO.ProfileManagement.PersistentUnits
 			return true;
 		}
 
-		protected abstract void SetBindingWithLC_1();
+		protected abstract void SetBindingWithLCInRk();
 
-		protected abstract void DestroyBindingWithLC_1();
+		protected abstract void DestroyBindingWithLCInRk();
 
 		public abstract bool RenameProfile(string newProfileName);
 
@@ -813,7 +813,7 @@ namespace SYBETO.ProfileManagement.PersistentUnits
 		/// </summary>
 		public void PerformForLandcadClone()
 		{
-			DestroyBindingWithLC_1();
+			DestroyBindingWithLCInRk();
 			CuiLocationFromRk();
 			FillWorkspaces();
 			StartupInfoSettings sis = StartupInfoSettings.GetInstance();
