@@ -45,7 +45,7 @@ namespace SYBETO.StartupManagement.Controls
         event XCadVersionContainerControlD vccMessage;
     }
     // Interface for VersionContainerCadGrid
-    public interface IXCadVersionContainerControl2
+    public interface IXCadVersionContainerGrid
     {
         XCadProfile SetCurrentProfileIndex(int index);
         /// <summary>
@@ -55,7 +55,7 @@ namespace SYBETO.StartupManagement.Controls
     }
 
     // interface for VersionContainerDescriptionBox 
-    public interface IXCadVersionContainerControl1
+    public interface IXCadVersionContainerDescription
     {
         string ExtendedDescriptionHeader { get; }
         string ExtendedDescription { get; }

@@ -12,7 +12,7 @@ using SYBETO.ProfileManagement.PersistentUnits;
 
 namespace SYBETO.StartupManagement.Controls
 {
-    public partial class XCadVersionContainerControl : UserControl, IXCadVersionContainerControl, IXCadVersionContainerControl1, IXCadVersionContainerControl2, ISettingsManager
+    public partial class XCadVersionContainerControl : UserControl, IXCadVersionContainerControl, IXCadVersionContainerDescription, IXCadVersionContainerGrid, ISettingsManager
     {
         #region Private fields
 
