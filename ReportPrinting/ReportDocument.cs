@@ -95,8 +95,7 @@ namespace SYBETO.ReportPrinting
                 float lineHeight = text.LineHeight(g);
                 foreach (string line in text.GetLines(g, width))
                 {
-                    string l = line;
-                    blocks.Add(new Block { X = x, Width = width, Height = lineHeight, Draw = (gr, r) => text.DrawLine(gr, l, r) });
+                    blocks.Add(new Block { X = x, Width = width, Height = lineHeight, Draw = (gr, r) => text.DrawLine(gr, line, r) });
                 }
             }
             else

@@ -392,8 +392,7 @@ namespace SYBETO.ProfileManagement.PersistentUnits
             Regex regex = new Regex(pattern, caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase);
             foreach (XCadProfile prf in this.profiles)
             {
-                string ex = caseSensitive ? prf.Name : prf.Name.ToUpper();
-                if (regex.IsMatch(ex))
+                if (regex.IsMatch(prf.Name))
                     profiles.Add(prf);
             }
             return profiles;

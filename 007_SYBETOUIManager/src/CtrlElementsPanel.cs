@@ -430,7 +430,7 @@ namespace SYBETO.UI.Manager
                 foreach (string strFileName in this.fileExplorer.fileNamesTemp)
                 {
                     if (this.favorites != null) this.favorites.AddItem(strFileName);
-                    else this.ctrlElementsListView.Items.Add(new CShItem((string)strFileName));
+                    else this.ctrlElementsListView.Items.Add(new CShItem(strFileName));
                 }
             }
         }

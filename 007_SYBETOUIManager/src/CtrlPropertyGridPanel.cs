@@ -118,8 +118,7 @@ namespace SYBETO.UI.Manager
                 this.ctrlPropertyGrid.ToolbarVisible = true;
                 // Mono lays the grid out by docking: the designer's Dock None would leave the toolstrip under the grid.
                 this.ctrlPropertyGrid.ToolStrip.Dock = DockStyle.Top;
-                ToolStripSeparator tsSeparator = new ToolStripSeparator();
-                this.ctrlPropertyGrid.AddToolStripItem(tsSeparator);
+                this.ctrlPropertyGrid.AddToolStripItem(new ToolStripSeparator());
 
                 tbSave = new ToolStripButton();
                 this.tbSave.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;

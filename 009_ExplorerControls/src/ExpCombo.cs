@@ -66,8 +66,7 @@ namespace ExplorerControls
 			set
 			{
 				displayPath = value;
-				CShItem cur = (SelectedItem != null) ? SelectedItem.CShItem : null;
-				Fill(cur);
+				Fill((SelectedItem != null) ? SelectedItem.CShItem : null);
 			}
 		}
 

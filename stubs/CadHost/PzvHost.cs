@@ -111,9 +111,7 @@ namespace CadHost
                 };
                 foreach (var picker in layerPickers)
                 {
-                    Action<string> setLayer = picker.Value;
-                    string name = picker.Key.Name;
-                    picker.Key.Click += (s, e) => { say("Wizard " + name + ": the user picks layer key 0"); setLayer("0"); };
+                    picker.Key.Click += (s, e) => { say("Wizard " + picker.Key.Name + ": the user picks layer key 0"); picker.Value("0"); };
                 }
                 wiz.btnTestElements.Click += (s, e) => say("Wizard test: would draw the symbol's elements into the drawing");
                 wiz.btnPreview.Click += (s, e) => say("Wizard preview: would make a " + (wiz.GetPreviewType() == 0 ? "slide" : "raster image") + " of the test elements");

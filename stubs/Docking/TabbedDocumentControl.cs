@@ -195,10 +195,9 @@ namespace Darwen.Windows.Forms.Controls.TabbedDocuments
             activeFiles.DropDownItems.Clear();
             foreach (Control control in items)
             {
-                Control target = control;
                 ToolStripMenuItem item = new ToolStripMenuItem(items.TitleOf(control));
                 item.Checked = control == selectedControl;
-                item.Click += delegate { SelectedControl = target; };
+                item.Click += delegate { SelectedControl = control; };
                 activeFiles.DropDownItems.Add(item);
             }
         }

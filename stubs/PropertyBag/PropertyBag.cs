@@ -244,8 +244,7 @@ namespace SYBETO.UI
 
             public override void SetValue(object component, object value)
             {
-                PropertySpecEventArgs e = new PropertySpecEventArgs(item, value);
-                bag.OnSetValue(e);
+                bag.OnSetValue(new PropertySpecEventArgs(item, value));
                 OnValueChanged(component, EventArgs.Empty);
             }
 

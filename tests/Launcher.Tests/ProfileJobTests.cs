@@ -3,7 +3,7 @@ using IWshRuntimeLibrary;
 using Xunit;
 
 /// <summary>
-/// The profile jobs of the profile manager (issue 4), each run from the form over a fresh stand-in install.
+/// The profile jobs of the profile manager, each run from the form over a fresh stand-in install.
 /// Mono lower-cases registry key names, so a profile read back from the registry has a lower-case name.
 /// </summary>
 public class ProfileJobTests

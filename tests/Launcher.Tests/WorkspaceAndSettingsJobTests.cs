@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
-/// The workspace jobs, the update check, help and apply/cancel of the profile manager (issue 5), each run
+/// The workspace jobs, the update check, help and apply/cancel of the profile manager, each run
 /// from the form over a fresh stand-in install. A new SYBETO profile holds the SYBETO template workspace
 /// and lists the stand-in's own workspaces (2D Drafting, Classic) as enterprise workspaces; welding one
 /// gives the profile a second workspace.
