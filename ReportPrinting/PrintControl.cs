@@ -1,5 +1,5 @@
 // PrintControl of SYBETO.ReportPrinting, this code base's own report library, which was missing from it.
-// Written from its caller FrmReport.cs (in 007 and 008): Document, HideOnPrint, SetButtonText, btnHelp. A row of buttons:
+// Written from its caller FrmReport.cs (in SYBETO.UI.Manager and SYBETO.UI.Pzv): Document, HideOnPrint, SetButtonText, btnHelp. A row of buttons:
 // page setup, preview, print (OK), cancel and help (help is left to the caller).
 using System;
 using System.Drawing;

@@ -1,5 +1,5 @@
 // SYBETO.ReportPrinting, this code base's own report library (ReportDocument, IReportMaker, ReportBuilder), which was
-// missing from it. Written from its callers in 007 and 008 (FrmReport.cs, RptMain.cs): only the members they use.
+// missing from it. Written from its callers in SYBETO.UI.Manager and SYBETO.UI.Pzv (FrmReport.cs, RptMain.cs): only the members they use.
 // At print time the report maker builds the sections; they are laid out in inches inside the first page's margins
 // and broken into pages (a section marked KeepTogether, or a horizontal row, moves whole to the next page;
 // other text breaks between lines; other vertical layouts break between their parts).

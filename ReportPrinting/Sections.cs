@@ -1,6 +1,6 @@
 // SYBETO.ReportPrinting, this code base's own report library (TextStyle, LinearSections, SectionBox, SectionImage,
 // SectionText and the line of ReportBuilder.AddHorizontalLine), which was missing from it.
-// Written from its caller RptMain.cs (in 007 and 008): only the members it uses. Sizes and margins are in inches.
+// Written from its caller RptMain.cs (in SYBETO.UI.Manager and SYBETO.UI.Pzv): only the members it uses. Sizes and margins are in inches.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

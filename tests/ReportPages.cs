@@ -7,7 +7,7 @@ using System.Reflection;
 /// <summary>
 /// The pages of a report as PrintDocument.Print hands them to a preview's print controller, but at a printer's
 /// 300 dpi: A4 with 1-inch margins. (Mono's Print itself needs an installed printer for the paper size, which a
-/// test machine need not have.) Shared by the 007 and 008 report tests.
+/// test machine need not have.) Shared by the SYBETO.UI.Manager and SYBETO.UI.Pzv report tests.
 /// </summary>
 static class ReportPages
 {

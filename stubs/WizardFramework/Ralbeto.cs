@@ -1,5 +1,5 @@
 // Replacement for the wizard framework under its other name, RALBETO.Windows.Forms (SelectParkPage,
-// SelectPLLegPage of 007): the same types, so these pages go into SMS.Windows.Forms.WizardPage arrays.
+// SelectPLLegPage of SYBETO.UI.Manager): the same types, so these pages go into SMS.Windows.Forms.WizardPage arrays.
 namespace RALBETO.Windows.Forms
 {
     [System.Flags]

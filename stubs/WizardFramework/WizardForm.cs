@@ -1,5 +1,5 @@
 // Replacement for the wizard framework SMS.Windows.Forms (WizardForm, WizardButton), which NuGet does not serve.
-// Written from its callers in 007/008 (Wizards/DlgWiz*.cs and the pages): only the members they use.
+// Written from its callers in SYBETO.UI.Manager/SYBETO.UI.Pzv (Wizards/DlgWiz*.cs and the pages): only the members they use.
 // The form shows its pages one at a time above a row of Help, Back, Next, Finish and Cancel buttons.
 // A page's OnWizardNext/OnWizardBack answer which page comes next: null stays, "" takes the neighbour
 // in that direction (skipping pages whose OnSetActive refuses), any other string the page of that Name.

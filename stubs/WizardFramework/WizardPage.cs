@@ -1,5 +1,5 @@
 // Replacement for the wizard framework SMS.Windows.Forms (WizardPage, InteriorWizardPage, ExteriorWizardPage),
-// which NuGet does not serve. Written from the pages of 007/008: only the members they use.
+// which NuGet does not serve. Written from the pages of SYBETO.UI.Manager/SYBETO.UI.Pzv: only the members they use.
 // An interior page has a white header (title, subtitle, picture, separator) and on its left a list of the
 // wizard's tasks with their solved marks; an exterior page (start/finish) has a watermark picture and a title.
 using System;

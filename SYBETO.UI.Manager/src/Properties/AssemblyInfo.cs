@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 
-// SYBETO.UI.Pzv (008) builds on this assembly's shared classes, internal ones included.
+// SYBETO.UI.Pzv builds on this assembly's shared classes, internal ones included.
 [assembly: InternalsVisibleTo("SYBETO.UI.Pzv")]
 // The manager job tests drive the menu handlers and panels as the host and user do.
 [assembly: InternalsVisibleTo("UIManager.Tests")]
