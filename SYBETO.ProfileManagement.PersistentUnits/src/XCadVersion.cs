@@ -349,9 +349,9 @@ namespace SYBETO.ProfileManagement.PersistentUnits
             {
                 // Both sides are compared upper-cased using the current culture when caseSensitive
                 // is false.
-                string exmpl1 = caseSensitive ? prf.Name : prf.Name.ToUpper();
-                string exmpl2 = caseSensitive ? name : name.ToUpper();
-                if (exmpl1 == exmpl2)
+                string profileName = caseSensitive ? prf.Name : prf.Name.ToUpper();
+                string wantedName = caseSensitive ? name : name.ToUpper();
+                if (profileName == wantedName)
                 {
                     return prf;
                 }
