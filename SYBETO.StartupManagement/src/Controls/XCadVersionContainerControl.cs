@@ -511,7 +511,7 @@ namespace SYBETO.StartupManagement.Controls
 
         private void btn_StartWithCurrentProfile_Click(object sender, EventArgs e)
         {
-            vccMessage(this, new XMessageEA(XMessageKeys.SetCurrentProfile));
+            vccMessage(this, new XMessageEA(XMessageKeys.StartWithCurrentProfile));
         }
 
         private void btn_RenameProfile_Click(object sender, EventArgs e)
@@ -587,7 +587,7 @@ namespace SYBETO.StartupManagement.Controls
 
         private void cntxMnuItem_StartWithCurrentProfile_Click(object sender, EventArgs e)
         {
-            vccMessage(this, new XMessageEA(XMessageKeys.SetCurrentProfile));
+            vccMessage(this, new XMessageEA(XMessageKeys.StartWithCurrentProfile));
         }
 
         private void cntxMnuItem_RenameProfile_Click(object sender, EventArgs e)
