@@ -40,7 +40,7 @@ namespace SYBETO.StartupManagement.Controls
         /// </summary>
         void OnXMessage(Object sender, EventArgs e);
         /// <summary>
-        /// raised only when displayed ExtendedDescription (of any container unit) has changed
+        /// raised for each action asked for by a button or menu item; the XMessageEA names it
         /// </summary>
         event XCadVersionContainerControlD vccMessage;
     }

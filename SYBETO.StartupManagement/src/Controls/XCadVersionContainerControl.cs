@@ -338,10 +338,10 @@ namespace SYBETO.StartupManagement.Controls
             // Each name must match the designer item names after the btn_ and cntxMnuItem_
             // prefixes. Items[name] returns null for a missing item, so ValidationOfProfile
             // updates only its menu item and UpdateStartupInfo only its button.
-            string[] lstN = new string[] 
+            string[] profileActions = new string[] 
                 { "CreateNewProfile", "DeleteProfile", "RenameProfile", "StartWithCurrentProfile", "UpdateStartupInfo", "ValidationOfProfile"  };
 
-            foreach (string s in lstN)
+            foreach (string s in profileActions)
             {
                 string tltpStr = philoMsg.GetString("XCadVersionContainerControl", "Profiles." + s + ".ToolTipText");
                 string cntxMnuItemText = philoMsg.GetString("XCadVersionContainerControl", "Profiles.cntxMnuItem_" + s + ".Text");
@@ -358,8 +358,8 @@ namespace SYBETO.StartupManagement.Controls
                     tlstrpItem.Text = (cntxMnuItemText == string.Empty) ? tlstrpItem.Text : cntxMnuItemText;
             }
 
-            string[] lstN1 = new string[] { "WeldWithLandcadWorkspace" };
-            foreach (string s in lstN1)
+            string[] enterpriseWorkspaceActions = new string[] { "WeldWithLandcadWorkspace" };
+            foreach (string s in enterpriseWorkspaceActions)
             {
                 string tltpStr = philoMsg.GetString("XCadVersionContainerControl", "EnterpriseWorkspaces." + s + ".ToolTipText");
                 string cntxMnuItemText = philoMsg.GetString("XCadVersionContainerControl", "EnterpriseWorkspaces.cntxMnuItem_" + s + ".Text");
@@ -376,8 +376,8 @@ namespace SYBETO.StartupManagement.Controls
 
 
 
-            string[] lstN2 = new string[] { "DeleteWorkspace", "SetWorkspaceAsCurrent" };
-            foreach (string s in lstN2)
+            string[] workspaceActions = new string[] { "DeleteWorkspace", "SetWorkspaceAsCurrent" };
+            foreach (string s in workspaceActions)
             {
                 string tltpStr = philoMsg.GetString("XCadVersionContainerControl", "Workspaces." + s + ".ToolTipText");
                 string cntxMnuItemText = philoMsg.GetString("XCadVersionContainerControl", "Workspaces.cntxMnuItem_" + s + ".Text");
