@@ -148,9 +148,7 @@ namespace ExplorerControls
 						{
 							ArrayList pointList = new ArrayList();
 							i = x1;
-							int tempVar = (int)Convert.ChangeType((i - 1), typeof(int));
-							int tempVar2 = 0;
-							for (int j = tempVar2; j <= tempVar; j++)
+							for (int j = 0; j < i; j++)
 							{
 								this.read2Bytes(ref this.reader, bHighByteFirst, ref hiByte, ref lowByte);
 								// Every vertex record must begin with a 0xFD word, or reading
@@ -249,9 +247,7 @@ namespace ExplorerControls
 			DrawObjPolygon polygon = new DrawObjPolygon(CsDrawColorTable.drawColor[colorIndex], 1);
 			int vertexCount = pointList.Count;
 			this.drawingList.Add(polygon);
-			int tempVar = vertexCount - 1;
-			int tempVar2 = 0;
-			for (int i = tempVar2; i <= tempVar; i++)
+			for (int i = 0; i < vertexCount; i++)
 			{
 				// A null entry becomes (0,0).
 				polygon.AppendVertex(((obj = pointList[i]) != null) ? ((Point)obj) : default(Point));
@@ -379,9 +375,7 @@ namespace ExplorerControls
 						if (shape.shapeType == 2)
 						{
 							DrawObjPolygon poly = (DrawObjPolygon)shape;
-							int tempVar = poly.listOfVertices.Count - 1;
-							int tempVar2 = 0;
-							for (int i = tempVar2; i <= tempVar; i++)
+							for (int i = 0; i < poly.listOfVertices.Count; i++)
 							{
 								object obj = poly.listOfVertices[i];
 								Point vertex = ((obj != null) ? ((Point)obj) : default(Point));
