@@ -203,11 +203,12 @@ namespace SYBETO.UI.Pzv
             }
 
             // Den Provider testen
-            if ((dbProvider == "") || !CheckConnection(dataBasePath))
+            bool providerTested = (dbProvider == "");
+            if (providerTested)
             {
-                // The provider is cached in the static field and tested again for each database.
-                // Jet is tried first, then ACE. After a failure the field is cleared, so the next
-                // call tries again.
+                // The provider is found once per process and cached in the static field. Jet is
+                // tried first, then ACE. After a failure the field is cleared, so the next call
+                // tries again.
                 dbProvider = GetProviderStringJet();
                 if (!CheckConnection(dataBasePath))
                 {
@@ -235,14 +236,21 @@ namespace SYBETO.UI.Pzv
             }
             catch (Exception exc)
             {
-                // On failure the error is shown and null is returned. Every caller must therefore
-                // handle a null connection.
-                MessageBox.Show(exc.Message, dlgMain.msg.msgProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (dataBaseCon != null)
                 {
                     dataBaseCon.Dispose();
                     dataBaseCon = null;
                 }
+                // A provider cached from another database may not open this one (Jet and an
+                // .accdb file), so it is looked for once more before the error is shown.
+                if (!providerTested)
+                {
+                    dbProvider = "";
+                    return CreateConnection(dataBasePath);
+                }
+                // On failure the error is shown and null is returned. Every caller must therefore
+                // handle a null connection.
+                MessageBox.Show(exc.Message, dlgMain.msg.msgProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return dataBaseCon;
