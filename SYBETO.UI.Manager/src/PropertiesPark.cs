@@ -101,8 +101,8 @@ namespace SYBETO.UI.Manager
         protected override string ReadItemDescription()
         {
             // Reset first, so a file without a "Parkplatz=" line makes SaveItemDescription
-            // overwrite line 0.
-            pplLineNr = 0;
+            // add one at its end.
+            pplLineNr = -1;
             if (lineFile != null)
             {
                 for (int i = 0; i < lineFile.GetLineCount(); i++)
@@ -156,8 +156,10 @@ namespace SYBETO.UI.Manager
                     pDescription = pDescription.Replace("\r", "/r");
                     pDescription = pDescription.Replace("\n", "/n");
                     string strPPL = "Parkplatz=" + pDescription;
-                    // Overwrites the line found on the last read, whatever it holds; SetCShItem
-                    // must have run before this.
+                    // Overwrites the line found on the last read, whatever it holds, or adds one
+                    // when none was found; SetCShItem must have run before this.
+                    if (pplLineNr < 0)
+                        pplLineNr = lineFile.GetLineCount();
                     lineFile.SetLine(pplLineNr, strPPL);
                     lineFile.Flush();
                 }

@@ -164,8 +164,8 @@ namespace SYBETO.UI.Manager
         {
 			string desc;
 
-			// shLineNr is reset so that a later save targets line 0 when no matching entry exists.
-			shLineNr = 0;
+			// shLineNr is reset so that a later save adds an entry when no matching one exists.
+			shLineNr = -1;
 			if (lineFile != null)
 			{
 				for (int i = 0; i < lineFile.GetLineCount(); i++)
@@ -239,6 +239,8 @@ namespace SYBETO.UI.Manager
 						string lineStr;
 						// Example: type DASH with text "a" gives "*DASH, a".
 						lineStr = "*" + _lineType + ", " + pDescription;
+						if (shLineNr < 0)
+							shLineNr = lineFile.GetLineCount();
 						lineFile.SetLine(shLineNr, lineStr);
 						lineFile.Flush();
 					}
