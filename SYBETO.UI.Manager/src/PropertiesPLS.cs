@@ -338,8 +338,7 @@ namespace SYBETO.UI.Manager
             pDescription = pDescription.Replace("\r", "");
             string[] strArr = pDescription.Split(new string[] { "\n" }, System.StringSplitOptions.None);
             // Existing "HDD=" lines are overwritten in order, and extra lines are inserted.
-            // Surplus old "HDD=" lines after the new text are kept, so a shorter description
-            // leaves old lines behind.
+            // Surplus old "HDD=" lines after the new text are removed below.
             for (int i = 0; i < strArr.Length; i++)
             {
                 // Once lineNr reaches the line count, GetLine gets an index past the end. Whether
@@ -356,6 +355,10 @@ namespace SYBETO.UI.Manager
                     lineFile.InsertLine(lineNr, "HDD=" + strArr[i]);
                 }
                 lineNr++;
+            }
+            while (lineFile.GetLine(lineNr).Trim().StartsWith("HDD="))
+            {
+                lineFile.RemoveLine(lineNr);
             }
             lineFile.Flush();
         }

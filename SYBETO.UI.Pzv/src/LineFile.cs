@@ -168,6 +168,12 @@ namespace SYBETO.UI.Pzv
         }
 
         //------------------------
+        public void RemoveLine(int lineNr)
+        {
+            lines.RemoveAt(lineNr);
+        }
+
+        //------------------------
         public void AddLine(string lineText)
         {
             lines.Add(lineText);

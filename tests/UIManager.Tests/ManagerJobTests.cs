@@ -109,15 +109,34 @@ namespace UIManager.Tests
             Assert.Equal("Ordner neu", Grid(bag, dlg.msg.propFolderDescription));
         }
 
-        [Fact]
-        public void ShorterLegendDescriptionDropsTheOldTrailingLines()
+        [Theory]
+        [InlineData("PLLeg", "Legende.wpl", "[Description]\r\nDescription_1=Eins\r\nDescription_2=Zwei\r\nDescription_3=Drei\r\n")]
+        [InlineData("PLS", "Beet.pls", "HDN=Beet\r\nHDA=Beet\r\nHDD=Eins\r\nHDD=Zwei\r\nHDD=Drei\r\n")]
+        public void ShorterDescriptionDropsTheOldTrailingLines(string name, string file, string text)
         {
-            string legend = Element("Legende.wpl", "[Description]\r\nDescription_1=Eins\r\nDescription_2=Zwei\r\nDescription_3=Drei\r\n");
-            DlgMain dlg = Open("PLLeg");
-            dlg.SetSelectedFileName(legend);
+            string element = Element(file, text);
+            DlgMain dlg = Open(name);
+            dlg.SetSelectedFileName(element);
             Answer(d => DialogResult.Yes);
             Grid(dlg.propertiesMain.propBag, dlg.msg.propDescription, "Neu");
 
+            dlg.propertiesMain.ResetCShItem();
+            Assert.Equal("Neu", Grid(dlg.propertiesMain.propBag, dlg.msg.propDescription));
+        }
+
+        [Theory]
+        [InlineData("Park", "Alpha.ppl", "[PPL]\r\nAufstellung=Reihe\r\n", "Parkplatz=Neu")]
+        [InlineData("ShLine", "Strich.lin", "*DASHDOT, Strichpunkt\r\nA,1,-1,0,-1\r\n", "*DASH, Neu")]
+        public void DescriptionMissingFromTheElementFileIsAddedToIt(string name, string file, string text, string added)
+        {
+            Element("Lines.ini", "[LINES]\r\nStrich=DASH\r\n");
+            string element = Element(file, text);
+            DlgMain dlg = Open(name);
+            dlg.SetSelectedFileName(element);
+            Answer(d => DialogResult.Yes);
+            Grid(dlg.propertiesMain.propBag, dlg.msg.propDescription, "Neu");
+
+            Assert.Equal(text + added + "\r\n", File.ReadAllText(element).Replace("\r\n", "\n").Replace("\n", "\r\n"));
             dlg.propertiesMain.ResetCShItem();
             Assert.Equal("Neu", Grid(dlg.propertiesMain.propBag, dlg.msg.propDescription));
         }
