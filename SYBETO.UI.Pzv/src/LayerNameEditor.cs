@@ -46,8 +46,8 @@ namespace SYBETO.UI.Pzv
                         if (this.GetLayerControlName(propertyBag.propertiesMain, sb, 256))
                         {
                             newValue = sb.ToString();
+                            value = newValue;
                         }
-                        value = newValue;
                     }
 
                     // When a bag holds both objects, this second dialog starts from the result of
