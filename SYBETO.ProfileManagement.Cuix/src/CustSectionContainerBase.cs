@@ -803,8 +803,7 @@ namespace SYBETO.ProfileManagement.Cuix
             }
 
             // Looks for the first toolbar whose pUID starts with "ID_QATWSU_". If it is not
-            // already first, it is moved to the front and also appended at the end, so the same
-            // object appears twice in the list. A null WSToolbar list throws here.
+            // already first, it is moved to the front. A null WSToolbar list throws here.
             if (dst_ws.WSToolbarRoot != null)
             {
                 WSToolbarType qat_wstb = null;
@@ -825,13 +824,11 @@ namespace SYBETO.ProfileManagement.Cuix
                 {
                     dst_ws.WSToolbarRoot.WSToolbar.RemoveAt(index);
                     dst_ws.WSToolbarRoot.WSToolbar.Insert(0, qat_wstb);
-                    dst_ws.WSToolbarRoot.WSToolbar.Add(qat_wstb);
                 }
             }
 
 
-            // Runs after the toolbar reordering. The duplicated toolbar object is assigned an id
-            // twice and keeps the second one.
+            // Runs after the toolbar reordering.
             ReconcileWithExisting(dst_wscfg, dst_ws);
 
             dstWsRoot.WorkspaceConfigRoot.WorkspaceConfig.Insert(0, dst_wscfg);

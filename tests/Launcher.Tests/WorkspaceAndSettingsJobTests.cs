@@ -55,15 +55,21 @@ public class WorkspaceAndSettingsJobTests
         string installed = File.ReadAllText(enterprise);
         try
         {
-            File.WriteAllText(enterprise, installed.Replace("<Workspace UID=\"WSU_0001\">", "<Workspace UID=\"WSU_0001\">" +
+            // its toolbars: the quick access toolbar after another
+            string toolbars = new Regex("<WSToolbarRoot />").Replace(installed, "", 1);
+            File.WriteAllText(enterprise, toolbars.Replace("<Workspace UID=\"WSU_0001\">", "<Workspace UID=\"WSU_0001\">" +
                 "<WSQuickAccessToolbarRoot><WSQuickAccessToolbarReference MenuGroup=\"ACAD\" ToolbarId=\"QAT_0001\" /></WSQuickAccessToolbarRoot>" +
-                "<WSRibbonRoot><WSRibbonTabSourceReference MenuGroup=\"ACAD\" TabId=\"RBN_0001\" Show=\"true\" IsActive=\"true\" /></WSRibbonRoot>"));
+                "<WSRibbonRoot><WSRibbonTabSourceReference MenuGroup=\"ACAD\" TabId=\"RBN_0001\" Show=\"true\" IsActive=\"true\" /></WSRibbonRoot>" +
+                "<WSToolbarRoot><WSToolbar MenuGroup=\"ACAD\" pUID=\"TB_0001\" /><WSToolbar MenuGroup=\"ACAD\" pUID=\"ID_QATWSU_0001\" /></WSToolbarRoot>"));
 
             LauncherRun.Launcher(Steps());
 
             string menu = MenuFile();
             Assert.Contains("<WSQuickAccessToolbarReference MenuGroup=\"ACAD\" ToolbarId=\"QAT_0001\"", menu);
             Assert.Contains("<WSRibbonTabSourceReference MenuGroup=\"ACAD\" TabId=\"RBN_0001\"", menu);
+            // the quick access toolbar is moved to the front, once
+            Assert.Single(Regex.Matches(menu, "pUID=\"ID_QATWSU_0001\""));
+            Assert.True(menu.IndexOf("pUID=\"ID_QATWSU_0001\"") < menu.IndexOf("pUID=\"TB_0001\""));
         }
         finally
         {
