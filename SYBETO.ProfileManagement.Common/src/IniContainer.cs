@@ -229,7 +229,7 @@ namespace SYBETO.ProfileManagement.Common
 
         public void SetDoubleValue(string Key, double Value)
         {
-            SetValue(Key, Value.ToString());
+            SetValue(Key, Value.ToString(NumberFormatInfo.InvariantInfo));
         }
 
         public double GetDoubleValue(string Key)
@@ -238,7 +238,7 @@ namespace SYBETO.ProfileManagement.Common
             (fmtInfo as NumberFormatInfo).NumberDecimalSeparator = ".";
             double value = 0.0;
             // A missing key or unparsable text gives 0.0.
-            double.TryParse(GetValue(Key), out value);
+            double.TryParse(GetValue(Key), NumberStyles.Float | NumberStyles.AllowThousands, fmtInfo, out value);
 
             return value;
         }
@@ -386,7 +386,7 @@ namespace SYBETO.ProfileManagement.Common
                 return string.Empty;
             }
 
-            pattern = @"[^[][a-zA-Z0-9_\s]{1,}[^]]";
+            pattern = @"[^[]([a-zA-Z0-9_\s]*[^]])?";
             regex = new Regex(pattern);
             Match match2 = regex.Match(match.Value);
             if (!match2.Success)
@@ -394,7 +394,7 @@ namespace SYBETO.ProfileManagement.Common
                 return string.Empty;
             }
 
-            pattern = @"[^\s]{1,}[a-zA-Z0-9_\s]{1,}[^\s]{1,}";
+            pattern = @"[^\s]([a-zA-Z0-9_\s]*[^\s])?";
             regex = new Regex(pattern);
             Match match3 = regex.Match(match2.Value);
             if (!match3.Success)
