@@ -109,7 +109,10 @@ namespace SYBETO.UI.Manager
                 {
                     string desc = GetPPLDescription(lineFile.GetLine(i));
                     // An empty description counts as missing, so a "Parkplatz=" line with nothing
-                    // after it is passed over and the search goes on.
+                    // after it is passed over and the search goes on; the first such line is
+                    // kept for the save unless one with a description follows.
+                    if (pplLineNr < 0 && lineFile.GetLine(i).Trim().StartsWith("Parkplatz="))
+                        pplLineNr = i;
                     if (desc != "")
                     {
                         pplLineNr = i;

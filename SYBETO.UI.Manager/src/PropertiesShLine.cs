@@ -171,6 +171,11 @@ namespace SYBETO.UI.Manager
 				for (int i = 0; i < lineFile.GetLineCount(); i++)
 				{
 					desc = GetShLineDescription(lineFile.GetLine(i), _lineType);
+					// A header of the type without a description is kept for the save, unless
+					// one with a description follows.
+					if (shLineNr < 0 && _lineType != "" &&
+						string.Equals(GetShLineType(lineFile.GetLine(i)), _lineType, StringComparison.CurrentCultureIgnoreCase))
+						shLineNr = i;
 					// The first line whose type matches wins; its index is kept so the save
 					// rewrites that same line.
 					if (desc != "")

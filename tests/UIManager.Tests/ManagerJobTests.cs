@@ -125,9 +125,11 @@ namespace UIManager.Tests
         }
 
         [Theory]
-        [InlineData("Park", "Alpha.ppl", "[PPL]\r\nAufstellung=Reihe\r\n", "Parkplatz=Neu")]
-        [InlineData("ShLine", "Strich.lin", "*DASHDOT, Strichpunkt\r\nA,1,-1,0,-1\r\n", "*DASH, Neu")]
-        public void DescriptionMissingFromTheElementFileIsAddedToIt(string name, string file, string text, string added)
+        [InlineData("Park", "Alpha.ppl", "[PPL]\r\nAufstellung=Reihe\r\n", "[PPL]\r\nAufstellung=Reihe\r\nParkplatz=Neu\r\n")]
+        [InlineData("Park", "Alpha.ppl", "[PPL]\r\nParkplatz=\r\nAufstellung=Reihe\r\n", "[PPL]\r\nParkplatz=Neu\r\nAufstellung=Reihe\r\n")]
+        [InlineData("ShLine", "Strich.lin", "*DASHDOT, Strichpunkt\r\nA,1,-1,0,-1\r\n", "*DASHDOT, Strichpunkt\r\nA,1,-1,0,-1\r\n*DASH, Neu\r\n")]
+        [InlineData("ShLine", "Strich.lin", "*DASHDOT, Strichpunkt\r\nA,1,-1,0,-1\r\n*DASH,\r\nA,1,-1\r\n", "*DASHDOT, Strichpunkt\r\nA,1,-1,0,-1\r\n*DASH, Neu\r\nA,1,-1\r\n")]
+        public void DescriptionIsSavedOnTheLineOfItsKeyOrAddedToTheFile(string name, string file, string text, string saved)
         {
             Element("Lines.ini", "[LINES]\r\nStrich=DASH\r\n");
             string element = Element(file, text);
@@ -136,7 +138,7 @@ namespace UIManager.Tests
             Answer(d => DialogResult.Yes);
             Grid(dlg.propertiesMain.propBag, dlg.msg.propDescription, "Neu");
 
-            Assert.Equal(text + added + "\r\n", File.ReadAllText(element).Replace("\r\n", "\n").Replace("\n", "\r\n"));
+            Assert.Equal(saved, File.ReadAllText(element).Replace("\r\n", "\n").Replace("\n", "\r\n"));
             dlg.propertiesMain.ResetCShItem();
             Assert.Equal("Neu", Grid(dlg.propertiesMain.propBag, dlg.msg.propDescription));
         }
