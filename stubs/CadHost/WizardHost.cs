@@ -200,7 +200,7 @@ namespace CadHost
                         .AppendLine("Layer=" + layer);
                     break;
                 case "PLS":
-                    text.AppendLine("HDN=" + name);
+                    text.AppendLine("HDN=" + name).AppendLine("HDA=");   // no short name yet: the wizard asks for none
                     foreach (string line in desc.Replace("\r", "").Split('\n'))
                         text.AppendLine("HDD=" + line);
                     break;
